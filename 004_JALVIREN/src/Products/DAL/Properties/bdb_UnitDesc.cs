@@ -1,0 +1,6 @@
+namespace JALVIREN.Products.DAL.Properties 
+{
+    public partial class bdb_UnitDesc
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace JALVIREN.Framework.Common {
+    /// <summary>
+    /// NoTrace is 0, so default(TraceLevel) means no tracing.
+    /// </summary>
+    public enum TraceLevel {
+        /// <summary>No trace</summary>
+        NoTrace = 0,
+
+        /// <summary>Normal</summary>
+        Flow = 1,
+
+        /// <summary>Detail</summary>
+        Detail = 2,
+
+        /// <summary>Complete</summary>
+        Debug = 3,
+
+        SQL = 4,
+        System = 5
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALVIREN.Constants.Apps.FreeTextEditor.Security
+{
+    /// <summary>
+    /// No tasks are defined.
+    /// </summary>
+    public class Tasks
+    {
+    }
+}

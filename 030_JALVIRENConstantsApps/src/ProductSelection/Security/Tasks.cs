@@ -1,0 +1,9 @@
+namespace JALVIREN.Constants.Apps.ProductSelection.Security
+{
+    /// <summary>
+    /// Empty for now. Task names go here as public const string.
+    /// </summary>
+    public class Tasks
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALVIREN.Constants.Apps.ReportSelection.Security
+{
+    /// <summary>
+    /// Empty for now. Action names go here as public const string.
+    /// </summary>
+    public class Actions
+    {
+    }
+}

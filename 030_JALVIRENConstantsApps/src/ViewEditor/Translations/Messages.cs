@@ -1,0 +1,9 @@
+namespace JALVIREN.Constants.Apps.ViewEditor.Translations
+{
+    /// <summary>
+    /// Empty for now. Message ids for this editor go here as public const int.
+    /// </summary>
+    public class Messages
+    {
+    }
+}
