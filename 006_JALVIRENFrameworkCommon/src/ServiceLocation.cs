@@ -1,9 +1,9 @@
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity.Configuration;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity.Configuration;
+using Unity;
 using System.Configuration;
 using JALVIREN.Framework.Common.Exceptions;
-using Microsoft.Practices.Unity.ServiceLocatorAdapter;
+using Unity.ServiceLocation;
 
 namespace JALVIREN.Framework.Common
 {

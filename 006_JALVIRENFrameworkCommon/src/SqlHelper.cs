@@ -147,9 +147,9 @@ namespace JALVIREN.Framework.Common
       base.Add(key, item);
     }
 
-    public void Add(string key, object value, DbType dataType, ParameterDirection direction)
+    public void Add(string key, object value, DbType type, ParameterDirection direction)
     {
-      SqlParameter item = new SqlParameter(key, value, dataType, direction);
+      SqlParameter item = new SqlParameter(key, value, type, direction);
       base.Add(key, item);
     }
   }

@@ -16,6 +16,15 @@ namespace JALVIREN.Framework.Common {
         Debug = 3,
 
         SQL = 4,
-        System = 5
+        System = 5,
+
+        // Names the callers use, mapped onto the levels above so that TraceDetail < level still orders them.
+        Error = Flow,
+        Info = Flow,
+        Information = Flow,
+        Verbose = Detail,
+        VERBOSE = Detail,
+        Extremely_Verbose = Debug,
+        Data = SQL
     }
 }

@@ -40,6 +40,14 @@ namespace JALVIREN.Framework.Common
     }
 
     /// <summary>
+    /// Writes a general line of text at the Detail level.
+    /// </summary>
+    public static void WriteLine(MethodInfo info, string message)
+    {
+      WriteLine(info, message, TraceLevel.Detail);
+    }
+
+    /// <summary>
     /// This method writes SQL information in the tracing file.
     /// </summary>
     /// <param name="info">MethodInfo object</param>

@@ -36,6 +36,13 @@ namespace JALVIREN.Framework.Common.Exceptions {
         }
 
         /// <summary>
+        /// Constructor using an errorNumber and errorDescription, which is also the message.
+        /// </summary>
+        public BusinessException(int errorNumber, string errorDescription)
+            : base(errorNumber, errorDescription, ExceptionSeverity.Error, errorDescription) {
+        }
+
+        /// <summary>
         /// Routinecolled constructor using a errornumber, errordescription, errorparams, severity and message.
         /// </summary>
         /// <param name="errorNumber"></param>

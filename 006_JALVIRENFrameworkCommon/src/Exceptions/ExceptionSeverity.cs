@@ -13,6 +13,18 @@ namespace JALVIREN.Framework.Common.Exceptions
         NoError = 0,
         Information = 1,
         Warning = 2,
-        Error = 3
+        Error = 3,
+        Critical = 4,
+
+        // Names the callers use, mapped onto the severities above.
+        cEXCEPTION_SEVERITY_INFORMATION = Information,
+        WarningUser = Warning,
+        WarningUserNotified = Warning,
+        Recoverable = Warning,
+        User = Warning,
+        Logic = Error,
+        Severe = Critical,
+        CriticalError = Critical,
+        High = Critical
     }
 }
