@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
@@ -74,9 +73,10 @@ namespace JALVIREN.Framework.Common
     {
       if (evidence == null)
         return false;
-      StrongName strongName = evidence.GetHostEvidence<StrongName>();
-      if (strongName == null)
-        strongName = evidence.OfType<StrongName>().FirstOrDefault();
+      StrongName strongName = null;
+      System.Collections.IEnumerator hostEvidence = evidence.GetHostEnumerator();
+      while (strongName == null && hostEvidence.MoveNext())
+        strongName = hostEvidence.Current as StrongName;
       byte[] own = typeof(CommonMethods).Assembly.GetName().GetPublicKey();
       if (strongName == null || own == null || own.Length == 0)
         return false;
