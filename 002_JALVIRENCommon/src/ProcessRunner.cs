@@ -6,12 +6,8 @@ using System.IO;
 using System.Threading;
 
 using JALVIREN.Domain;
-using JALVIREN.Framework.Application;
 using JALVIREN.Framework.Security;
-using JALVIREN.Framework.ServiceInterface;
-using JALVIREN.Framework.SystemArchitecture.NHibernate;
 using JALVIREN.Framework.Translation;
-using JALVIREN.Framework.Xml;
 
 namespace JALVIREN.Common
 {

@@ -29,7 +29,7 @@ namespace JALVIREN.Framework.Licensing
 		{
 			get
 			{
-				return LicenseTypes.Client;
+				return LicenseTypes.SingleClient;
 			}
 		}
 
@@ -39,7 +39,7 @@ namespace JALVIREN.Framework.Licensing
 		/// <returns>A license ticket</returns>
 		public LicenseTicket GetLicenseTicket(string product, string productVersion)
 		{
-            LicenseFailureReason licFailureReason = LicenseFailureReason.None;
+            LicenseFailureReason licFailureReason = LicenseFailureReason.ValidLicense;
 
             if (_LicenseInfo == null)
 			{
@@ -48,17 +48,17 @@ namespace JALVIREN.Framework.Licensing
 
             if (_LicenseInfo == null)
             {
-                licFailureReason = LicenseFailureReason.NoLicenseInformation;
+                licFailureReason = LicenseFailureReason.LicenseNotActivated;
             }
 
-            if (LicenseFailureReason.None == licFailureReason
+            if (LicenseFailureReason.ValidLicense == licFailureReason
 				&& DateTime.Compare(DateTime.Now, _LicenseInfo.LicenseExpiration) > 0)
             {
-                licFailureReason = LicenseFailureReason.InvalidOrExpired;
+                licFailureReason = LicenseFailureReason.LicenseExpired;
 			}
 
             DateTime ticketExpiration;
-            if (LicenseFailureReason.None == licFailureReason) // license is correct
+            if (LicenseFailureReason.ValidLicense == licFailureReason) // license is correct
             {
                 ticketExpiration = DateTime.Now.AddHours(1.0);
             }

@@ -84,8 +84,8 @@ namespace JALVIREN.Framework.Licensing
 
         /// <summary>
         /// Stores a vendor response as the licence file for its product. Returns false on bad XML,
-        /// an unknown handler, or a missing Product or ProductVersion. The signature is not checked
-        /// here; that happens when the licence is read back.
+        /// an unknown handler, a missing Product or ProductVersion, or a Product that leads outside the
+        /// license folder. The signature is not checked here; that happens when the licence is read back.
         /// </summary>
         public bool SaveActivatedLicense(string licenseResponse)
         {
@@ -127,6 +127,12 @@ namespace JALVIREN.Framework.Licensing
 
             // The file name comes from the Product element, with spaces replaced by underscores.
             string fileName = GetLicenseFileName(product);
+            // A Product value holding path parts must still resolve into the license folder, or
+            // nothing is written.
+            if (!IsInLicenseFolder(fileName))
+            {
+                return false;
+            }
             if (!Directory.Exists(Path.GetDirectoryName(fileName)))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(fileName));
@@ -173,7 +179,7 @@ namespace JALVIREN.Framework.Licensing
             string licenseResponse = LoadActivatedLicense(product);
             if (!IsLicenseResponseValid(licenseResponse, out info))
             {
-                m_FailureReason = LicenseFailureReason.InvalidLicense;
+                m_FailureReason = LicenseFailureReason.LicenseNotActivated;
                 return null;
             }
 
@@ -542,7 +548,7 @@ namespace JALVIREN.Framework.Licensing
                 fileName = GetLegacyLicenseFileName(product);
             }
 
-            if (!File.Exists(fileName))
+            if (!IsInLicenseFolder(fileName) || !File.Exists(fileName))
             {
                 return null;
             }
@@ -573,6 +579,22 @@ namespace JALVIREN.Framework.Licensing
         private string GetLicenseFolder()
         {
             return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        }
+
+        private bool IsInLicenseFolder(string fileName)
+        {
+            try
+            {
+                // Compares the file's parent directory with the license folder ignoring case;
+                // files in subfolders or outside it are refused.
+                var folder = Path.GetFullPath(Path.Combine(GetLicenseFolder(), "JALVIREN")).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                var directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
+                return string.Equals(directory, folder, StringComparison.OrdinalIgnoreCase);
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         private string GetLicenseText(XmlNode licenseNode, string key)

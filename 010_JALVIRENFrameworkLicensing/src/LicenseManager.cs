@@ -15,10 +15,10 @@ namespace JALVIREN.Framework.Licensing
         private static LicenseManager m_CurrentLicenceManager = new LicenseManager();
         /// <summary>
         /// Only IsLicensed and the cached-ticket branch of GetLicenseMode copy the ticket's failure
-        /// here. When the ticket is null the previous value is kept, so this stays None until a
+        /// here. When the ticket is null the previous value is kept, so this stays ValidLicense until a
         /// ticket has been seen.
         /// </summary>
-        private LicenseFailureReason m_LicenseFailureReason = LicenseFailureReason.None;
+        private LicenseFailureReason m_LicenseFailureReason = LicenseFailureReason.ValidLicense;
         /// <summary>
         /// Reading the field rather than LicenseProvider lets ReleaseTicket skip releasing without
         /// creating a provider when none was ever made.
@@ -156,7 +156,7 @@ namespace JALVIREN.Framework.Licensing
                 }
 
                 // Return default mode
-                return LicenseModes.Invalid;
+                return LicenseModes.None;
             }
             else
             {
@@ -174,12 +174,12 @@ namespace JALVIREN.Framework.Licensing
                     }
 
                     // Return default mode
-                    return LicenseModes.Invalid;
+                    return LicenseModes.None;
                 }
             }
 
             // Return default mode
-            return LicenseModes.Invalid;
+            return LicenseModes.None;
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace JALVIREN.Framework.Licensing
             get 
             {
                 // if a license failure occured it is automatically invalid
-                if (m_LicenceFailure != LicenseFailureReason.NoError)
+                if (m_LicenceFailure != LicenseFailureReason.ValidLicense)
                 {
                     return false;
                 }

@@ -35,7 +35,7 @@ namespace JALVIREN.Framework.Licensing
             
             ServerLicenseRequest slr = new ServerLicenseRequest();
             ServerLicenseResponse slresp;
-            LicenseFailureReason lfr = LicenseFailureReason.None;
+            LicenseFailureReason lfr = LicenseFailureReason.ValidLicense;
 
             slr.ProductName = product;
             slr.ProductVersion = productVersion;
@@ -48,14 +48,14 @@ namespace JALVIREN.Framework.Licensing
             slresp = GetLicenseInfoFromServer(serializedServerLicenseRequest);
             if (slresp == null)
             {
-                lfr = LicenseFailureReason.LicenseServerNotInitialized;
+                lfr = LicenseFailureReason.LicenseServerNotFound;
             }
 
-            if (lfr == LicenseFailureReason.None)
+            if (lfr == LicenseFailureReason.ValidLicense)
             {
                 lfr = slresp.FailureReason;
             }
-            if (lfr == LicenseFailureReason.None)
+            if (lfr == LicenseFailureReason.ValidLicense)
             {
                 //On server side the license has failure reason License expired and expiration date is set.
                 //If User has NEVER expiring license the license expire date is DateTime.MaxValue.
@@ -63,7 +63,7 @@ namespace JALVIREN.Framework.Licensing
                 if (DateTime.Compare(DateTime.Now, slresp.ExpirationDate) > 0)
                     lfr = LicenseFailureReason.LicenseExpired;
             }
-            if (lfr == LicenseFailureReason.None)
+            if (lfr == LicenseFailureReason.ValidLicense)
             {
                 leaseExpires = DateTime.Now.Add(new TimeSpan(slresp.LeaseDurationTicks));
             }
@@ -71,7 +71,7 @@ namespace JALVIREN.Framework.Licensing
             {
                 leaseExpires = new DateTime(1900, 1, 1);
             }
-            LicenseTicket lt = new LicenseTicket(slresp.LeaseId, new LicenseInfo(product, productVersion, slresp.ExpirationDate, slresp.LicensedTo, slresp.NumberOfLicenses, LicenseTypes.Server,LicenseModes.NoTransferToExternalLicense), lfr, leaseExpires);
+            LicenseTicket lt = new LicenseTicket(slresp.LeaseId, new LicenseInfo(product, productVersion, slresp.ExpirationDate, slresp.LicensedTo, slresp.NumberOfLicenses, LicenseTypes.Server,LicenseModes.Full), lfr, leaseExpires);
             return lt;
         }
 

@@ -27,15 +27,15 @@ namespace JALVIREN.Framework.Licensing
             if (request == null || licenseInformation == null)
             {
                 DebugWrite("GetServerLicenseInformation: exit with license not activated");
-                response.FailureReason = LicenseFailureReason.LicenseNotFound;
+                response.FailureReason = LicenseFailureReason.LicenseNotActivated;
                 return response;
             }
 
             // Only concurrent licenses can be served; any other type is reported as not found.
-            if (licenseInformation.LicenseType != LicenseTypes.License_Concurrent)
+            if (licenseInformation.LicenseType != LicenseTypes.Server)
             {
                 DebugWrite("GetServerLicenseInformation: exit with license not activated because not a server license");
-                response.FailureReason = LicenseFailureReason.LicenseNotFound;
+                response.FailureReason = LicenseFailureReason.LicenseNotActivated;
                 return response;
             }
 
@@ -47,7 +47,7 @@ namespace JALVIREN.Framework.Licensing
                 return response;
             }
 
-            response.FailureReason = LicenseFailureReason.None;
+            response.FailureReason = LicenseFailureReason.ValidLicense;
             response.ExpirationDate = licenseInformation.LicenseExpiration;
             // Clients are told to renew every 5 minutes while the server session lasts 60, so
             // several missed renewals are tolerated before the seat is freed.
@@ -55,7 +55,7 @@ namespace JALVIREN.Framework.Licensing
             response.LeaseId = Guid.NewGuid();
             response.LicensedTo = licenseInformation.LicensedTo;
             response.NumberOfLicenses = licenseInformation.NumberOfLicenses;
-            response.LicenseType = LicenseTypes.License_Concurrent;
+            response.LicenseType = LicenseTypes.Server;
 
             // Check active clients
             LicenseServerState.Instance.RemoveExpiredClients();

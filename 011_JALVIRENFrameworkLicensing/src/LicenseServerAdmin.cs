@@ -21,7 +21,7 @@ namespace JALVIREN.Framework.Licensing
 
                 var LicenseManager = new LicenseFileManager();
                 // Server requests are always of the concurrent type.
-                string licenseRequest = LicenseManager.GenerateLicenseRequest(productName, productVersion, licensedTo, serialNumber, LicenseTypes.License_Concurrent);
+                string licenseRequest = LicenseManager.GenerateLicenseRequest(productName, productVersion, licensedTo, serialNumber, LicenseTypes.Server);
                 DebugWrite("License request information: " + licenseRequest);
                 return licenseRequest;
             }

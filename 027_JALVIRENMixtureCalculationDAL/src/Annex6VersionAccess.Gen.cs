@@ -7,7 +7,6 @@ namespace JALVIREN.MixtureCalculation.DAL {
     using JALVIREN.Common.Domain;
     using JALVIREN.Common.Domain.Base;
     using JALVIREN.Framework.Common.Logging;
-    using JALVIREN.Framework.Common.BusinessRules;
     using JALVIREN.MixtureCalculation.Domain.Datasets;
     /// <summary>
     /// Static read-only access to Annex6Version, which is keyed by an integer av_id rather than a

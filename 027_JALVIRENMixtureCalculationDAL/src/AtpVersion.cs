@@ -3,7 +3,6 @@ using System.Data;
 using JALVIREN.MixtureCalculation.Domain.Datasets;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Extensions.Common;
 
 namespace JALVIREN.MixtureCalculation.DAL
 {

@@ -7,7 +7,6 @@ namespace JALVIREN.MixtureCalculation.DAL {
     using JALVIREN.Common.Domain;
     using JALVIREN.Common.Domain.Base;
     using JALVIREN.Framework.Common.Logging;
-    using JALVIREN.Framework.Common.BusinessRules;
     using JALVIREN.MixtureCalculation.Domain.Datasets.Mixtures;
     /// <summary>
     /// Static read-only access to mi_Calculations; every method opens its own DBAccess and disposes

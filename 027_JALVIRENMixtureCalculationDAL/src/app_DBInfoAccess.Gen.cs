@@ -8,7 +8,6 @@ namespace JALVIREN.MixtureCalculation.DAL {
     using JALVIREN.Common.Domain;
     using JALVIREN.Common.Domain.Base;
     using JALVIREN.Framework.Common.Logging;
-    using JALVIREN.Framework.Common.BusinessRules;
     /// <summary>
     /// Static read-only access to app_DBInfo; it sits in the MixtureCalculation.DAL namespace but
     /// returns the Enterprise tdsapp_DBInfo dataset.

@@ -3,7 +3,6 @@ using System.Data;
 using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Extensions.Common;
 
 namespace JALVIREN.MixtureCalculation.DAL
 {

@@ -11,7 +11,6 @@ using Infragistics.Win;
 using JALVIREN.Products.BUS.Interfaces.Product;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Framework.UI.Interfaces;
 using JALVIREN.Framework.UI.LayoutManager;
 using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.Framework.ErrorHandling;

@@ -1,6 +1,5 @@
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ErrorHandling;
-using JALVIREN.Framework.ExceptionPolicy;
 using JALVIREN.Framework.Security.ClientSecurity;
 using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.UI.WinForms;

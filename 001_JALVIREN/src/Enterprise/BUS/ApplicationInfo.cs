@@ -4,7 +4,6 @@ using JALVIREN.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Enterprise.DAL;
-using JALVIREN.Framework.Common.Utilities;
 
 namespace JALVIREN.Enterprise.BUS
 {

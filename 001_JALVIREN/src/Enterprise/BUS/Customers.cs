@@ -5,11 +5,9 @@ using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Enterprise.DAL;
 using JALVIREN.Framework.Common;
 using JALVIREN.BUS.Interfaces.Enterprise;
-using JALVIREN.Framework.Databases;
 using System.Data.SqlClient;
 using JALVIREN.Common;
 using JALVIREN.Common.CommonData;
-using JALVIREN.Framework.Common.Utilities;
 
 namespace JALVIREN.Enterprise.BUS
 {

@@ -4,7 +4,6 @@ using JALVIREN.Common.CommonData;
 using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Enterprise.DAL;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Databases;
 using System.Data.SqlClient;
 using JALVIREN.Framework.Security;
 

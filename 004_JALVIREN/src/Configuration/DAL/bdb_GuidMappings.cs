@@ -6,7 +6,6 @@ using System.Configuration;
 using JALVIREN.Configuration.TDS;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.DBAccessNET;
 using System.Security.Principal;
 
 namespace JALVIREN.Configuration.DAL

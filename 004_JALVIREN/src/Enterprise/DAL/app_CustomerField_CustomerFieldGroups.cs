@@ -4,7 +4,6 @@ using System.Data;
 using System.Collections.Generic;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.DALBase;
 namespace JALVIREN.Enterprise.DAL
 {
 	//[Complete Table Name] app_CustomerField_CustomerFieldGroups

@@ -3,7 +3,6 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Enterprise.DataSets;
-using JALVIREN.Framework.DataAccess.Providers.XLSNET;
 namespace JALVIREN.Enterprise.DAL
 {
     /// <summary>

@@ -9,7 +9,6 @@ namespace JALVIREN.Reporting.DAL
     using JALVIREN.Framework.Common;
     using JALVIREN.Framework.Common.Exceptions;
     using JALVIREN.Framework.DataAccess;
-    using JALVIREN.Framework.DataAccess.Exceptions;
     using JALVIREN.Enterprise.DAL;
     using JALVIREN.Enterprise.DataSets;
     using JALVIREN.Framework.Translation;

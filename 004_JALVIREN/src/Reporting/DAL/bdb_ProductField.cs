@@ -18,17 +18,17 @@ namespace JALVIREN.Reporting.DAL
 		/// <summary>
 		/// List all ProductFields 
 		/// </summary>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductField()
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductField()
 		{
 			// InitMethod is called first in each method, matching the other DAL classes.
 			CommonMethods.InitMethod();
 			
 			// Each call creates a new tdsbdb_ProductField, so an empty table in the result means
 			// no rows were found.
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
 			// A null logical DB name makes FillProductField use the default connection.
-			FillProductField<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, null);
+			FillProductField<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, null);
 			
 			return ds;
 		}
@@ -38,13 +38,13 @@ namespace JALVIREN.Reporting.DAL
 		/// List all ProductFields by logical DB Name
 		/// </summary>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductField(string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductField(string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductField<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, logicalDBName);
+			FillProductField<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, logicalDBName);
 			
 			return ds;
 		}
@@ -54,15 +54,15 @@ namespace JALVIREN.Reporting.DAL
 		/// List ProductFields by primary key
 		/// </summary>
 		/// <param name="ProdFld_ID">ProdFld_ID</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByProdFld_ID(int ProdFld_ID)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByProdFld_ID(int ProdFld_ID)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
 			// The query filters on the key ProdFld_ID, so the table holds zero or one row unless
 			// the key repeats in the database.
-			FillProductFieldByProdFld_ID<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, ProdFld_ID, null);
+			FillProductFieldByProdFld_ID<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, ProdFld_ID, null);
 			
 			return ds;
 		}
@@ -73,13 +73,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="ProdFld_ID">ProdFld_ID</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByProdFld_ID(int ProdFld_ID, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByProdFld_ID(int ProdFld_ID, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByProdFld_ID<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, ProdFld_ID, logicalDBName);
+			FillProductFieldByProdFld_ID<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, ProdFld_ID, logicalDBName);
 			
 			return ds;
 		}
@@ -92,14 +92,14 @@ namespace JALVIREN.Reporting.DAL
 		/// List sever ProductFields by FK prop_id
 		/// </summary>
 		/// <param name="prop_id">prop_id</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyProp_id(int prop_id)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyProp_id(int prop_id)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
 			// Filtering on a foreign key can return any number of product fields, including none.
-			FillProductFieldByFKeyProp_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, prop_id, null);
+			FillProductFieldByFKeyProp_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, prop_id, null);
 			
 			return ds;
 		}
@@ -109,13 +109,13 @@ namespace JALVIREN.Reporting.DAL
 		/// List sever ProductFields by FK shortName_id
 		/// </summary>
 		/// <param name="shortName_id">shortName_id</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyShortName_id(int shortName_id)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyShortName_id(int shortName_id)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByFKeyShortName_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, shortName_id, null);
+			FillProductFieldByFKeyShortName_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, shortName_id, null);
 			
 			return ds;
 		}
@@ -125,13 +125,13 @@ namespace JALVIREN.Reporting.DAL
 		/// List sever ProductFields by FK name_id
 		/// </summary>
 		/// <param name="name_id">name_id</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyName_id(int name_id)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyName_id(int name_id)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByFKeyName_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, name_id, null);
+			FillProductFieldByFKeyName_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, name_id, null);
 			
 			return ds;
 		}
@@ -144,13 +144,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="prop_id">prop_id</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyProp_id(int prop_id, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyProp_id(int prop_id, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByFKeyProp_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, prop_id, logicalDBName);
+			FillProductFieldByFKeyProp_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, prop_id, logicalDBName);
 			
 			return ds;
 		}
@@ -161,13 +161,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="shortName_id">shortName_id</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyShortName_id(int shortName_id, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyShortName_id(int shortName_id, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByFKeyShortName_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, shortName_id, logicalDBName);
+			FillProductFieldByFKeyShortName_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, shortName_id, logicalDBName);
 			
 			return ds;
 		}
@@ -178,13 +178,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="name_id">name_id</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyName_id(int name_id, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_ProductField ListProductFieldByFKeyName_id(int name_id, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_ProductField ds = new Reporting.DataSets.tdsbdb_ProductField();
+			JALVIREN.Reporting.DataSets.tdsbdb_ProductField ds = new JALVIREN.Reporting.DataSets.tdsbdb_ProductField();
 			
-			FillProductFieldByFKeyName_id<Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, name_id, logicalDBName);
+			FillProductFieldByFKeyName_id<JALVIREN.Reporting.DataSets.tdsbdb_ProductField.bdb_ProductFieldDataTable>(ds.bdb_ProductField, name_id, logicalDBName);
 			
 			return ds;
 		}

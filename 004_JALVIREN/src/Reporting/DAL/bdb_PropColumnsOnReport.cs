@@ -18,7 +18,7 @@ namespace JALVIREN.Reporting.DAL
 		/// <summary>
 		/// List all PropColumnsOnReports 
 		/// </summary>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReport()
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReport()
 		{
 			// Every public entry point starts with CommonMethods.InitMethod(), so a new method
 			// added here should keep that first call.
@@ -26,11 +26,11 @@ namespace JALVIREN.Reporting.DAL
 			
 			// A fresh typed DataSet is built on each call, so callers never share rows between
 			// calls and an empty table means no match.
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
 			// Passing null as the logical DB name selects the factory's default connection in
 			// FillPropColumnsOnReport.
-			FillPropColumnsOnReport<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, null);
+			FillPropColumnsOnReport<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, null);
 			
 			return ds;
 		}
@@ -40,13 +40,13 @@ namespace JALVIREN.Reporting.DAL
 		/// List all PropColumnsOnReports by logical DB Name
 		/// </summary>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReport(string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReport(string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
-			FillPropColumnsOnReport<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, logicalDBName);
+			FillPropColumnsOnReport<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, logicalDBName);
 			
 			return ds;
 		}
@@ -56,15 +56,15 @@ namespace JALVIREN.Reporting.DAL
 		/// List PropColumnsOnReports by primary key
 		/// </summary>
 		/// <param name="RPrp_ID">RPrp_ID</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_ID(int RPrp_ID)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_ID(int RPrp_ID)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
 			// Rows are filtered on RPrp_ID alone, so the result can hold several rows, one per
 			// linked Col_ID.
-			FillPropColumnsOnReportByRPrp_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, null);
+			FillPropColumnsOnReportByRPrp_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, null);
 			
 			return ds;
 		}
@@ -74,15 +74,15 @@ namespace JALVIREN.Reporting.DAL
 		/// List PropColumnsOnReports by primary key
 		/// </summary>
 		/// <param name="Col_ID">Col_ID</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByCol_ID(int Col_ID)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByCol_ID(int Col_ID)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
 			// Filtering on Col_ID alone can also return several rows, one for each RPrp_ID that
 			// uses the column.
-			FillPropColumnsOnReportByCol_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, Col_ID, null);
+			FillPropColumnsOnReportByCol_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, Col_ID, null);
 			
 			return ds;
 		}
@@ -93,13 +93,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="RPrp_ID">RPrp_ID</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_ID(int RPrp_ID, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_ID(int RPrp_ID, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
-			FillPropColumnsOnReportByRPrp_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, logicalDBName);
+			FillPropColumnsOnReportByRPrp_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, logicalDBName);
 			
 			return ds;
 		}
@@ -110,13 +110,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="Col_ID">Col_ID</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByCol_ID(int Col_ID, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByCol_ID(int Col_ID, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
-			FillPropColumnsOnReportByCol_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, Col_ID, logicalDBName);
+			FillPropColumnsOnReportByCol_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, Col_ID, logicalDBName);
 			
 			return ds;
 		}
@@ -127,14 +127,14 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="RPrp_ID">RPrp_ID</param>
 		/// <param name="Col_ID">Col_ID</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_IDCol_ID(int RPrp_ID, int Col_ID)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_IDCol_ID(int RPrp_ID, int Col_ID)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
 			// Both key parts are bound, so at most the rows matching the exact pair are returned.
-			FillPropColumnsOnReportByRPrp_IDCol_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, Col_ID, null);
+			FillPropColumnsOnReportByRPrp_IDCol_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, Col_ID, null);
 			
 			return ds;
 		}
@@ -146,13 +146,13 @@ namespace JALVIREN.Reporting.DAL
 		/// <param name="RPrp_ID">RPrp_ID</param>
 		/// <param name="Col_ID">Col_ID</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_IDCol_ID(int RPrp_ID, int Col_ID, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByRPrp_IDCol_ID(int RPrp_ID, int Col_ID, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
-			FillPropColumnsOnReportByRPrp_IDCol_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, Col_ID, logicalDBName);
+			FillPropColumnsOnReportByRPrp_IDCol_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, Col_ID, logicalDBName);
 			
 			return ds;
 		}
@@ -167,15 +167,15 @@ namespace JALVIREN.Reporting.DAL
 		/// List sever PropColumnsOnReports by FK RPrp_ID
 		/// </summary>
 		/// <param name="RPrp_ID">RPrp_ID</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByFKeyRPrp_ID(int RPrp_ID)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByFKeyRPrp_ID(int RPrp_ID)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
 			// The FK query uses the same WHERE clause on RPrp_ID as
 			// FillPropColumnsOnReportByRPrp_ID, so both return the same rows.
-			FillPropColumnsOnReportByFKeyRPrp_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, null);
+			FillPropColumnsOnReportByFKeyRPrp_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, null);
 			
 			return ds;
 		}
@@ -186,13 +186,13 @@ namespace JALVIREN.Reporting.DAL
 		/// </summary>
 		/// <param name="RPrp_ID">RPrp_ID</param>
 		/// <param name="logicalDBName">Logical DB Name</param>
-		public static Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByFKeyRPrp_ID(int RPrp_ID, string logicalDBName)
+		public static JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ListPropColumnsOnReportByFKeyRPrp_ID(int RPrp_ID, string logicalDBName)
 		{
 			CommonMethods.InitMethod();
 			
-			Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new Reporting.DataSets.tdsbdb_PropColumnsOnReport();
+			JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport ds = new JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport();
 			
-			FillPropColumnsOnReportByFKeyRPrp_ID<Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, logicalDBName);
+			FillPropColumnsOnReportByFKeyRPrp_ID<JALVIREN.Reporting.DataSets.tdsbdb_PropColumnsOnReport.bdb_PropColumnsOnReportDataTable>(ds.bdb_PropColumnsOnReport, RPrp_ID, logicalDBName);
 			
 			return ds;
 		}

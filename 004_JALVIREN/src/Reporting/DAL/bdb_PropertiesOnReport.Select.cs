@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Data.OleDb;
-using System.Data.OracleClient;
 using System.Data.Odbc;
 using JALVIREN.Reporting.DataSets;
 using JALVIREN.Framework.DataAccess;

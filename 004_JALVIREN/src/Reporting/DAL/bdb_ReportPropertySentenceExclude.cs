@@ -4,7 +4,6 @@ using JALVIREN.Framework.DataAccess;
 using System.Data;
 using System.Collections.Generic;
 using System.Text;
-using Tst = JALVIREN.Reporting.Tst;
 using JALVIREN.Reporting.DataSets;
 namespace JALVIREN.Reporting.DAL
 {

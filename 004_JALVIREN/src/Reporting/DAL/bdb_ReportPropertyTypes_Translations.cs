@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.DataAccess.DBProviderMgr;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.DataAccess.Providers;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.DataAccess.DBProviderMgr;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.DataAccess.Providers;
 

@@ -3,7 +3,6 @@ using System.Data;
 using JALVIREN;
 using JALVIREN.Framework;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Security;
 using JALVIREN.Framework.DataAccess;
 using tmbdb_ReportTitle = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitle.bdb_ReportTitleDataTable;
 using trbdb_ReportTitle = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitle.bdb_ReportTitleRow;

@@ -3,7 +3,6 @@ using System.Data;
 using JALVIREN;
 using JALVIREN.Framework;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Security;
 using JALVIREN.Framework.DataAccess;
 using tmbdb_ReportTitleNames = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitleNames.bdb_ReportTitleNamesDataTable;
 using trbdb_ReportTitleNames = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitleNames.bdb_ReportTitleNamesRow;

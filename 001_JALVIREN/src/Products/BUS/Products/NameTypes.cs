@@ -10,7 +10,6 @@ using JALVIREN.Framework.Translation;
 using JALVIREN.Products.DAL.Products;
 using JALVIREN.Products.DataSets.Products;
 
-using Itenso.TimePeriod;
 
 #endregion
 

@@ -21,7 +21,6 @@ using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Products.Domain;
 using JALVIREN.Products.DAL;
 using JALVIREN.Products.DAL.Interfaces;
-using JALVIREN.Framework.Security.NetSecurity;
 using JALVIREN.Framework.Translation;
 using Microsoft.Practices.ObjectBuilder2;
 using JALVIREN.Common.SQLCLR;

@@ -15,7 +15,6 @@ using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Enterprise.DAL;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using JALVIREN.Framework.Common.Utilities;
 using System.Data.Entity;
 
 

@@ -13,9 +13,7 @@ using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.Common;
 using JALVIREN.Common.CommonData;
 using System.Text.RegularExpressions;
-using JALVIREN.Framework.Config;
 using JALVIREN.Products.BO;
-using JALVIREN.Framework.Caching;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 
 #endregion

@@ -14,8 +14,6 @@ using JALVIREN.Framework.Translation;
 using JALVIREN.BUS.Security;
 using JALVIREN.BUS.Products;
 
-using Itenso.TimePeriod;
-using JALVIREN.Framework.Caching;
 using JALVIREN.BUS.Countries;
 #endregion
 

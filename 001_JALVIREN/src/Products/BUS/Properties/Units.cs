@@ -13,9 +13,7 @@ using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.Common;
 using JALVIREN.Common.CommonData;
 using JALVIREN.BUS.Security;
-using JALVIREN.Framework.Caching;
 using JALVIREN.BUS.Products;
-using JALVIREN.Framework.Config;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 
 #endregion

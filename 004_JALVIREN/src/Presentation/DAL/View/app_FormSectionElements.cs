@@ -6,7 +6,6 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Domain.Vo;
-using JALVIREN.Framework.DataAccess.IDBProvider;
 using JALVIREN.Presentation.DataSets.View;
 
 #endregion

@@ -20,7 +20,6 @@ using JALVIREN.Products.DataSets.Values;
 using JALVIREN.Products.DAL.Products.ProductSearch;
 using JALVIREN.Products.DAL.Translation;
 using JALVIREN.Framework.Translation;
-using JALVIREN.Framework.DataAccess.Providers.XLSNET;
 using Microsoft.SqlServer.Server;
 
 namespace JALVIREN.Products.DAL.Products

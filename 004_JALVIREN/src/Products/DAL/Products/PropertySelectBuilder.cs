@@ -5,9 +5,6 @@ using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
-using XLS = JALVIREN.Framework.DataAccess.XLS;
-using XLSNET = JALVIREN.Framework.DataAccess.XLSNET;
-using SQL = JALVIREN.Framework.DataAccess.SQLSERVER;
 using JALVIREN.Common.CommonData.Search;
 
 namespace JALVIREN.Products.DAL.Products

@@ -5,9 +5,7 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.DataSets;
 using JALVIREN.Framework.Translation;
-using JALVIREN.Framework.Translation.TranslationLists;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DataSets.ProductSearcher;
 

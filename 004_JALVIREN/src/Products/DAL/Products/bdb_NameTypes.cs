@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Translation.Management;
 using JALVIREN.Framework.Common;
 
 using JALVIREN.Products.DataSets.Products;
@@ -16,8 +15,6 @@ using bdb_NameTypesDataTable = JALVIREN.Products.DataSets.Products.tdsbdb_NameTy
 
 using JALVIREN.Products.DataSets.Products.tdsbdb_ProductsTableAdapters;
 using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Framework.DataAccess.Providers.XLSNET;
-using JALVIREN.Framework.DataAccess.ExtensionMethods;
 
 namespace JALVIREN.Products.DAL.Products
 {

@@ -7,7 +7,6 @@ using System;
 using System.Data;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.DataAccess.Base;
 using JALVIREN.Framework.DataAccess;
 using Microsoft.SqlServer.Server;
 using JALVIREN.Products.DataSets.Products;       //Namespace des Domain-Layers

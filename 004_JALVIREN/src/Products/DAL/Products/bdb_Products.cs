@@ -14,8 +14,6 @@ using tdsbdb_Products = JALVIREN.Products.DataSets.Products.tdsbdb_Products;
 using bdb_ProductsDataTable = JALVIREN.Products.DataSets.Products.tdsbdb_Products.bdb_ProductsDataTable;
 
 using JALVIREN.Products.DataSets.Products.tdsbdb_ProductsTableAdapters;
-using JALVIREN.Framework.DataAccess.Providers.XLSNET;
-using JALVIREN.Framework.DataAccess.ExtensionMethods;
 
 namespace JALVIREN.Products.DAL.Products
 {

@@ -10,9 +10,6 @@ using JALVIREN.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.Providers.SQL;
-using JALVIREN.Framework.DataAccess.DMLModel;
-using JALVIREN.Framework.DataAccess.DMLModel.Actions;
 using JALVIREN.Framework.Translation;
 using JALVIREN.Products.DataSets.Properties;
 

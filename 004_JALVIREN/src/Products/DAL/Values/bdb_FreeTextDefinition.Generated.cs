@@ -5,7 +5,6 @@ namespace JALVIREN.Products.DAL.Values
     using System.Data.Common;
     using JALVIREN.Common.CommonData;
     using JALVIREN.Framework.DataAccess;
-    using JALVIREN.Framework.DataAccess.Providers.XLSNET;
     using JALVIREN.Framework.Common;
     using JALVIREN.Products.DataSets.Values;
 

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.IDBProvider;
 using JALVIREN.Products.DataSets.Values;
 
 

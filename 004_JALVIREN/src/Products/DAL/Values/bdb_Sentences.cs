@@ -10,9 +10,7 @@ namespace JALVIREN.Products.DAL.Values
     using JALVIREN.Common;
     using JALVIREN.Common.CommonData;
     using JALVIREN.Framework.Common;
-    using JALVIREN.Framework.Common.DAL;
     using JALVIREN.Framework.DataAccess;
-    using JALVIREN.Framework.DataAccess.Providers.XLSNET;
     using JALVIREN.Products.Domain.Common;
     using JALVIREN.Products.Domain.Helpers;
     using JALVIREN.Products.DataSets.Values;

@@ -6,7 +6,6 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.Transactions;
 using JALVIREN.Products.BLO.Properties;
 using JALVIREN.Products.BLO.Rules;
 using JALVIREN.Products.DataSets.Properties;

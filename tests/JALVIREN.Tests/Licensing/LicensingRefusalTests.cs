@@ -1,0 +1,73 @@
+using System;
+using System.Security.Cryptography;
+using System.Xml;
+using JALVIREN.Framework.Common;
+using JALVIREN.Framework.Common.Exceptions;
+using JALVIREN.Framework.Licensing;
+using Xunit;
+
+namespace JALVIREN.Tests.Licensing
+{
+    // LicenseManager and LicenseServerState are process-wide singletons: one class, so the cases run one after another.
+    // The JALVIRENLicense section of App.config selects the ClientLicenseProvider.
+    public class LicensingRefusalTests
+    {
+        [Fact]
+        public void IsLicensed_WithoutLicenseFile_IsFalse()
+        {
+            string product = "NoLicense " + Guid.NewGuid().ToString("N");
+
+            Assert.False(LicenseManager.Current.IsLicensed(product, "1.0"));
+            Assert.Equal(LicenseFailureReason.LicenseNotActivated, LicenseManager.Current.LicenseFailureReason);
+            Assert.Equal(LicenseModes.None, LicenseManager.Current.GetLicenseMode(product, "1.0"));
+        }
+
+        [Theory]
+        [InlineData("")]                          // XmlDsig enveloped signature
+        [InlineData(" SignMode=\"CustomRSA\"")]   // <CustomSignedLicenseRequest> with RSA-SHA1 signature
+        public void LoadLicenseResponse_SignedWithOtherKey_IsRefused(string signMode)
+        {
+            // A demo licence is bound to no machine, so only the signature can refuse it.
+            var doc = new XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml("<LicenseRequest" + signMode + "><Customer>Test</Customer><Product>Forged " + Guid.NewGuid().ToString("N") +
+                        "</Product><ProductVersion>1.0</ProductVersion><LicenseMode>DEMO</LicenseMode><ExpirationDate>31/12/2099</ExpirationDate>" +
+                        "<NumberOfLicenses>5</NumberOfLicenses><LicenseType>1</LicenseType></LicenseRequest>");
+            var fileManager = new LicenseFileManager();
+            using (var otherKey = new RSACryptoServiceProvider(1024))
+            {
+                fileManager.SignXml(doc, otherKey);
+                string forged = doc.OuterXml;
+
+                var check = new XmlDocument { PreserveWhitespace = true };
+                check.LoadXml(forged);
+                Assert.True(fileManager.VerifyXml(check, otherKey));
+
+                LicenseInfo info;
+                Assert.False(fileManager.IsLicenseResponseValid(forged, out info));
+                Assert.Null(info);
+
+                var ex = Assert.Throws<TechnicalException>(() => LicenseManager.Current.LoadLicenseResponse(forged));
+                Assert.Equal("Load license response failed", ex.Message);
+            }
+        }
+
+        [Fact]
+        public void LicenseServer_UnlicensedProduct_IsRefused()
+        {
+            var request = new ServerLicenseRequest
+            {
+                ProductName = "Unlicensed " + Guid.NewGuid().ToString("N"),
+                ProductVersion = "1.0",
+                MachineName = Environment.MachineName,
+                ProcessId = 4711
+            };
+
+            string reply = new LicenseServer().GetServerLicenseInformation(CommonMethods.XMLSerialize(request));
+            var response = CommonMethods.XMLDeserialize<ServerLicenseResponse>(reply);
+
+            Assert.Equal(LicenseFailureReason.LicenseNotActivated, response.FailureReason);
+            Assert.Equal(Guid.Empty, response.LeaseId);
+            Assert.Null(LicenseServerState.Instance.GetActiveClient(request.ProductName, "1.0", request.MachineName, 4711));
+        }
+    }
+}
