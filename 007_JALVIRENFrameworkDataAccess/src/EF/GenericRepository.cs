@@ -4,8 +4,6 @@ using System.Linq.Expressions;
 using JALVIREN.Framework.Common.Data;
 using System.Data.Entity;
 using JALVIREN.Framework.Common.Criteria;
-using JALVIREN.Framework.DataAccess.DataObjects;
-using JALVIREN.Framework.DataAccess.Common;
 using JALVIREN.Framework.DataAccess.Criteria;
 using EntityState = System.Data.Entity.EntityState;
 using System.Data.Entity.Core.Objects;

@@ -1,0 +1,135 @@
+// Stand-in for SQL Server: part of the SQLite provider that replaces SQL Server in tests and on
+// machines without one. It turns the T-SQL the DAL writes into SQLite SQL; the DAL's SQL stays as it is.
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace JALVIREN.SqlServerStandIn
+{
+    /// <summary>
+    /// Rewrites T-SQL for SQLite. String literals and comments are masked first, so only code changes:
+    /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
+    /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix and
+    /// "+" next to a string literal ("||"). GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC and SUSER_NAME are
+    /// SQLite functions registered by TSqlFunctions.
+    /// </summary>
+    public static class TSqlRewriter
+    {
+        private const char Lit = '\u0001';   // masked string literal: \u0001<index>\u0001
+        private const char Other = '\u0002'; // masked comment
+
+        private static readonly Regex Top = new Regex(@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(?:\(\s*(\d+|@\w+)\s*\)|(\d+|@\w+))\s*", RegexOptions.IgnoreCase);
+        private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(\s*n?(?:var)?char\s*(?:\(\s*(?:\d+|max)\s*\))?\s*,", RegexOptions.IgnoreCase);
+        private static readonly Regex[] Patterns =
+        {
+            new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase),
+            new Regex(@"\b(LEFT|RIGHT)\s*\(", RegexOptions.IgnoreCase),
+            new Regex(@"\bN(?=" + Lit + ")"),
+            new Regex(@"\b(n?varchar|varbinary)\s*\(\s*max\s*\)", RegexOptions.IgnoreCase),
+            new Regex(@"(?:\[dbo\]|\bdbo)\s*\.\s*(?=[\[\w])", RegexOptions.IgnoreCase),
+            new Regex("(" + Lit + @"\d+" + Lit + @")\s*\+(?!=)"),
+            new Regex(@"(?<![+\-*/%=<>!])\+\s*(" + Lit + @"\d+" + Lit + ")"),
+        };
+        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1" };
+
+        public static string Rewrite(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) { return sql; }
+            List<string> masked = new List<string>();
+            string code = Mask(sql, masked);
+
+            for (int i = 0; i < Patterns.Length; i++)
+            {
+                code = Patterns[i].Replace(code, Replacements[i]);
+            }
+            code = RewriteConvert(code);
+            code = RewriteTop(code);
+
+            return Regex.Replace(code, "[" + Lit + Other + @"](\d+)[" + Lit + Other + "]", m => masked[int.Parse(m.Groups[1].Value)]);
+        }
+
+        /// <summary>Replaces string literals and comments by numbered markers.</summary>
+        private static string Mask(string sql, List<string> masked)
+        {
+            StringBuilder code = new StringBuilder(sql.Length);
+            int i = 0;
+            while (i < sql.Length)
+            {
+                int end = -1;
+                char marker = Other;
+                if (sql[i] == '\'')
+                {
+                    end = i + 1;
+                    while (end < sql.Length && !(sql[end] == '\'' && (end + 1 >= sql.Length || sql[end + 1] != '\''))) { end += sql[end] == '\'' ? 2 : 1; }
+                    end = System.Math.Min(end + 1, sql.Length);
+                    marker = Lit;
+                }
+                else if (sql[i] == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    end = sql.IndexOf('\n', i);
+                    if (end < 0) { end = sql.Length; }
+                }
+                else if (sql[i] == '/' && i + 1 < sql.Length && sql[i + 1] == '*')
+                {
+                    end = sql.IndexOf("*/", i + 2);
+                    end = end < 0 ? sql.Length : end + 2;
+                }
+                if (end < 0)
+                {
+                    code.Append(sql[i++]);
+                    continue;
+                }
+                code.Append(marker).Append(masked.Count).Append(marker);
+                masked.Add(sql.Substring(i, end - i));
+                i = end;
+            }
+            return code.ToString();
+        }
+
+        /// <summary>
+        /// The index of the ")" that closes the scope open at start (or of a ";" or the end of the text);
+        /// with stopAtComma also of a "," at that depth.
+        /// </summary>
+        private static int ScopeEnd(string code, int start, bool stopAtComma)
+        {
+            int depth = 0;
+            for (int i = start; i < code.Length; i++)
+            {
+                char c = code[i];
+                if (c == '(') { depth++; }
+                else if (c == ')') { if (depth == 0) { return i; } depth--; }
+                else if (depth == 0 && (c == ';' || (stopAtComma && c == ','))) { return i; }
+            }
+            return code.Length;
+        }
+
+        /// <summary>SELECT TOP n ... becomes SELECT ... LIMIT n, at the end of the SELECT's scope.</summary>
+        private static string RewriteTop(string code)
+        {
+            Match m;
+            while ((m = Top.Match(code)).Success)
+            {
+                string count = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value;
+                int end = ScopeEnd(code, m.Index + m.Length, false);
+                string body = code.Substring(m.Index + m.Length, end - m.Index - m.Length).TrimEnd();
+                code = code.Substring(0, m.Index) + "SELECT" + m.Groups[1].Value + " " + body + " LIMIT " + count + " " + code.Substring(end);
+            }
+            return code;
+        }
+
+        /// <summary>CONVERT(varchar[(n)], x[, style]) becomes CAST(x AS TEXT).</summary>
+        private static string RewriteConvert(string code)
+        {
+            Match m;
+            while ((m = Convert.Match(code)).Success)
+            {
+                int start = m.Index + m.Length;
+                int exprEnd = ScopeEnd(code, start, true);
+                int close = exprEnd < code.Length && code[exprEnd] == ',' ? ScopeEnd(code, exprEnd + 1, false) : exprEnd;
+                string expr = code.Substring(start, exprEnd - start).Trim();
+                code = code.Substring(0, m.Index) + "CAST(" + expr + " AS TEXT)" + (close < code.Length ? code.Substring(close + 1) : "");
+            }
+            return code;
+        }
+    }
+}
