@@ -49,7 +49,7 @@ namespace JALVIREN.Framework.Security
                     // nothing is registered, falls back to the default provider.
                     try
                     {
-                        _clientSecurityProvider = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IClientSecurityProvider>();
+                        _clientSecurityProvider = CommonServiceLocator.ServiceLocator.Current.GetInstance<IClientSecurityProvider>();
                     }
                     catch
                     {

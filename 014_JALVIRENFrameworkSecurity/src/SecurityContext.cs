@@ -4,7 +4,7 @@ using System;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Security.FAC;
 using JALVIREN.Framework.Common;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using JALVIREN.Framework.Security.ServerSecurity20;
 
 namespace JALVIREN.Framework.Security

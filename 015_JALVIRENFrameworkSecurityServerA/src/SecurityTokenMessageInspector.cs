@@ -3,7 +3,6 @@ using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ServicesCommon;
-using JALVIREN.Framework.Common.ConfigurationSection;
 
 
 namespace JALVIREN.Framework.Security.ServerAuthentication

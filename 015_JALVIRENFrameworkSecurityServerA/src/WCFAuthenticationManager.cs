@@ -1,6 +1,5 @@
 using System.Security;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.ConfigurationSection;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Security.ServerAuthentication20;
 
@@ -73,7 +72,7 @@ namespace JALVIREN.Framework.Security.ServerAuthentication
             ServiceLocation.InitializeServiceLocator();
 
             //Use the servicelocator to instantiate the web service authmanagercom.
-            IServerAuthentication20 webServiceProxy = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IServerAuthentication20>();
+            IServerAuthentication20 webServiceProxy = CommonServiceLocator.ServiceLocator.Current.GetInstance<IServerAuthentication20>();
 
             //Check if the authmanagercom is a JALVIREN type.
             if (!CommonMethods.IsSignedByJALVIREN(webServiceProxy.GetType().Assembly.Evidence))

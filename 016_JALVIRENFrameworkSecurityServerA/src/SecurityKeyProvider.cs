@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using JALVIREN.Framework.Common;
 
 namespace JALVIREN.Framework.Security.ServerAuthentication20

@@ -463,7 +463,7 @@ namespace JALVIREN.Framework.Security.ServerSecurity20
             CommonMethods.InitSystemMethod();
             string pwd = SecurityKeyProvider.GetEncryptionKey();
             string iv = SecurityKeyProvider.GetEncryptionKeyIV();
-            byte[] ncryptedBytes;
+            string ncryptedBytes;
             string st = InterfaceBlock.Current.SecurityToken;
             ncryptedBytes = Encryptor.SymmetricDecrypt(st, pwd, iv);
             SecurityToken token = SecurityToken.Deserialize(ncryptedBytes);

@@ -4,7 +4,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ServicesCommon;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Security.ServerAuthentication20;
 

@@ -3,7 +3,7 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ServerTranslation20;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace JALVIREN.Framework.Translation
 {

@@ -50,6 +50,13 @@ namespace JALVIREN.Framework.Translation
 			return TranslateLabelInternal(InterfaceBlock.Current.LanguageID, labelID, defaultText);
 		}
 
+		public static string TranslateLabel(Enum labelID, string defaultText)
+		{
+			CommonMethods.InitSystemMethod();
+
+			return TranslateLabelInternal(InterfaceBlock.Current.LanguageID, Convert.ToInt32(labelID), defaultText);
+		}
+
 		public static string TranslateLabel(Int32 languageId, Int32 labelId, string defaultText)
 		{
 			CommonMethods.InitSystemMethod();

@@ -5,7 +5,7 @@ using System.Data;
 using System.Collections.Generic;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace JALVIREN.Framework.Security.FAC
 {

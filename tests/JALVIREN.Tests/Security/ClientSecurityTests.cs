@@ -1,0 +1,62 @@
+using JALVIREN.Framework.Common;
+using JALVIREN.Framework.Security;
+using Xunit;
+
+namespace JALVIREN.Tests.Security
+{
+    /// <summary>
+    /// ClientSecurity as MixLab uses it: through ClientSecurityFAC and the WCF proxies of 015/017 to
+    /// the services of ServiceHostFixture and the seed rows of database/020_security.sql.
+    /// </summary>
+    [Collection("JALVIREN services")]
+    public class ClientSecurityTests
+    {
+        private const string Application = "JALVIRENApplication";
+        private readonly ServiceHostFixture Services;
+
+        public ClientSecurityTests(ServiceHostFixture services)
+        {
+            Services = services;
+        }
+
+        [Fact]
+        public void LogonSucceedsForTheSeededUserAndBringsBackASecurityToken()
+        {
+            Services.Call(() => { InterfaceBlock.Current.SecurityToken = null; return 0; });
+
+            Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "tester", "Welcome01")));
+
+            Assert.False(string.IsNullOrEmpty(Services.Call(() => InterfaceBlock.Current.SecurityToken)));
+            Assert.Equal("tester", Services.Call(() => InterfaceBlock.Current.UserName));
+        }
+
+        [Fact]
+        public void LogonIsRefusedForAWrongPasswordAndAnInactiveUser()
+        {
+            Assert.False(Services.Call(() => ClientSecurity.Logon(Application, "tester", "welcome01")));
+            Assert.False(Services.Call(() => ClientSecurity.Logon(Application, "retired", "Welcome01")));
+        }
+
+        [Fact]
+        public void IsTaskAllowedAnswersFromTheRolesOfTheLoggedOnUser()
+        {
+            Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "tester", "Welcome01")));
+
+            Assert.True(Services.Call(() => ClientSecurity.IsTaskAllowed("GuiMixtureCalculation", "Run")));
+            Assert.False(Services.Call(() => ClientSecurity.IsTaskAllowed("MixLab_ImportIngredient", "Run")));
+        }
+
+        [Fact]
+        public void AServerRefusalReachesTheClientAsAFaultWithItsMessage()
+        {
+            Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "tester", "Welcome01")));
+
+            var error = Assert.ThrowsAny<System.Exception>(() => Services.Call(() =>
+            {
+                ClientSecurity.ChangeCurrentPassword(Encryptor.CalculateMD5Hash("Welcome01"), Encryptor.CalculateMD5Hash("abc"), 3);
+                return 0;
+            }));
+            Assert.Contains("FaultException: The password is too short", error.Message);
+        }
+    }
+}
