@@ -42,7 +42,9 @@ namespace JALVIREN.Common
     public enum ConfigKeys
     {
         DefaultQuickSearchGroup,
-        DefaultExtSearchGroup
+        DefaultExtSearchGroup,
+        CISProductSelectionBarSearchGroupID,
+        GeneralProductsSearchGroupId
     }
 
     /// <summary>
@@ -65,6 +67,8 @@ namespace JALVIREN.Common
         Text = 1,
         TranslatedText = 2,
         Picture = 6,
+        Int = Integer,
+        DateTime = 3,
     }
 
     public enum CustomerValueStates

@@ -1,6 +1,5 @@
 using System;
 using JALVIREN;
-using JALVIREN.DataWrapper;
 
 namespace JALVIREN.Common
 {

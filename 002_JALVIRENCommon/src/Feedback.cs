@@ -1,6 +1,5 @@
 using System;
 using JALVIREN.Reporting.DataSets;
-using JALVIREN.DataWrapper;
 using JALVIREN.Framework.Common;
 using JALVIREN.Domain.Misc;
 

@@ -1,4 +1,3 @@
-using JALVIREN.Domain;
 using JALVIREN.Domain.Misc;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
@@ -7,7 +6,6 @@ using JALVIREN.Products.DataSets.Values;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
-using NuGet;
 using System;
 using System.Collections.Generic;
 using System.Data;

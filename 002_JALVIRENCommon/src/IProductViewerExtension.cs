@@ -451,14 +451,21 @@ namespace JALVIREN.Common
         prod_ecdinNr = 13,        
         prod_gevaarsidentnr = 14,        
         prod_catalogusNr = 15,        
-        prod_reachRegrNr = 16        
+        prod_reachRegrNr = 16,
+        // Spellings of the same columns used by the search callers; own values, so ToString gives the
+        // spelling back (the field whitelist of the DAL compares case-insensitively).
+        prod_CasNr = 17, prod_EGNr = 18, prod_EGCatalogusNr = 19, prod_ReachRegrNr = 20, prod_Formula = 21,
+        prod_NlpNr = 22, prod_EinecsNr = 23, prod_ElincsNr = 24, prod_RtecsNr = 25, prod_NciNr = 26,
+        prod_EricardNr = 27, prod_JalvirenNr = 28, prod_JALVIRENNr = 29, JalvirenNr = 30
     }
 
     public enum ProductGroupType
     {
         AllGroups = 0,
         NonVirtual = 1,
-        Virtual = 2
+        Virtual = 2,
+        All = AllGroups,
+        Formulation = NonVirtual
     }
 
     /// <summary>
@@ -507,7 +514,8 @@ namespace JALVIREN.Common
         Level1 = 1,
         Level2 = 2,
         Level3 = 3,
-        Level4 = 4
+        Level4 = 4,
+        VIEW = Level1
     }
 
     public enum PictureResolution

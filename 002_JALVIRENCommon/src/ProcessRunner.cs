@@ -5,7 +5,6 @@ using JALVIREN.Framework.Common;
 using System.IO;
 using System.Threading;
 
-using JALVIREN.Domain;
 using JALVIREN.Framework.Security;
 using JALVIREN.Framework.Translation;
 

@@ -1,4 +1,3 @@
-using JALVIREN.Domain;
 
 namespace JALVIREN.Common
 {

@@ -194,12 +194,16 @@ namespace JALVIREN.Common
     {
         Integer = 0,
         Decimal = 1,
+        Int = Integer,
     }
     public enum RecordInfo
     {
         Active = 0,
         MarkedDeleted = 1,
         NotExisting = 2,
+        Exists = Active,
+        Deleted = MarkedDeleted,
+        NotExists = NotExisting,
     }
     public static class Regexes
     {
@@ -238,6 +242,13 @@ namespace JALVIREN.Common
         Float = 2,
         Text = 3,
         Sentence = 4,
+        // The search-operator names of the same types; Date, Boolean and Number have no older name.
+        TypeInteger = Int,
+        TypeString = String,
+        TypeFloat = Float,
+        TypeDate = 5,
+        TypeBoolean = 6,
+        Number = 7,
     }
     public enum SearchEntityDetail
     {
@@ -267,6 +278,11 @@ namespace JALVIREN.Common
     {
         QuickSearch = 1,
         ExtendedSearch = 2,
+        // SearchType of the product selection bar is the quick search, of the extended searcher's view options the extended one.
+        ProductSelection = QuickSearch,
+        Options = ExtendedSearch,
+        Normal = 3,
+        cStrFullTextProductTable = 4,
     }
     public static class SearchOperatorsSymbols
     {
@@ -284,6 +300,9 @@ namespace JALVIREN.Common
         NoVirtual = 0,
         BothPrimaryAndVirtual = 1,
         OnlyVirtual = 2,
+        ExcludeVirtual = NoVirtual,
+        IncludeAll = BothPrimaryAndVirtual,
+        OnlyVirtuals = OnlyVirtual,
     }
     [System.ObsoleteAttribute("Use JALVIREN Brother", true)]
     public enum SecurityActions
@@ -360,6 +379,8 @@ namespace JALVIREN.Common
         NoAction = 0,
         StartDownloading = 1,
         EndDownloading = 2,
+        StartingUpdates = 3,
+        UpdatingFinished = 4,
     }
     public enum SpecialCustomers
     {
@@ -407,6 +428,7 @@ namespace JALVIREN.Common
         ShowAllProperties = 4,
         ShowCustomerSpecificValues = 5,
         TabletFriendly = 6,
+        Search = 7,
     }
     [System.ObsoleteAttribute("Use JALVIREN Brother", true)]
     public enum ValidationMessages
@@ -554,12 +576,38 @@ namespace JALVIREN.Common
         ListOfSentences = 16,
         [System.ObsoleteAttribute]
         Undefined = 99,
+        // The names the business layer uses for the same stored dtyp_id values (read from how each is
+        // handled there: val_int, val_text, sent_id, sent_id with text, pict_id, val_date, val_decimal).
+        Int = Integer,
+        String = Text,
+        Floating_point = Sentence,
+        CategoricalReference = Sentence,
+        Rich_Text = SentenceWithReplace,
+        Reference = SentenceWithReplace,
+        Image = Picture,
+        DateTime = Date,
+        Money = Decimal,
+        File = Document,
+        Numeric = NumericRange,
+        PersNumeric = Scientific,
+        Link = Url,
+        CategoricalText = ListOfSentences,
+        Memo = 17,
+        ReferenceIdString = 18,
+        ReferenceObjectString = 19,
+        ReferenceParentIdInt32 = 20,
+        ReferenceIdInt32 = 21,
     }
     public enum WhereOperators
     {
         AND = 0,
         OR = 1,
+        And = AND,
+        Or = OR,
     }
+}
+namespace JALVIREN.Products.Values
+{
     public enum bdb_Values_FieldsWithSQLIndices
     {
         val_id = 0,

@@ -70,6 +70,14 @@ namespace JALVIREN.Export.Common
         bool AddExtraInfoProductNames { get; }
     }
 
+    /// <summary>
+    /// The settings the property definition node builder reads: the property collection to describe
+    /// and the languages of its texts.
+    /// </summary>
+    public interface IPropertyDefinitionNodeParameters : ILanguages, IPropertyCollection
+    {
+    }
+
     public interface IPropertyCollection
     {
         System.Guid PropertyCollection { get; }

@@ -1,5 +1,3 @@
-using JALVIREN.Domain.bdb;
-using JALVIREN.Common.CommonData.Domain;
 using System;
 using System.Data;
 using System.Configuration;

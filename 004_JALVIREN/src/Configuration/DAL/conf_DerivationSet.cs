@@ -1,8 +1,6 @@
 using System;
-using JALVIREN;
 using System.Data;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
 
 

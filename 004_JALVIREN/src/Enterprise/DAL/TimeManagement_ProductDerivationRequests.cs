@@ -6,7 +6,6 @@ using System.Data.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Enterprise.DataSets;
-using JALVIREN.Enterprise.Domain;
 
 /// <summary>
 /// Data access for product derivation requests. It offers only full and by-id reads plus existence

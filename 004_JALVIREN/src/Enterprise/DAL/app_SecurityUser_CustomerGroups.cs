@@ -6,7 +6,6 @@ using System.Data.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Enterprise.DataSets;
-using JALVIREN.Enterprise.Domain;
 
 /// <summary>
 /// Data access for the user-to-customer-group links. Every public method is static and opens its

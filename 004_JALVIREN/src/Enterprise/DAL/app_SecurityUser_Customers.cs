@@ -6,7 +6,6 @@ using System.Data.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Enterprise.DataSets;
-using JALVIREN.Enterprise.Domain;
 
 /// <summary>
 /// Data access for the user-to-customer links. It follows the same pattern as the customer-group

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Common;
 using JALVIREN.Framework.DataAccess;
 
 namespace JALVIREN.Enterprise.DAL

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Common;
 using JALVIREN.Framework.DataAccess;
 
 namespace JALVIREN.Enterprise.DAL

@@ -1,5 +1,4 @@
 using System.Text;
-using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Reporting.DataSets;
 

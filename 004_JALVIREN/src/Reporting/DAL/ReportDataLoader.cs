@@ -11,7 +11,6 @@ namespace JALVIREN.Reporting.DAL
     using JALVIREN.Framework.DataAccess;
     using JALVIREN.Enterprise.DAL;
     using JALVIREN.Enterprise.DataSets;
-    using JALVIREN.Framework.Translation;
     using JALVIREN.Reporting.DataSets;
     using System.Data;
     using System.Text;

@@ -3,7 +3,6 @@ using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using System.Data;
 using System.Collections.Generic;
-using Tst = JALVIREN.Reporting.Tst;
 using JALVIREN.Reporting.DataSets;
 namespace JALVIREN.Reporting.DAL
 {

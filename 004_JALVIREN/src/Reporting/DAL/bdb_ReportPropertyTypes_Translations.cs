@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.DataAccess.Providers;
 
 namespace JALVIREN.Reporting.DAL{
 	/// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using JALVIREN;
-using JALVIREN.Framework;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using tmbdb_ReportTitle = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitle.bdb_ReportTitleDataTable;

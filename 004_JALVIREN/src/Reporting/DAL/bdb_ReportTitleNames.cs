@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using JALVIREN;
-using JALVIREN.Framework;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 using tmbdb_ReportTitleNames = JALVIREN.Reporting.DataSets.tdsbdb_ReportTitleNames.bdb_ReportTitleNamesDataTable;

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Data; 
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Domain.Vo;
 using JALVIREN.Presentation.DataSets.View;
 
 #endregion

@@ -7,7 +7,6 @@ namespace JALVIREN.Presentation.DAL.View
     using System.Data;
     using JALVIREN.Framework.DataAccess;
     using JALVIREN.Framework.Translation;
-    using JALVIREN.Common.CommonData;
 
     public partial class app_MenuItems
     {

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Text;
-using JALVIREN.Products.DomainModels;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common;
-using JALVIREN.Products.Common;
-using JALVIREN.Framework.Translation;
 
 namespace JALVIREN.Products.DAL.Composition
 {

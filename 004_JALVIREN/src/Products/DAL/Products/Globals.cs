@@ -3,7 +3,6 @@ using System;
 using System.Data;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common.Exceptions;
 
 namespace JALVIREN.Products.DAL.Products

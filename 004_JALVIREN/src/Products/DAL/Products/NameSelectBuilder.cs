@@ -5,7 +5,6 @@ using System.Text;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Products.DataSets.Products;
-using JALVIREN.Common.CommonData;
 using JALVIREN.Common.SQLCLR;
 using JALVIREN.Common;
 

@@ -4,9 +4,6 @@ using System.Data;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Framework.DataAccess;
-using JALVIREN.Common.CommonData;
-using JALVIREN.Common.CommonData.Translation;
 
 namespace JALVIREN.Products.DAL.Products
 {
@@ -82,6 +79,8 @@ namespace JALVIREN.Products.DAL.Products
             // name outside this list throws, so a new searchable column must be added here.
             switch(proposedFieldName.ToLower()){
                 case "prod_bignr":
+                case "prod_jalvirennr":
+                case "jalvirennr":
                     strderel="prod_jalvirenNr";
                     break;
                 case "prod_casnr":
@@ -127,6 +126,7 @@ namespace JALVIREN.Products.DAL.Products
                     strderel="prod_gevaarsidentnr";
                 break;
                 case "prod_catalogusnr":
+                case "prod_egcatalogusnr":
                     strderel = "prod_catalogusNr";
                     break;
                 case "prod_reachregrnr":

@@ -8,9 +8,7 @@ using System.Configuration;
 using JALVIREN.Common;
 using JALVIREN.Common.CommonData;
 using JALVIREN.Common.SQLCLR;
-using JALVIREN.Common.TableValuedDataTypes;
 
-using JALVIREN.Domain.Entities.Products;
 
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
@@ -18,8 +16,6 @@ using JALVIREN.Framework.DataAccess;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DataSets.Values;
 using JALVIREN.Products.DAL.Products.ProductSearch;
-using JALVIREN.Products.DAL.Translation;
-using JALVIREN.Framework.Translation;
 using Microsoft.SqlServer.Server;
 
 namespace JALVIREN.Products.DAL.Products
@@ -456,7 +452,7 @@ namespace JALVIREN.Products.DAL.Products
             Boolean firstSearchCriterium = true;
             foreach (tdsProductSearchCriteria.tblCriteriaRow searchCriterium in searchCriteria.tblCriteria)
             {
-                AbstractSelectBuilder selectBuilder = SelectBuilderFactory.CreateSelectBuilder(searchCriterium.Criteria_Type);
+                ISelectBuilder selectBuilder = SelectBuilderFactory.CreateSelectBuilder(searchCriterium.Criteria_Type);
                 // Builders always receive ExcludeVirtual and rank 1, whatever virtualOption and
                 // searchRank were. The virtual filter for the whole query is the WHERE clause
                 // above.
@@ -578,7 +574,7 @@ namespace JALVIREN.Products.DAL.Products
             Boolean firstSearchCriterium = true;
             foreach (tdsProductSearchCriteria.tblCriteriaRow searchCriterium in searchCriteria.tblCriteria)
             {
-                AbstractSelectBuilder selectBuilder = SelectBuilderFactory.CreateSelectBuilder(searchCriterium.Criteria_Type);
+                ISelectBuilder selectBuilder = SelectBuilderFactory.CreateSelectBuilder(searchCriterium.Criteria_Type);
                 string clause = selectBuilder.CreateQuery(searchCriterium, parameters, intCount, SearchVirtualOption.ExcludeVirtual, 1);
 
                 if (!firstSearchCriterium)

@@ -4,8 +4,6 @@ using System.Data;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Framework.DataAccess;
-using JALVIREN.Common.CommonData.Search;
 
 namespace JALVIREN.Products.DAL.Products
 {

@@ -3,10 +3,7 @@ using System.Data.SqlClient;
 using System.Data;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Translation;
-using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DataSets.ProductSearcher;
 
 namespace JALVIREN.Products.DAL.Products

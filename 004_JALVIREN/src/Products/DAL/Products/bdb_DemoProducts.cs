@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Products.DataSets.Products;
 

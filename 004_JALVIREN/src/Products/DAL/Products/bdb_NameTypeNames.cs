@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common;
-using JALVIREN.Products.DataSets;
 
 namespace JALVIREN.Products.DAL.Products
 {

@@ -6,15 +6,12 @@ using System.Text;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common;
 
-using JALVIREN.Products.DataSets.Products;
 using tdsbdb_Products = JALVIREN.Products.DataSets.Products.tdsbdb_Products;
 using bdb_ProductsDataTable = JALVIREN.Products.DataSets.Products.tdsbdb_Products.bdb_ProductsDataTable;
 
 using tdsbdb_NameTypes = JALVIREN.Products.DataSets.Products.tdsbdb_NameTypes;
 using bdb_NameTypesDataTable = JALVIREN.Products.DataSets.Products.tdsbdb_NameTypes.bdb_NameTypesDataTable;
 
-using JALVIREN.Products.DataSets.Products.tdsbdb_ProductsTableAdapters;
-using JALVIREN.Framework.Common.Exceptions;
 
 namespace JALVIREN.Products.DAL.Products
 {

@@ -5,15 +5,11 @@ using System.Text;
 using System.Linq;
 
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.DataAccess;
 
-using JALVIREN.Products.DataSets.Products;
 using tdsbdb_Products = JALVIREN.Products.DataSets.Products.tdsbdb_Products;
 using bdb_ProductsDataTable = JALVIREN.Products.DataSets.Products.tdsbdb_Products.bdb_ProductsDataTable;
 
-using JALVIREN.Products.DataSets.Products.tdsbdb_ProductsTableAdapters;
 
 namespace JALVIREN.Products.DAL.Products
 {

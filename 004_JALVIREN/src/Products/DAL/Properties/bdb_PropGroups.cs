@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Translation;
 using JALVIREN.Products.DataSets.Properties;
 
 namespace JALVIREN.Products.DAL.Properties

@@ -10,7 +10,6 @@ using JALVIREN.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Translation;
 using JALVIREN.Products.DataSets.Properties;
 
 

@@ -5,7 +5,6 @@ using System.Data;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
-using JALVIREN.Common;
 
 namespace JALVIREN.Products.DAL.Values
 {

@@ -3,7 +3,6 @@ namespace JALVIREN.Products.DAL.Values
     using System;
     using System.Data;
     using System.Data.Common;
-    using JALVIREN.Common.CommonData;
     using JALVIREN.Framework.DataAccess;
     using JALVIREN.Framework.Common;
     using JALVIREN.Products.DataSets.Values;

@@ -8,11 +8,8 @@ namespace JALVIREN.Products.DAL.Values
     using System.Text;
 
     using JALVIREN.Common;
-    using JALVIREN.Common.CommonData;
     using JALVIREN.Framework.Common;
     using JALVIREN.Framework.DataAccess;
-    using JALVIREN.Products.Domain.Common;
-    using JALVIREN.Products.Domain.Helpers;
     using JALVIREN.Products.DataSets.Values;
 
     /// <summary>

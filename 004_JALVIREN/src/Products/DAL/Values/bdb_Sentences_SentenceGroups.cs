@@ -6,16 +6,10 @@ using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Products.BLO.Properties;
-using JALVIREN.Products.BLO.Rules;
 using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Products.DataSets.Values;
-using JALVIREN.Products.DataSets.Texts;
-using JALVIREN.Common.CommonData;
-using JALVIREN.Framework.DataAccess.Providers;
 using JALVIREN.Common;
 using JALVIREN.Products.DAL.Properties;
-using JALVIREN.Products.BLO.Values;
 using System.Data.Common;
 
 namespace JALVIREN.Products.DAL.Values

@@ -4,7 +4,6 @@ using System.Text;
 using JALVIREN.Products.DataSets.Values;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Products.DAL.Values;
 
 namespace JALVIREN.Products.DAL.Values	
 {

@@ -5,9 +5,7 @@ namespace JALVIREN.Products.DAL.Values {
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Data.Common;
-	using JALVIREN.Common.CommonData;
 	using JALVIREN.Framework.DataAccess;
-	using JALVIREN.Framework.Common;
 	using JALVIREN.Products.DataSets.Values;
 	
 	

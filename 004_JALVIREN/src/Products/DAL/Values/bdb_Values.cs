@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Text;
 using JALVIREN.Common;
-using JALVIREN.Products.DataSets.Modules;
 using JALVIREN.Products.DataSets.Values;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;

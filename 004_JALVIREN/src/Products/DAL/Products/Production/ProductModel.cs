@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using JALVIREN.Common.CommonData;
 using JALVIREN.Framework.Common;
 using System.Linq;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Products.DataSets.Values;
 using System.Text;
-using JALVIREN.Common.Server;
 
 namespace JALVIREN.Products.DAL.Products.Production
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Products.DataSets.Production;
 
 /// <summary>
 /// This class encapsulates all table level query functionalities for

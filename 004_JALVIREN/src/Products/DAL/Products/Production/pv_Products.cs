@@ -3,7 +3,6 @@ namespace JALVIREN.Products.DAL.Products.Production
 	using System;
 	using JALVIREN.Framework.Common;
 	using JALVIREN.Framework.DataAccess;
-	using JALVIREN.Products.DataSets.Production;
 	using System.Data;
 	
 	/// <summary>

@@ -9,7 +9,6 @@ using Microsoft.SqlServer.Server;
 
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Products.DataSets;
 using JALVIREN.Products.DataSets.Production;
 
 namespace JALVIREN.Products.DAL.Products.Production

@@ -7,7 +7,6 @@ namespace JALVIREN.Products.DAL.Products.Production
 	using System.Data.OleDb;
 	using JALVIREN.Framework.Common;
 	using JALVIREN.Framework.DataAccess;
-	using JALVIREN.Products.DataSets.Production;
 	
 	
 	/// <summary>
