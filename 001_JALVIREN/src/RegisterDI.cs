@@ -4,7 +4,7 @@ using JALVIREN.BUS.Interfaces.Products;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 using JALVIREN.BUS.Interfaces.Products.Values;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace JALVIREN
 {

@@ -83,7 +83,7 @@ namespace JALVIREN.Framework.Common
       return strongName.PublicKey.ToString() == new StrongNamePublicKeyBlob(own).ToString();
     }
 
-    public static string XMLSerialize<T>(T value)
+    public static string XMLSerialize<T>(this T value)
     {
       XmlSerializer serializer = new XmlSerializer(typeof(T));
       using (StringWriter writer = new StringWriter())
@@ -93,7 +93,7 @@ namespace JALVIREN.Framework.Common
       }
     }
 
-    public static T XMLDeserialize<T>(string xml)
+    public static T XMLDeserialize<T>(this string xml)
     {
       XmlSerializer serializer = new XmlSerializer(typeof(T));
       using (StringReader reader = new StringReader(xml))

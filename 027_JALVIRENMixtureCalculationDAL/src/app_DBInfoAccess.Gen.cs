@@ -1,13 +1,10 @@
 namespace JALVIREN.MixtureCalculation.DAL {
     using System;
     using System.Data;
-    using JALVIREN.Framework;
     using JALVIREN.Framework.Common;
     using JALVIREN.Framework.DataAccess;
     using JALVIREN.Enterprise.DataSets;
-    using JALVIREN.Common.Domain;
-    using JALVIREN.Common.Domain.Base;
-    using JALVIREN.Framework.Common.Logging;
+    using static JALVIREN.Framework.Common.Logging;
     /// <summary>
     /// Static read-only access to app_DBInfo; it sits in the MixtureCalculation.DAL namespace but
     /// returns the Enterprise tdsapp_DBInfo dataset.

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using JALVIREN.Configuration;
+using JALVIREN.Configuration.TDS;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
 

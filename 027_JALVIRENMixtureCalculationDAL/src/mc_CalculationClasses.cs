@@ -5,7 +5,6 @@ namespace JALVIREN.MixtureCalculation.DAL
 	using System.Text;
 	using JALVIREN.Framework.Common;
 	using JALVIREN.Framework.DataAccess;
-	using JALVIREN.Domain.Extensions.DataTableExtension;
 	using JALVIREN.MixtureCalculation.Domain.Datasets;
 	using DAL = JALVIREN.MixtureCalculation.DAL;
 

@@ -1,12 +1,9 @@
 namespace JALVIREN.MixtureCalculation.DAL {
     using System;
     using System.Data;
-    using JALVIREN.Framework;
     using JALVIREN.Framework.Common;
     using JALVIREN.Framework.DataAccess;
-    using JALVIREN.Common.Domain;
-    using JALVIREN.Common.Domain.Base;
-    using JALVIREN.Framework.Common.Logging;
+    using static JALVIREN.Framework.Common.Logging;
     using JALVIREN.MixtureCalculation.Domain.Datasets.Mixtures;
     /// <summary>
     /// Static read-only access to mi_Mixtures; apart from the IncludeDeleted methods, rows with

@@ -6,7 +6,6 @@ using JALVIREN.Import.Domain;
 using JALVIREN.MixtureCalculation.Common.Excel;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Domain.Gateway;
 using JALVIREN.MixtureCalculation.Domain.GHSLabelling;
 using System;
 

@@ -179,7 +179,7 @@ namespace JALVIREN.Enterprise.BUS
             CommonMethods.InitMethod();
             // Only the fields are returned, without the link rows; the method below includes the
             // link type.
-            return new CustomerFieldGroups().ListFieldsLinkedOnCustomerFieldGroupByGroupId(cfgId);
+            return new Enterprise.DAL.CustomerFieldGroups().ListFieldsLinkedOnCustomerFieldGroupByGroupId(cfgId);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace JALVIREN.Enterprise.BUS
         {
             CommonMethods.InitMethod();
             // Fields are returned together with their group link rows and ordered by group id.
-            return new CustomerFieldGroups().ListFieldsLinkedOnCustomerFieldGroupWithGroupLinkOrderByGroupId(cfgId);
+            return new Enterprise.DAL.CustomerFieldGroups().ListFieldsLinkedOnCustomerFieldGroupWithGroupLinkOrderByGroupId(cfgId);
         }
         /// <summary>
         /// Get the List of Customer Field Customer Field Group Link

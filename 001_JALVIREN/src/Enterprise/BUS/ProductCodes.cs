@@ -1,5 +1,4 @@
 using System;
-using JALVIREN.BUS.Interfaces.Enterprise;
 using JALVIREN.Common.CommonData;
 using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Enterprise.DAL;

@@ -1,5 +1,4 @@
 using System;
-using MiriTor;
 using JALVIREN.Enterprise.DAL;
 using JALVIREN.Enterprise.DataSets;
 

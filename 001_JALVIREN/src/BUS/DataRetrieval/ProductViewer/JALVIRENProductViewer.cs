@@ -5,6 +5,7 @@ using JALVIREN.BUS.Interfaces.Products;
 using JALVIREN.Common;
 using JALVIREN.Common.CommonData;
 using JALVIREN.Enterprise.BUS;
+using Departments = JALVIREN.Enterprise.BUS.Departments;
 using JALVIREN.Framework.Common;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Properties;

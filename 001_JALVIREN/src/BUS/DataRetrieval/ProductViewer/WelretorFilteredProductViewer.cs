@@ -7,19 +7,12 @@ using JALVIREN.Products.DataSets.Composition;
 using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Enterprise.DataSets;
 using DSPresentation = JALVIREN.Presentation.DataSets.View;
-using JALVIREN.Database.JALVIRENProductDB;
 using System.Data.SqlClient;
-using JALVIREN.Database.TypedFunctions.SecurityManagement;
 using JALVIREN.Common;
 using JALVIREN.Products;
 using JALVIREN.Framework.Common;
 using JALVIREN.Presentation;
-using Microsoft.Practices.Unity;
-using JALVIREN.BUS.DataRetrieval.Dictionary;
-using JALVIREN.BUS.Product;
 using JALVIREN.Common.CommonData;
-using JALVIREN.DAL.Model.DataMapping;
-using JALVIREN.BUS.Dictionary;
 using JALVIREN.BUS.Interfaces.DataRetrieval;
 
 namespace JALVIREN.BUS.DataRetrieval.ProductViewer

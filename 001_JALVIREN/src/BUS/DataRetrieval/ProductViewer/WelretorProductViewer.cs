@@ -8,6 +8,7 @@ using JALVIREN.BUS.Interfaces.Pictures;
 using JALVIREN.BUS.Interfaces.Products;
 using JALVIREN.Common;
 using JALVIREN.Enterprise.BUS;
+using Departments = JALVIREN.Enterprise.BUS.Departments;
 using JALVIREN.Enterprise.DataSets;
 using JALVIREN.Framework.Common;
 using JALVIREN.Presentation.BUS.View;

@@ -26,7 +26,7 @@ namespace JALVIREN.Presentation.BUS.View
 
             // The order of the fills is vital since the content that is retrieved by the former fill is used to retrieve the content of the successor
             // fills.
-            app_Views.FillViewsByViewID(tds.app_Views, viewId);
+            app_Views.FillViewsByViewID(tds.app_Views, viewId, null);
             // Menu items for the same viewId come back ordered by their link, and are filled after
             // the view row, as the comment above requires.
             app_MenuItems.FillMenuItemsByViewIDOrderedByLink(tds.app_MenuItems, viewId);
@@ -46,7 +46,7 @@ namespace JALVIREN.Presentation.BUS.View
 
             // The order of the fills is vital since the content that is retrieved by the former fill is used to retrieve the content of the successor
             // fills.
-            app_MenuItemsTranslated.FillMenuItemsTranslatedByFKeyMenuItemID(tds.app_MenuItemsTranslated, menuItemId);
+            app_MenuItemsTranslated.FillMenuItemsTranslatedByFKeyMenuItemID(tds.app_MenuItemsTranslated, menuItemId, null);
             // Properties, sections and elements are each filled in their stored order, so callers
             // can lay them out as returned.
             app_MenuProperties.FillMenuPropertiesByMenuItemIdOrdered(tds.app_MenuProperties, menuItemId);

@@ -3,7 +3,6 @@
 using System.Data.SqlTypes;
 using System.Transactions;
 
-using JALVIREN.BUS.Products;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Translation;
 

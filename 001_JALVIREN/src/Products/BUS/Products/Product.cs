@@ -12,14 +12,8 @@ using JALVIREN.Products.DataSets.Values;
 using JALVIREN.Products.BUS.Values;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DAL.Products;
-using JALVIREN.Breeze.Base;
 using JALVIREN.BUS.Interfaces.Products;
-using JALVIREN.BUS.Interfaces.Translation;
-using JALVIREN.Enterprise.Base;
 using JALVIREN.Enterprise.DAL;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Configuration;
-using JALVIREN.Enterprise.DAL.Enterprise;
 
 namespace JALVIREN.Products.BUS.Products
 {

@@ -6,23 +6,16 @@ using System.Linq;
 
 using JALVIREN.BUS;
 using JALVIREN.Common;
-using JALVIREN.Domain;
-using JALVIREN.BUS.Interfaces;
-using JALVIREN.DAL.Interfaces;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.BUS.Interfaces.Products;
-using JALVIREN.BUS.Interfaces.Admin;
 using JALVIREN.Framework.Security;
 using JALVIREN.Products.DAL.Products;
 using JALVIREN.Products.DAL.Properties;
 using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DataSets.Properties;
-using JALVIREN.Products.Domain;
 using JALVIREN.Products.DAL;
-using JALVIREN.Products.DAL.Interfaces;
 using JALVIREN.Framework.Translation;
-using Microsoft.Practices.ObjectBuilder2;
 using JALVIREN.Common.SQLCLR;
 
 namespace JALVIREN.Products.BUS.Products

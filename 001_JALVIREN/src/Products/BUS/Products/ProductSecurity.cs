@@ -5,7 +5,6 @@ using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DAL.Products;
 using JALVIREN.Products.BUS.Composition;
 using JALVIREN.Framework.Translation;
-using JALVIREN.Products.BUS.Interfaces.Products;
 using System.Transactions;
 using JALVIREN.Products.DataSets.Composition;
 using JALVIREN.Products.DAL.Composition;

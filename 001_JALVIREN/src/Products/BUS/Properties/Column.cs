@@ -4,7 +4,6 @@ using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Products.DAL.Properties;
-using JALVIREN.BUS.Interfaces.Products.Properties;
 
 namespace JALVIREN.Products.BUS.Properties
 {
@@ -112,7 +111,7 @@ namespace JALVIREN.Products.BUS.Properties
         public int GetNextColumnNumber(int prop_id)
         {
             CommonMethods.InitMethod();
-            Products.DAL.Properties.Columns columns = new JALVIREN.Products.DAL.Properties.Columns();
+            JALVIREN.Products.DAL.Properties.Columns columns = new JALVIREN.Products.DAL.Properties.Columns();
             return columns.GetNextColumnNumber(prop_id);
         }
     }

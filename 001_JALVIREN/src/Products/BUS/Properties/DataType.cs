@@ -1,6 +1,5 @@
 using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Products.DAL.Properties;
-using JALVIREN.BUS.Interfaces.Products.Properties;
 using JALVIREN.Framework.Common;
 
 namespace JALVIREN.Products.BUS.Properties

@@ -185,7 +185,7 @@ namespace JALVIREN.Products.BUS.Properties
         public bool CheckPropColumnsExists(int prop_id, int col_id)
         {
             CommonMethods.InitMethod();
-            return Products.DAL.Properties.bdb_Properties.CheckPropColumnsExists(prop_id, col_id);
+            return JALVIREN.Products.DAL.Properties.bdb_Properties.CheckPropColumnsExists(prop_id, col_id);
         }
 
         /// <summary>

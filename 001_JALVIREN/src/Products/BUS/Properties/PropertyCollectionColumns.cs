@@ -17,7 +17,7 @@ namespace JALVIREN.Products.BUS.Properties
         public tdsPropertyCollectionColumn ListPropertyCollectionColumnsWithNamesByPcpId(Guid pcp_id)
         {
             CommonMethods.InitMethod();
-            return Products.DAL.Properties.PropertyCollectionColumns.ListPropertyCollectionColumnsWithNamesByPcpId(pcp_id);
+            return JALVIREN.Products.DAL.Properties.PropertyCollectionColumns.ListPropertyCollectionColumnsWithNamesByPcpId(pcp_id);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace JALVIREN.Products.BUS.Properties
         public tdsPropertyCollectionProperty ListPropertyCollectionPropertiesWithNamesByPcId(Guid pc_id)
         {
             CommonMethods.InitMethod();
-            return Products.DAL.Properties.PropertyCollectionProperties.ListPropertyCollectionPropertiesWithNamesByPcId(pc_id);
+            return JALVIREN.Products.DAL.Properties.PropertyCollectionProperties.ListPropertyCollectionPropertiesWithNamesByPcId(pc_id);
         }
     }
 }

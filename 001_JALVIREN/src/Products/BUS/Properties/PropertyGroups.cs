@@ -13,7 +13,6 @@ using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.Common;
 using JALVIREN.Common.CommonData;
 using System.Text.RegularExpressions;
-using JALVIREN.Products.BO;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 
 #endregion

@@ -10,7 +10,6 @@ using JALVIREN.Products.DataSets;
 using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.Common;
 using JALVIREN.Common.CommonData;
-using JALVIREN.Products.BO;
 using System.Web.UI.WebControls;
 using System.Security.Cryptography;
 using JALVIREN.BUS.Interfaces.Products.Properties;

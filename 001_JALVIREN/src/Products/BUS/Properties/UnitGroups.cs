@@ -1,8 +1,6 @@
 #region Using directives
 using System.Transactions;
 
-using JALVIREN.Products.BO;
-using JALVIREN.BUS.Translation;
 
 using JALVIREN.Products.DAL.Properties;
 using JALVIREN.Products.DataSets;
@@ -11,10 +9,7 @@ using JALVIREN.Products.DataSets.Products;
 
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Translation;
-using JALVIREN.BUS.Security;
-using JALVIREN.BUS.Products;
 
-using JALVIREN.BUS.Countries;
 #endregion
 
 namespace JALVIREN.Products.BUS.Properties

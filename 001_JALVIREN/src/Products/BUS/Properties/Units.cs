@@ -7,13 +7,9 @@ using JALVIREN.Products.DataSets.Products;
 using JALVIREN.Products.DataSets.Properties;
 
 using JALVIREN.Products.DataSets;
-using JALVIREN.Products.BO;
-using JALVIREN.BUS.Translation;
 using JALVIREN.Framework.Translation;
 using JALVIREN.Framework.Common;
 using JALVIREN.Common.CommonData;
-using JALVIREN.BUS.Security;
-using JALVIREN.BUS.Products;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 
 #endregion

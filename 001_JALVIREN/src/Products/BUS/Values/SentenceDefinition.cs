@@ -1,6 +1,5 @@
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Products.DataSets.Values;
-using JALVIREN.Products.DataSets.Values.tdsbdb_SentenceDefinitionTableAdapters;
 using JALVIREN.Products.DAL.Values;
 using JALVIREN.Framework.Common;
 

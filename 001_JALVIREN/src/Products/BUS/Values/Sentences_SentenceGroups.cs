@@ -1,7 +1,6 @@
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Products.DataSets.Values;
-using JALVIREN.Products.DataSets.Values.tdsbdb_Sentences_SentenceGroupsTableAdapters;
 using JALVIREN.Products.DAL.Values;
 
 namespace JALVIREN.Products.BUS.Values

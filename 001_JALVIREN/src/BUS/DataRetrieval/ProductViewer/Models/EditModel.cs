@@ -19,7 +19,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer.Models
     class EditModel : IProductViewerModel
     {
         private JALVIREN.Products.BUS.Composition.Composition CompositionReader { get; set; }
-        private JALVIRENProductViewer Model { get; set; }
+        private JALVIREN.DAL.DataRetrieval.ProductViewer.JALVIRENProductViewer Model { get; set; }
         private JALVIREN.Products.BUS.Products.ProductNames ProductNamesReader { get; set; }
         private JALVIREN.BUS.Interfaces.Products.IProduct ProductReader { get; set; }
 
@@ -29,7 +29,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer.Models
         {
             // Each instance builds its own readers, so instances share no reader state.
             CompositionReader = new Products.BUS.Composition.Composition();
-            Model = new JALVIRENProductViewer();
+            Model = new JALVIREN.DAL.DataRetrieval.ProductViewer.JALVIRENProductViewer();
             ProductNamesReader = new Products.BUS.Products.ProductNames();
             ProductReader = new Products.BUS.Products.Product();
             ValuesReader = new Products.BUS.Values.ValueManager();

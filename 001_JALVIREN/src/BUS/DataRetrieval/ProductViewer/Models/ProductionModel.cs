@@ -24,7 +24,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer.Models
         /// data goes through ProductViewer instead.
         /// </summary>
         private Products.DAL.Products.Production.ProductModel Model { get; set; }
-        private JALVIRENProductViewer ProductViewer { get; set; }
+        private JALVIREN.DAL.DataRetrieval.ProductViewer.JALVIRENProductViewer ProductViewer { get; set; }
         private JALVIREN.Products.BUS.Products.ProductNames ProductNamesReader { get; set; }
         private JALVIREN.BUS.Interfaces.Products.IProduct ProductReader { get; set; }
 
@@ -35,7 +35,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer.Models
             // Each instance builds its own readers, so instances share no reader state.
             CompositionReader = new Products.BUS.Composition.Composition();
             Model = new JALVIREN.Products.DAL.Products.Production.ProductModel();
-            ProductViewer = new JALVIRENProductViewer();
+            ProductViewer = new JALVIREN.DAL.DataRetrieval.ProductViewer.JALVIRENProductViewer();
             ProductNamesReader = new Products.BUS.Products.ProductNames();
             ProductReader = new Products.BUS.Products.Product();
             ValuesReader = new Products.BUS.Values.ValueManager();
