@@ -1,5 +1,4 @@
 using JALVIREN.MixtureCalculation.Domain;
-using System.Xml.Serialization;
 
 namespace MixLab
 {

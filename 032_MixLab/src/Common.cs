@@ -1,18 +1,12 @@
 using JALVIREN.Common.SQLCLR;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.ErrorHandling;
-using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.MixtureCalculation.Common;
-using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Proxy;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Drawing;
-using System.ServiceModel;
 
 namespace MixLab
 {

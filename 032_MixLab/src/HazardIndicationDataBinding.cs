@@ -1,6 +1,5 @@
 using System;
 using JALVIREN.MixtureCalculation.Domain;
-using JALVIREN.MixtureCalculation.Domain.Data;
 
 namespace MixLab
 {

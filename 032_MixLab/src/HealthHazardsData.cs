@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JALVIREN.MixtureCalculation.Domain;
-using JALVIREN.MixtureCalculation.Domain.Data;
 
 namespace MixLab
 {

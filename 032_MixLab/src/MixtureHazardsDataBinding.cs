@@ -1,4 +1,3 @@
-using JALVIREN.MixtureCalculation.Domain;
 using System;
 using System.Collections.Generic;
 namespace MixLab

@@ -5,21 +5,16 @@ using JALVIREN.Framework.ServicesCommon;
 using JALVIREN.MixtureCalculation.Common;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
-using System.Net;
 using System.Net.Security;
-using System.ServiceModel;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using JALVIREN.Products.BUS.Products;
 using JALVIREN.BUS.Interfaces;
 using JALVIREN.BUS.Interfaces.Products;
 using System.Reflection;
 using JALVIREN.Common;
 using System.IO;
 using System.Text;
-using JALVIREN.Framework.Translation;
 
 namespace MixLab
 {

@@ -1,11 +1,8 @@
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.ErrorHandling;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using MixLab.Properties;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
 using JALVIREN.MixtureCalculation.Domain.Data.Classes;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

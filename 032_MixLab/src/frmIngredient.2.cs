@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 
 using System.Linq;
 using System.Windows.Forms;
-using JALVIREN.Common.CommonData;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Translation;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Datasets;
-using JALVIREN.MixtureCalculation.Domain.Data;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using JALVIREN.MixtureCalculation.Proxy.DomainProxy;
 
 namespace MixLab
 {
@@ -24,13 +20,13 @@ namespace MixLab
 
 			// Nothing is bound when there are no statements, so the grid keeps whatever DataSource
 			// it had before and the column indexes below are never touched on an empty grid.
-			if ((Ingredient.HazardsBinding.PhysicalHazards == null) || (((PhysicalHazardsData)Ingredient.HazardsBinding.PhysicalHazards).PhysicalHazardStatements.Count == 0))
+			if ((Ingredient.HazardsBinding.PhysicalHazards == null) || (Ingredient.HazardsBinding.PhysicalHazards.PhysicalHazardStatements.Count == 0))
 				return;
 
 			var db = ((IMixtureCalculator)Model).ListClassificationHazards();
 
 			var input = new List<HazardIndication>();
-			foreach (var haz in ((PhysicalHazardsData)Ingredient.HazardsBinding.PhysicalHazards).PhysicalHazardStatements)
+			foreach (var haz in Ingredient.HazardsBinding.PhysicalHazards.PhysicalHazardStatements)
 			{
 				// First() throws if a stored statement ID is absent from the classification list;
 				// each statement must have a matching entry there.

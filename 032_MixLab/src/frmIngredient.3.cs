@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JALVIREN.MixtureCalculation.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.MixtureCalculation.Domain;
 

@@ -1,10 +1,9 @@
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ErrorHandling;
 using JALVIREN.Framework.Translation;
-using JALVIREN.MixtureCalculation.Common;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,24 +1,11 @@
 using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.Framework.ErrorHandling;
 using System;
-using System.Xml.Serialization;
-using System.IO;
 using JALVIREN.Framework.Common;
-using JALVIREN.MixtureCalculation.Domain.Constants;
-using JALVIREN.MixtureCalculation.Domain.Interfaces;
 using JALVIREN.Framework.Translation;
 using JALVIREN.MixtureCalculation.Domain.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using JALVIREN.MixtureCalculation.Domain.Resources.Strings;
-using System.ServiceModel;
-using JALVIREN.MixtureCalculation.Domain.Calculations.MAC.MWT;
-using System.Linq;
-using JALVIREN.MixtureCalculation.Domain.Classifications.EASHC.FCP;
-using JALVIREN.Common.CommonData;
-using System.ServiceModel.Security;
-using JALVIREN.MixtureCalculation.Domain;
-using JALVIREN.MixtureCalculation.Domain.Calculations.MAC.SAPI;
 using System.Drawing;
 
 namespace MixLab
@@ -666,7 +653,7 @@ namespace MixLab
             try
             {
                 //Edit
-                if ((e.ColumnIndex == 0) && (e.RowIndex != -1))
+                if ((e.ColumnIndex >= 0 && this.dgvIngredients.Columns[e.ColumnIndex].Name == "Edit") && (e.RowIndex != -1))
                 {
                     // The row index is used directly as a position in Ingredients, so this only
                     // picks the right ingredient while the grid rows stay in the same order as the
@@ -680,7 +667,7 @@ namespace MixLab
                     this.bsIngredients.ResetBindings(true);
                 }
                 //Refresh
-                if ((e.ColumnIndex == 1) && (e.RowIndex != -1))
+                if ((e.ColumnIndex >= 0 && this.dgvIngredients.Columns[e.ColumnIndex].Name == "Refresh") && (e.RowIndex != -1))
                 {
                     DialogResult result = UIHandler.ShowConfirmationBox(2267, "#Are you sure?#", 2242, null, null);
 
@@ -695,13 +682,13 @@ namespace MixLab
                 }
 
                 //Save
-                if ((e.ColumnIndex == 2) && (e.RowIndex != -1))
+                if ((e.ColumnIndex >= 0 && this.dgvIngredients.Columns[e.ColumnIndex].Name == "Save") && (e.RowIndex != -1))
                 {
                     this.SaveIngredient(this.Ingredients[e.RowIndex]);
                 }
 
                 //Delete
-                if ((e.ColumnIndex == 3) && (e.RowIndex != -1))
+                if ((e.ColumnIndex >= 0 && this.dgvIngredients.Columns[e.ColumnIndex].Name == "Delete") && (e.RowIndex != -1))
                 {
                     DialogResult result = UIHandler.ShowConfirmationBox(2428, "#Are you sure you want to delete this product?#", 2427, null, null);
 

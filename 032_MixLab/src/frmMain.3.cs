@@ -1,21 +1,14 @@
 using System;
-using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Compression;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ErrorHandling;
 using JALVIREN.Framework.Translation;
-using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
-using Unity = JALVIREN.MixtureCalculation.Common.Unity;
-using MixLabProxy = JALVIREN.MixtureCalculation.Proxy.MixLabProxy;
 
 namespace MixLab
 {

@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using JALVIREN.Common.CommonData;
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.ErrorHandling;
-using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using JALVIREN.MixtureCalculation.Proxy;
 
 namespace MixLab
 {
@@ -196,7 +189,7 @@ namespace MixLab
             {
                 MixData.Hazards.HealthHazards.EyeDamageAndIrritationCategories.IndicationOfEyeIrritationByInVitro = false;
             }
-            if (this.rbEyeDamageYes.Checked)
+            if (this.rbEyeIrritationYes.Checked)
             {
                 MixData.Hazards.HealthHazards.EyeDamageAndIrritationCategories.IndicationOfEyeIrritationByInVitro = true;
             }

@@ -1,32 +1,18 @@
-using JALVIREN.Common.CommonData.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.ErrorHandling;
 using JALVIREN.Framework.Translation;
-using JALVIREN.MixtureCalculation.Common.Logging;
 using JALVIREN.MixtureCalculation.Domain;
 using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Domain.Exceptions;
-using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using JALVIREN.MixtureCalculation.Proxy;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Web;
 using System.Windows.Forms;
 using System.Xml;
-using JALVIREN.MixtureCalculation.Domain.Data.Classes;
-using JALVIREN.MixtureCalculation.Domain.Constant;
-using JALVIREN.MixtureCalculation.Domain.Helper;
-using JALVIREN.MixtureCalculation.Domain.Validators;
-using MixLab.Resources;
-using JALVIREN.MixtureCalculation.Common;
 
 namespace MixLab
 {
-    using JALVIREN.ProductionSelection.GUI;
     using BindingSource = System.Windows.Forms.BindingSource;
 
 

@@ -1,23 +1,7 @@
 using JALVIREN.Framework.Common;
-using JALVIREN.Framework.ErrorHandling;
-using JALVIREN.Framework.Security.ClientSecurity;
-using JALVIREN.Framework.Translation;
-using JALVIREN.Framework.UI.WinForms;
-using JALVIREN.MixtureCalculation.Domain;
-using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Domain.Interfaces;
-using JALVIREN.MixtureCalculation.Domain.UserSwitches;
-using JALVIREN.MixtureCalculation.Exceptions;
-using JALVIREN.Products.GUI.ProductSelectionBar;
-using JALVIREN.Products.Logging;
-using Microsoft.Practices.Unity;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
-using System.ServiceModel;
 using System.Windows.Forms;
-using System.Resources;
-using JALVIREN.MixtureCalculation.Domain.Interfaces.Data.Generatable;
 
 namespace MixLab
 {
@@ -26,11 +10,6 @@ namespace MixLab
     /// </summary>
     public partial class frmMain : Form
     {
-        private IMixLab Model;
-
-        private List<HazardIndicationDataBinding> PhysicalHazardStatements;
-        private List<IngredientDataBinding> Ingredients;
-
         public void SetIngredientInfo()
         {
             CommonMethods.InitMethod();

@@ -7,7 +7,7 @@ using JALVIREN.MixtureCalculation.Common;
 using JALVIREN.MixtureCalculation.Domain.Datasets;
 using JALVIREN.MixtureCalculation.Domain.Interfaces;
 using JALVIREN.Framework.Translation;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MixLab
 {
