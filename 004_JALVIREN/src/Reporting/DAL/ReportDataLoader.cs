@@ -2000,7 +2000,7 @@ namespace JALVIREN.Reporting.DAL
             SQL.AppendLine(CreateProductSelectionStatement());
             SQL.AppendLine("\t\t\t\t\t\t\t) VIRT ");
             SQL.AppendLine("                   INNER JOIN BDB_Values V ");
-            SQL.AppendLine("\t\t\t\t\t\t\tON VIRT.virt_prod_jalvirenNr = V.prod_jalvirenNr ");
+            SQL.AppendLine("\t\t\t\t\t\t\tON VIRT.virt_prod_bignr = V.prod_jalvirenNr ");
             SQL.AppendLine("\t\t\t\t\tLEFT OUTER JOIN bdb_ValueCustomersState VCS ");
             SQL.AppendLine("                           ON V.val_id = VCS.val_id ");
             // With no customer, VC is a one-row derived table of NULLs. VC.cust_id is then always
@@ -2767,7 +2767,7 @@ namespace JALVIREN.Reporting.DAL
 
             SQL.AppendLine("                           \t\t\t) VIRT ");
             SQL.AppendLine("                           \t\t\tINNER JOIN BDB_Values V ");
-            SQL.AppendLine("                   \t\t\t\t    ON VIRT.virt_prod_jalvirenNr = V.prod_jalvirenNr ");
+            SQL.AppendLine("                   \t\t\t\t    ON VIRT.virt_prod_bignr = V.prod_jalvirenNr ");
             SQL.AppendLine("                                       LEFT OUTER JOIN bdb_ValueCustomersState VCS ");
             SQL.AppendLine("                                                    ON V.val_id = VCS.val_id ");
             if (param.CustomerID == -1)

@@ -9,11 +9,11 @@ namespace JALVIREN.Products.BUS.Products
     /// </summary>
     public enum SearchPropertyTypes
     {
-        SpecialFields = 0,
         PropertyTable = 1,
         PropertyColumnTable = 2,
         ProductTable = 5,
-        NameTable = 6
+        NameTable = 6,
+        SpecialFields = 99
     }
 
     /// <summary>
