@@ -1,23 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.ServiceModel;
 using System.Text.RegularExpressions;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.DataAccess;
-using JALVIREN.Framework.Security.ServerAuthentication;
-using JALVIREN.Framework.Security.ServerSecurity;
-using JALVIREN.Framework.ServerTranslation;
-using JALVIREN.Framework.ServicesCommon.Behaviors;
+using JALVIREN.ServiceHostStandIn;
 using Xunit;
 
 namespace JALVIREN.Tests.Security
 {
     /// <summary>
-    /// Hosts the project's own WCF services (015 authentication, 017 security, 019 translation, with
-    /// 016/018/020 behind them on the SQLite stand-in) on 127.0.0.1 at a free port, and runs the
+    /// Opens the stand-in service host (stubs/ServiceHost: the project's own 015 authentication, 017
+    /// security and 019 translation services, with 016/018/020 behind them, and the stand-ins of the
+    /// MixLab services, on the SQLite stand-in) on 127.0.0.1 at a free port, and runs the
     /// client side in an application domain of its own: client and server both resolve
     /// IServerAuthentication20 through the one ServiceLocator of their domain, so they cannot share
     /// one, and Mono does not reload a changed configuration file, so the client domain gets the
@@ -27,7 +23,7 @@ namespace JALVIREN.Tests.Security
     public sealed class ServiceHostFixture : IDisposable
     {
         private readonly AppDomain ServerDomain;
-        private readonly ServerHost Host;
+        private readonly ServiceHosts Host;
         private readonly AppDomain ClientDomain;
         private readonly ClientRunner Client;
         private readonly string ClientConfigFile;
@@ -49,8 +45,8 @@ namespace JALVIREN.Tests.Security
                 ConfigurationFile = Path.Combine(baseFolder, "Security", "ServiceHost.config")
             };
             ServerDomain = AppDomain.CreateDomain("JALVIREN services", null, setup);
-            Host = (ServerHost)ServerDomain.CreateInstanceFromAndUnwrap(new Uri(typeof(ServerHost).Assembly.CodeBase).LocalPath, typeof(ServerHost).FullName);
-            Host.Open(port);
+            Host = (ServiceHosts)ServerDomain.CreateInstanceFromAndUnwrap(new Uri(typeof(ServiceHosts).Assembly.CodeBase).LocalPath, typeof(ServiceHosts).FullName);
+            Host.Open("http://127.0.0.1:" + port + "/");
 
             ClientConfigFile = Path.GetTempFileName();
             string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
@@ -109,40 +105,6 @@ namespace JALVIREN.Tests.Security
                 {
                     // Not every exception (WCF faults on Mono) can cross the domain boundary.
                     throw new InvalidOperationException(ex.ToString());
-                }
-            }
-
-            public override object InitializeLifetimeService()
-            {
-                return null;
-            }
-        }
-
-        /// <summary>Runs in the server domain.</summary>
-        public sealed class ServerHost : MarshalByRefObject
-        {
-            private readonly List<ServiceHost> Hosts = new List<ServiceHost>();
-
-            public void Open(int port)
-            {
-                Open(typeof(WCFAuthenticationManager), typeof(IServerAuthentication), port, "Authentication");
-                Open(typeof(WCFServerSecurityManager), typeof(IServerSecurity), port, "Security");
-                Open(typeof(WCFServerTranslation), typeof(IServerTranslation), port, "Translation");
-            }
-
-            private void Open(Type service, Type contract, int port, string name)
-            {
-                ServiceHost host = new ServiceHost(service, new Uri("http://127.0.0.1:" + port + "/JALVIREN/" + name));
-                DeclaredContractBehaviors.AddTo(host.AddServiceEndpoint(contract, new BasicHttpBinding(), "").Contract);
-                host.Open();
-                Hosts.Add(host);
-            }
-
-            public void Close()
-            {
-                foreach (ServiceHost host in Hosts)
-                {
-                    host.Abort();
                 }
             }
 
