@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Reflection;
 using JALVIREN.Common;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
@@ -69,7 +67,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
                 // Reached only by an enum value that parsed but has no case here, so adding a
                 // SearchEntityDataType member needs a matching case or searches on it will throw.
                 default:
-                    throw new BusinessException(CommonMessages.MissingOperators, "Missing processor for specified search operator.");
+                    throw new BusinessException((int)CommonMessages.MissingOperators, "Missing processor for specified search operator.");
             }
             return tdsOperatorData;
         }

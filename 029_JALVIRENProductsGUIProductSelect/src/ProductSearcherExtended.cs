@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JALVIREN.Common.CommonData;
 using Infragistics.Win.UltraWinGrid;
 using JALVIREN.Framework.ErrorHandling;
 using System.Collections.Generic;
@@ -16,7 +15,7 @@ using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.Framework.Translation;
 using System.ComponentModel;
 using System.Configuration;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Infragistics.Win;
 using JALVIREN.Framework.Common;
 using JALVIREN.Products.DataSets.Products;
@@ -478,8 +477,8 @@ namespace JALVIREN.Products.GUI.ProductSelection
             }
             else if (ProductData.Tables["tblProductsNames"].Rows.Count == 1)
             {
-                // The cast requires prod_JalvirenNr to hold a non-null int; a DBNull here throws.
-                m_ProductNumber = (Int32)ProductData.Tables["tblProductsNames"].Rows[0]["prod_JalvirenNr"];
+                // The cast requires prod_bignr to hold a non-null int; a DBNull here throws.
+                m_ProductNumber = (Int32)ProductData.Tables["tblProductsNames"].Rows[0]["prod_bignr"];
                 if (ProductData.Tables["tblProductsNames"].Rows[0]["prod_Name"].Equals(System.DBNull.Value))
                 {
                     m_ProductDescription = "";

@@ -21,7 +21,7 @@ using JALVIREN.BUS.Interfaces.Products;
 using JALVIREN.Products.DataSets.Products;
 
 using Infragistics.Win.UltraWinGrid;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 #endregion
 
 namespace JALVIREN.Products.GUI.ProductSelection
@@ -277,7 +277,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
             // A single match is taken without asking the user.
             if (_productData.Tables["tblProductsNames"].Rows.Count == 1 || multipleForAllOpt)
             {
-                _productNumber = (int)_productData.Tables["tblProductsNames"].Rows[0]["prod_JalvirenNr"];
+                _productNumber = (int)_productData.Tables["tblProductsNames"].Rows[0]["prod_bignr"];
                 // A null product name becomes an empty description.
                 if (_productData.Tables["tblProductsNames"].Rows[0]["prod_Name"].Equals(DBNull.Value))
                 {

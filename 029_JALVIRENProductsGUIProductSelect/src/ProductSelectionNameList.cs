@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Data;
 
 using System.Drawing;
@@ -8,11 +7,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 
-using JALVIREN.Products.BUS.Interfaces.Product;
-using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.UI.LayoutManager;
-using JALVIREN.Framework.UI.WinForms;
 using JALVIREN.Framework.ErrorHandling;
 using JALVIREN.Framework.Translation;
 
@@ -392,9 +388,9 @@ namespace JALVIREN.Products.GUI.ProductSelection
       grid.DisplayLayout.ScrollBarLook.Appearance.BackColor = Color.LightGray;
 
       //Set appropriate column captions and ordering
-      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_JalvirenNr"].Header.Caption = Translator.TranslateLabel(51, "ProductNo");
-      // Both bands must contain "prod_JalvirenNr" and "prod_Name", or the column indexer throws.
-      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_JalvirenNr"].Header.Appearance.BackColor = Color.Gray;
+      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_bignr"].Header.Caption = Translator.TranslateLabel(51, "ProductNo");
+      // Both bands must contain "prod_bignr" and "prod_Name", or the column indexer throws.
+      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_bignr"].Header.Appearance.BackColor = Color.Gray;
 
       grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_Name"].Header.Caption = Translator.TranslateLabel(52, "ProductName");
       grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_Name"].Header.Appearance.BackColor = Color.Gray;

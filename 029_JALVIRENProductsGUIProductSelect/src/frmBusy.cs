@@ -1,11 +1,8 @@
 using System;
 using JALVIREN.Framework.Common;
-using System.ComponentModel;
-using System.Windows.Forms;
 using System.Drawing;
 
 using JALVIREN.Framework.Translation;
-using CommonData = JALVIREN.Common.CommonData;
 
 namespace JALVIREN.Products.GUI.ProductSelection
 {

@@ -1,0 +1,33 @@
+-- Search groups of the product selection bar (029 ProductSelectionBar.TranslateControl, through 004
+-- ProductSearcher.ListSearchEntitiesByViewID / ListSearchEntitiesBySearchGroupID): one quick-search
+-- group (SearchType 1, SearchGroupTypes.ProductSelection) holding the number and name entities of
+-- 040_products.sql, shown in view 1. Its seg_ID is the CISProductSelectionBarSearchGroupID of
+-- 032's App.config, the group a view without its own entities (MixLab's ViewID 0) falls back to.
+CREATE TABLE app_SearchEntityGroups (
+    seg_ID uniqueidentifier NOT NULL PRIMARY KEY,
+    seg_Name nvarchar(100) NULL,
+    seg_Description nvarchar(255) NULL
+);
+
+CREATE TABLE app_SearchEntityGroupLink (
+    seglnk_ID uniqueidentifier NOT NULL PRIMARY KEY,
+    seg_ID uniqueidentifier NOT NULL,
+    se_ID uniqueidentifier NOT NULL
+);
+
+CREATE TABLE app_View_SearchEntityGroups (
+    ViewSearchEntityGroupID uniqueidentifier NOT NULL PRIMARY KEY,
+    ViewID int NOT NULL,
+    SearchType int NOT NULL,
+    seg_ID uniqueidentifier NOT NULL
+);
+
+INSERT INTO app_SearchEntityGroups (seg_ID, seg_Name, seg_Description) VALUES
+    ('6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a', 'Product selection', 'Quick search by product number or name');
+
+INSERT INTO app_SearchEntityGroupLink (seglnk_ID, seg_ID, se_ID) VALUES
+    ('5f000000-0000-4000-8000-000000000005', '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a', '5e000000-0000-4000-8000-000000000005'),
+    ('5f000000-0000-4000-8000-000000000006', '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a', '5e000000-0000-4000-8000-000000000006');
+
+INSERT INTO app_View_SearchEntityGroups (ViewSearchEntityGroupID, ViewID, SearchType, seg_ID) VALUES
+    ('5f100000-0000-4000-8000-000000000001', 1, 1, '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a');
