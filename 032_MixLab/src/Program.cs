@@ -30,6 +30,9 @@ namespace MixLab
         static void Main(string[] args)
         {
 
+            // Mono's HTTP stack resumes on the captured context: with the WinForms context on the UI
+            // thread a blocking service call could wait for itself.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

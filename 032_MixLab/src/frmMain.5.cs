@@ -731,7 +731,7 @@ namespace MixLab
             {
                 CommonMethods.InitMethod();
 
-                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(frmMain).Assembly;
                 string productName = ((System.Reflection.AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly,
                                                                 typeof(System.Reflection.AssemblyProductAttribute), false)).Product;
                 Version appVersion = assembly.GetName().Version;
