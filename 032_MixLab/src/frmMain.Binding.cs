@@ -115,6 +115,8 @@ namespace MixLab
             {
                 bsAcuteToxicityPhysicalStates.DataSource = PhysicalStates.mc_PhysicalStates;
             }
+            // Mono's combo boxes, unlike .NET's, keep no selection when their list is replaced.
+            SelectFirstItems();
         }
 
         /// <summary>
@@ -160,6 +162,16 @@ namespace MixLab
                 radioButton.Checked = true;
             }
 
+            SelectFirstItems();
+
+            dgvIngredientInfo.DataSource = null;
+        }
+
+        /// <summary>
+        /// Selects the first item of every combo box that has items.
+        /// </summary>
+        private void SelectFirstItems()
+        {
             foreach (var comboBox in new[] { cbStatus, cbPhysicalStateDuringUse, cbSkinSensitizationCategory, cbRespiratorySensitizationCategory,
                 cbSkinCorrosionAndIrritationCategory, cbEyeDamageAndIrritationCategory, cbStotSingleExposureCategory, cbStotRepeatedExposureCategory,
                 cbAspirationHazardCategory, cbKinematicViscosityRanges, cbAcuteToxicityInhalationCategory, cbAcuteToxicityDermalCategory,
@@ -171,8 +183,6 @@ namespace MixLab
                     comboBox.SelectedIndex = 0;
                 }
             }
-
-            dgvIngredientInfo.DataSource = null;
         }
 
         /// <summary>

@@ -3,23 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using JALVIREN.Framework.Security;
-using JALVIREN.MixtureCalculation.Domain;
-using JALVIREN.MixtureCalculation.Domain.Data;
-using JALVIREN.MixtureCalculation.Domain.Interfaces;
 using JALVIREN.Tests.Security;
-using CalculationResult = JALVIREN.MixtureCalculation.Domain.MixLab.Result;
 using mixlab::MixLab;
 using Xunit;
 
 namespace JALVIREN.Tests.MixLabGui
 {
     /// <summary>
-    /// MixLab's jobs through frmMain's own code (private members by reflection, the dialogs that would
-    /// block left out), with the proxies as Program registers them, against the host that
-    /// ServiceHostFixture opens.
+    /// MixLab's mixture jobs through frmMain's own handlers, with the proxies as Program registers
+    /// them, against the host that ServiceHostFixture opens.
     /// </summary>
     [Collection("JALVIREN services")]
     public class FrmMainTests
@@ -32,41 +25,58 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
-        public void LabellingASelectedHazardGivesALabel()
+        public void AnIngredientWithoutANameIsRefusedAndOneWithANameIsAdded()
         {
-            bool labelled = Services.Call(() =>
+            string[] result = Services.Call(() =>
             {
-                frmMain main = Start("tester");
-                IMixLab model = Get<IMixLab>(main, "Model");
-                Guid hazard = model.ListClassificationHazards().First().ID;
-                MixtureResult result = model.ExecuteLabelling(Get<Setting>(main, "MixLabSetting"), new List<Guid> { hazard });
-                return model.CreateMixtureResultHtml(result).Length > 0;
+                using (MixLabSession session = NewMixture("Paint A"))
+                {
+                    session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", " ", "txtConcentration", "40"))
+                        .Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtName", "Water"))
+                        .Click("btnAdd_Click");
+                    return session.Messages.Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name)).ToArray();
+                }
             });
 
-            Assert.True(labelled);
+            Assert.Equal(new[] { "The given name is invalid. Please enter a name with at least one character.", "Water" }, result);
         }
 
-        /// <summary>Program's start without its dialogs: the container, the logon and frmMain loaded.</summary>
-        private static frmMain Start(string user)
+        [Fact]
+        public void AMixtureSavedAsAndSavedAgainOpensWithItsNameAndIngredients()
         {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            typeof(frmMain).Assembly.GetType("MixLab.Program").GetMethod("Initialize", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            Assert.True(ClientSecurity.Logon("JALVIRENApplication", user, "Welcome01"));
-            frmMain main = new frmMain();
-            // Shown (not modal), so that frmMain_Load runs and the combo boxes bind their lists.
-            main.Show();
-            Application.DoEvents();
-            return main;
+            string[] result = Services.Call(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                using (MixLabSession session = NewMixture("Paint A"))
+                {
+                    session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", "Water", "txtConcentration", "40"))
+                        .Click("btnAdd_Click")
+                        .AnswerFile(file)
+                        .Click("tsmiSaveAs_Click");
+                    MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text = "Paint B";
+                    session.Click("tsmiSave_Click");
+                    Assert.Empty(session.Messages);
+                }
+                using (MixLabSession session = new MixLabSession("tester"))
+                {
+                    session.AnswerFile(file).Click("tsmiOpenMixture_Click");
+                    File.Delete(file);
+                    return session.Messages.Concat(new[] { MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text })
+                        .Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name)).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "Paint B", "Water" }, result);
         }
 
-        private static T Get<T>(frmMain main, string field)
+        /// <summary>A session of the tester with a new mixture made through the New dialog.</summary>
+        private static MixLabSession NewMixture(string name)
         {
-            return (T)typeof(frmMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-        }
-
-        private static object Invoke(frmMain main, string method, params object[] args)
-        {
-            return typeof(frmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
+            MixLabSession session = new MixLabSession("tester");
+            session.Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", name, "txtNumber", "7"))
+                .Click("tsmiNewMixture_Click");
+            Assert.Equal(name, MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text);
+            return session;
         }
     }
 }
