@@ -106,17 +106,19 @@ INSERT INTO app_SecurityUser (app_ID, user_ID, user_Name, user_FirstName, user_L
     (1, 2, 'retired', 'Retired', 'User', '02e98800f21e0d79b83c2f481614bc96', NULL, 'en-US', 1, 'setup', '2019-01-15T08:00:00', NULL, 0);
 
 INSERT INTO app_SecurityRole (app_ID, role_ID, role_Name, role_Description, last_sequence, last_user, role_IsCreated, role_IsUpdated) VALUES
-    (1, 1, 'MixLabUser', 'Calculates and labels mixtures', 1, 'setup', '2019-01-15T08:00:00', NULL);
+    (1, 1, 'MixLabUser', 'Calculates and labels mixtures', 1, 'setup', '2019-01-15T08:00:00', NULL),
+    (1, 2, 'MixLabTester', 'Imports ingredients and runs the test menu', 1, 'setup', '2019-01-15T08:00:00', NULL);
 
 INSERT INTO app_SecurityUsersInRoles (sur_id, user_ID, role_ID, last_sequence, last_user, sur_IsCreated) VALUES
     (1, 1, 1, 1, 'setup', '2019-01-15T08:00:00'),
-    (2, 2, 1, 1, 'setup', '2019-01-15T08:00:00');
+    (2, 2, 1, 1, 'setup', '2019-01-15T08:00:00'),
+    (4, 1, 2, 1, 'setup', '2019-01-15T08:00:00');
 
 INSERT INTO app_SecurityCodeValues (scv_ID, scv_Name, scv_IsActive) VALUES
     (1, 'Customer', 1);
 
--- Granted to MixLabUser: running MixLab, calculating, labelling. Not granted: importing
--- ingredients, the extended log, saving labels, the test mode.
+-- Granted to MixLabUser: running MixLab, calculating, labelling; to MixLabTester (tester only):
+-- importing ingredients, the test mode. Not granted: the extended log, saving labels.
 INSERT INTO app_SecurityTasks (app_ID, task_ID, Task_Entity, Task_Action, Task_Active, sc_Type_scv_ID, last_sequence, last_user, task_IsCreated, task_IsUpdated) VALUES
     (1, 1, 'GuiMixtureCalculation', 'Run', 1, NULL, 1, 'setup', '2019-01-15T08:00:00', NULL),
     (1, 2, 'MixtureCalculation_Calculate', 'Run', 1, NULL, 1, 'setup', '2019-01-15T08:00:00', NULL),
@@ -129,7 +131,9 @@ INSERT INTO app_SecurityTasks (app_ID, task_ID, Task_Entity, Task_Action, Task_A
 INSERT INTO app_SecurityTaskRoles (str_id, task_ID, role_ID, last_sequence, last_user, str_IsCreated) VALUES
     (1, 1, 1, 1, 'setup', '2019-01-15T08:00:00'),
     (2, 2, 1, 1, 'setup', '2019-01-15T08:00:00'),
-    (3, 3, 1, 1, 'setup', '2019-01-15T08:00:00');
+    (3, 3, 1, 1, 'setup', '2019-01-15T08:00:00'),
+    (4, 4, 2, 1, 'setup', '2019-01-15T08:00:00'),
+    (5, 7, 2, 1, 'setup', '2019-01-15T08:00:00');
 
 INSERT INTO app_SecuritySettings (ss_Key, ss_Value) VALUES
     ('EncryptionKey', 'JALVIREN stand-in token key'),

@@ -20,7 +20,6 @@ namespace MixLab
     public partial class frmMain
     {
         private const string IntegrationTestInputFolder = @"\\fileserver.example\Informatica\Informatica Afdeling\TFS\Integration Testing\Mixture Calculation\InputFiles";
-        private const string IntegrationTestOutputFolder = @"\\fileserver.example\Informatica\Informatica Afdeling\TFS\Integration Testing\Mixture Calculation\OutputFiles";
 
         /// <summary>
         /// Choices of the kinematic viscosity range box (text shown: Value). A mixture stores the
@@ -407,8 +406,8 @@ namespace MixLab
 
         /// <summary>
         /// Adds the current mixture to the integration tests: its file goes to the test input
-        /// folder, the result of calculating it under the current setting to the output folder as
-        /// "&lt;name&gt;_Result.xml".
+        /// folder, the result of calculating it under the current setting to the OutputFiles folder
+        /// beside it as "&lt;name&gt;_Result.xml".
         /// </summary>
         private void CreateIntegrationTest()
         {
@@ -438,8 +437,10 @@ namespace MixLab
             input.Save(saveDialog.FileName);
 
             var result = frmCalculator.Calculate(Model, mixture, MixLabSetting);
-            string resultFile = Path.Combine(IntegrationTestOutputFolder, Path.GetFileNameWithoutExtension(saveDialog.FileName) + "_Result.xml");
-            File.WriteAllText(resultFile, CommonMethods.XMLSerialize(result.MixtureResult));
+            string outputFolder = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(saveDialog.FileName)), "OutputFiles");
+            string resultFile = Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(saveDialog.FileName) + "_Result.xml");
+            // UTF-16, as the serialized text declares, so that LoadResultFile's XmlDocument reads it.
+            File.WriteAllText(resultFile, CommonMethods.XMLSerialize(result.MixtureResult), System.Text.Encoding.Unicode);
 
             MessageBox.Show(resultFile, Translator.TranslateLabel(5225, "#Create Test#"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

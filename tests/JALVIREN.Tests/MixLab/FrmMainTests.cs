@@ -69,6 +69,53 @@ namespace JALVIREN.Tests.MixLabGui
             Assert.Equal(new[] { "Paint B", "Water" }, result);
         }
 
+        [Fact]
+        public void TheTestMenuStoresAMixtureAsATestAndShowsTheTestAndItsResult()
+        {
+            string[] result = Services.Call(() =>
+            {
+                string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(Path.Combine(folder, "InputFiles"));
+                Directory.CreateDirectory(Path.Combine(folder, "OutputFiles"));
+                string input = Path.Combine(folder, "InputFiles", "Paint.xml");
+                string output = Path.Combine(folder, "OutputFiles", "Paint_Result.xml");
+                using (MixLabSession session = NewMixture("Paint A"))
+                {
+                    Assert.True(session.Get<ToolStripMenuItem>("tsmiTest").Visible);
+                    session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", "Water", "txtConcentration", "40"))
+                        .Click("btnAdd_Click")
+                        .AnswerFile(input)
+                        .Click("tsmiCreateIntegrationTest_Click");
+                    MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text = "Paint B";
+                    session.AnswerFile(input).Click("tsmiViewTestMixture_Click")
+                        .AnswerFile(output).Click("tsmiViewTestResult_Click");
+                    string[] seen = session.Messages.Concat(new[] { MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text,
+                        Application.OpenForms.OfType<frmResult>().Count().ToString() }).ToArray();
+                    Directory.Delete(folder, true);
+                    return seen;
+                }
+            });
+
+            Assert.Equal(3, result.Length);
+            Assert.EndsWith("Paint_Result.xml", result[0]);
+            Assert.Equal(new[] { "Paint A", "1" }, result.Skip(1));
+        }
+
+        [Fact]
+        public void TheDemoUserWorksWithoutSavingLabellingOrTests()
+        {
+            bool[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = new MixLabSession("mcdemo"))
+                {
+                    return new[] { session.Main.Text.EndsWith(" - DEMO MODE"), session.Get<ToolStripMenuItem>("tsmiSaveAs").Available,
+                        session.Get<ToolStripMenuItem>("tsmiLabelling").Available, session.Get<ToolStripMenuItem>("tsmiNew").Available };
+                }
+            });
+
+            Assert.Equal(new[] { true, false, false, true }, result);
+        }
+
         /// <summary>A session of the tester with a new mixture made through the New dialog.</summary>
         private static MixLabSession NewMixture(string name)
         {

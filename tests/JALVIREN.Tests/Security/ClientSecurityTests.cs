@@ -43,7 +43,7 @@ namespace JALVIREN.Tests.Security
             Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "tester", "Welcome01")));
 
             Assert.True(Services.Call(() => ClientSecurity.IsTaskAllowed("GuiMixtureCalculation", "Run")));
-            Assert.False(Services.Call(() => ClientSecurity.IsTaskAllowed("MixLab_ImportIngredient", "Run")));
+            Assert.False(Services.Call(() => ClientSecurity.IsTaskAllowed("MixLab_ReadExtendedLog", "Run")));
         }
 
         [Fact]
