@@ -10,8 +10,8 @@ namespace JALVIREN.Framework.Security
     /// </summary>
     public class frmLogon : Form
     {
-        private readonly TextBox txtUser = new TextBox();
-        private readonly TextBox txtPassword = new TextBox();
+        private readonly TextBox txtUser = new TextBox { Name = "txtUser" };
+        private readonly TextBox txtPassword = new TextBox { Name = "txtPassword" };
 
         public frmLogon()
         {
@@ -31,7 +31,7 @@ namespace JALVIREN.Framework.Security
             txtPassword.Width = 185;
             txtPassword.UseSystemPasswordChar = true;
 
-            Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(129, 82) };
+            Button btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(129, 82) };
             Button btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(210, 82) };
             AcceptButton = btnOK;
             CancelButton = btnCancel;

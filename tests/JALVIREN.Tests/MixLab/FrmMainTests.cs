@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using JALVIREN.Framework.Security;
+using JALVIREN.MixtureCalculation.Common;
 using JALVIREN.Tests.Security;
 using mixlab::MixLab;
 using Xunit;
@@ -22,6 +24,24 @@ namespace JALVIREN.Tests.MixLabGui
         public FrmMainTests(ServiceHostFixture services)
         {
             Services = services;
+        }
+
+        [Fact]
+        public void TheLogonRefusesAWrongPasswordAndMixLabAUserWithoutItsTask()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = new MixLabSession())
+                {
+                    session.Answer<frmLogon>(f => MixLabSession.Fill(f, "btnOK", "txtUser", "tester", "txtPassword", "wrong"))
+                        .Answer<frmLogon>(f => MixLabSession.Fill(f, "btnOK", "txtUser", "viewer", "txtPassword", "Welcome01"));
+                    // As Program.Main logs on and checks the user.
+                    bool logon = ClientSecurity.LogonWithGUI("JALVIRENApplication");
+                    return session.Messages.Concat(new[] { logon.ToString(), Permissions.IsMixLabUser.ToString() }).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "Authentication failed", "True", "False" }, result);
         }
 
         [Fact]

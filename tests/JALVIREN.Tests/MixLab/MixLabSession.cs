@@ -24,13 +24,18 @@ namespace JALVIREN.Tests.MixLabGui
         private readonly HashSet<Form> Answered = new HashSet<Form>();
         private readonly Timer Timer = new Timer { Interval = 100 };
 
-        public MixLabSession(string user)
+        /// <summary>The program's container and the dialog answers, before the logon.</summary>
+        public MixLabSession()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             typeof(frmMain).Assembly.GetType("MixLab.Program").GetMethod("Initialize", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            Assert.True(ClientSecurity.Logon("JALVIRENApplication", user, "Welcome01"));
             Timer.Tick += AnswerDialogs;
             Timer.Start();
+        }
+
+        public MixLabSession(string user) : this()
+        {
+            Assert.True(ClientSecurity.Logon("JALVIRENApplication", user, "Welcome01"));
             Main = new frmMain();
             // Shown (not modal), so that frmMain_Load runs as at the start.
             Main.Show();
@@ -129,8 +134,8 @@ namespace JALVIREN.Tests.MixLabGui
         public void Dispose()
         {
             Timer.Stop();
-            Main.Close();
-            Main.Dispose();
+            Main?.Close();
+            Main?.Dispose();
         }
     }
 }
