@@ -162,7 +162,7 @@ namespace MixLab
             // Get the application's name.
             string applicationName;
             // Throws NullReferenceException if the entry assembly has no AssemblyProductAttribute.
-            applicationName = ((AssemblyProductAttribute)(Attribute.GetCustomAttribute(Assembly.GetEntryAssembly(), typeof(AssemblyProductAttribute), false))).Product;
+            applicationName = ((AssemblyProductAttribute)(Attribute.GetCustomAttribute(Assembly.GetEntryAssembly() ?? typeof(frmAbout).Assembly, typeof(AssemblyProductAttribute), false))).Product;
             this.lblApplicationName.Text = applicationName;
         }
         #endregion
