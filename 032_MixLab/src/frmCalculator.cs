@@ -151,7 +151,9 @@ namespace MixLab
                 };
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    File.WriteAllText(saveDialog.FileName, CommonMethods.XMLSerialize(Result.MixtureResult));
+                    // The text declares utf-16 (XMLSerialize writes to a string), so it is written so: View Result's
+                    // XmlDocument.Load refuses a utf-16 declaration in a file without its byte order mark.
+                    File.WriteAllText(saveDialog.FileName, CommonMethods.XMLSerialize(Result.MixtureResult), System.Text.Encoding.Unicode);
                 }
             }
             catch (Exception ex)
@@ -175,7 +177,8 @@ namespace MixLab
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
                     Cursor = Cursors.WaitCursor;
-                    Model.SaveExcel(saveDialog.FileName, MixLabSetting, Result.MixtureResult);
+                    // The workbook creator adds ".xlsx" itself, so the name goes without it.
+                    Model.SaveExcel(Path.ChangeExtension(saveDialog.FileName, null), MixLabSetting, Result.MixtureResult);
                 }
             }
             catch (Exception ex)

@@ -106,16 +106,27 @@ namespace JALVIREN.ServiceHostStandIn
                     SentOffCode = Convert.ToString(row["ghs_PhraseCode"]),
                     SentDescription = Convert.ToString(row["ghs_Description"])
                 };
+                statement.InputCode = Convert.ToString(Sentence(statement.SentId)["inputcode"]);
                 label.HazardStatements.Add(statement);
                 label.SupplementalInformation.Add(new Classification
                 {
                     HazardClass = new GhsSentence { SentId = row["hc_sent_id"] == DBNull.Value ? 0 : Convert.ToInt32(row["hc_sent_id"]), SentDescription = Convert.ToString(row["hc_Description"]) },
                     Category = new GhsSentence { SentId = row["c_sent_id"] == DBNull.Value ? 0 : Convert.ToInt32(row["c_sent_id"]), SentDescription = Convert.ToString(row["c_Description"]) },
                     // A GhsSentence, as declared: the serializer knows no derived type there.
-                    HazardStatement = new GhsSentence { SentId = statement.SentId, SentOffCode = statement.SentOffCode, SentDescription = statement.SentDescription }
+                    HazardStatement = new GhsSentence { SentId = statement.SentId, SentOffCode = statement.SentOffCode, SentDescription = statement.SentDescription, InputCode = statement.InputCode }
                 });
             }
             return label;
+        }
+
+        /// <summary>
+        /// The GHSSentences row of a sentence: its input code and official code, which the Excel
+        /// export writes for every sentence ("" where the column is NULL, as Convert.ToString gives).
+        /// </summary>
+        internal static DataRow Sentence(int sentId)
+        {
+            DataTable sentences = GHSSentences.ListGHSSentencesBySent_id(sentId).Tables[0];
+            return sentences.Rows.Count > 0 ? sentences.Rows[0] : sentences.NewRow();
         }
 
         private static decimal? StoredLimit(Guid calculationClass, int category)
