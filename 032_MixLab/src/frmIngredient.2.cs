@@ -214,9 +214,10 @@ namespace MixLab
 			txtName.Text = Ingredient.Name;
 			txtConcentration.Text = Ingredient.Concentration.ToString();
 			txtNumber.Text = Ingredient.Number.ToString();
-			txtEcIndexNr.Text = Ingredient.EcIndexNumber;
+			// Mono's MaskedTextBox throws on a null text; an ingredient without these numbers has none.
+			txtEcIndexNr.Text = Ingredient.EcIndexNumber ?? "";
 			txtCasNr.Text = Ingredient.CasNumber;
-			txtReachRegNr.Text = Ingredient.ReachRegistrationNumber;
+			txtReachRegNr.Text = Ingredient.ReachRegistrationNumber ?? "";
 
 			// Each binding source gets the category list stored under a fixed key; the indexer
 			// throws if CategoriesList has no entry for that key.

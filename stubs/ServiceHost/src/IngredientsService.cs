@@ -57,6 +57,9 @@ namespace JALVIREN.ServiceHostStandIn
             }
             HazardsData ignored = new HazardsData();
             ReadClassification(productnr, product.Hazards, ignored, ingredient.Log);
+            // No M-factors are stored here; MixLab (Common.GetIngredientDataBindingFromProductData) needs
+            // both, so they get CLP's default, 1.
+            product.Hazards.EnvironmentalHazards.AquaticToxicity.Acute.MFactor = product.Hazards.EnvironmentalHazards.AquaticToxicity.Chronic.MFactor = 1;
             product.IsValid = !ingredient.Log.Any(e => e.LogSeverity == LogSeverity.MandatoryInformationMissing || e.LogSeverity == LogSeverity.MandatoryInformationContradiction);
             return ingredient;
         }

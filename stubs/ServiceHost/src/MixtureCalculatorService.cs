@@ -251,14 +251,17 @@ namespace JALVIREN.ServiceHostStandIn
             return new Categories().ListCategories();
         }
 
-        /// <summary>The categories of a calculation class in their configured order, shown by their (translated) name.</summary>
+        /// <summary>
+        /// The categories of a calculation class in their configured order, shown by their (translated) name,
+        /// after the empty one (Id 0: not classified), which MixLab's combo boxes select for no category.
+        /// </summary>
         public List<Category> ListCategoriesByCalculationClass(Guid guid)
         {
             CommonMethods.InitMethod();
             Dictionary<int, string> names = new Categories().ListCategories();
-            return GHSCategories.ListCategoriesByCalculationClass(guid).Tables[0].Rows.Cast<DataRow>()
-                .Select(r => Convert.ToInt32(r["ghs_CategoryID"]))
-                .Select(id => new Category { Id = id, OffCode = names.ContainsKey(id) ? names[id] : id.ToString() }).ToList();
+            return new[] { 0 }.Concat(GHSCategories.ListCategoriesByCalculationClass(guid).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => Convert.ToInt32(r["ghs_CategoryID"])))
+                .Select(id => new Category { Id = id, OffCode = id == 0 ? "" : names.ContainsKey(id) ? names[id] : id.ToString() }).ToList();
         }
 
         public List<HazardIndication> ListClassificationHazards()

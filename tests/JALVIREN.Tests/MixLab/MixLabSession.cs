@@ -14,7 +14,8 @@ namespace JALVIREN.Tests.MixLabGui
     /// frmMain as Program starts it (the container, the logon, the form shown), driven through its own
     /// handlers. A timer answers the modal dialogs they open, in the order the test queued the answers;
     /// a message box, or a dialog with no answer queued, is closed and its text kept in Messages, so a
-    /// test fails on it instead of waiting. Lives in the client domain of ServiceHostFixture.
+    /// test fails on it instead of waiting (the text of a message box answered by AnswerMessage is kept
+    /// too). Lives in the client domain of ServiceHostFixture.
     /// </summary>
     internal sealed class MixLabSession : IDisposable
     {
@@ -61,10 +62,18 @@ namespace JALVIREN.Tests.MixLabGui
             return this;
         }
 
-        /// <summary>Runs one of frmMain's event handlers, as a click on its control would.</summary>
-        public MixLabSession Click(string handler)
+        /// <summary>Answers the next message box with its button of that text (Yes, No...).</summary>
+        public MixLabSession AnswerMessage(string button)
         {
-            typeof(frmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { Main, EventArgs.Empty });
+            Answers.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(form => form.GetType().Name == "MessageBoxForm",
+                form => form.Controls.OfType<Button>().Single(x => x.Text.Replace("&", "") == button).PerformClick()));
+            return this;
+        }
+
+        /// <summary>Runs one of frmMain's event handlers, as a click on its control would (with its event data, if given).</summary>
+        public MixLabSession Click(string handler, EventArgs e = null)
+        {
+            typeof(frmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, new object[] { Main, e ?? EventArgs.Empty });
             Application.DoEvents();
             return this;
         }
@@ -95,14 +104,17 @@ namespace JALVIREN.Tests.MixLabGui
             // its tick runs, and the answer may open a message box.
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !Answered.Contains(x)).ToList())
             {
-                if (form.GetType().Name == "MessageBoxForm")
+                bool box = form.GetType().Name == "MessageBoxForm";
+                if (box)
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                    form.Close();
                 }
-                else if (Answers.Count == 0 || !Answers.Peek().Item1(form))
+                if (Answers.Count == 0 || !Answers.Peek().Item1(form))
                 {
-                    Messages.Add("Unanswered " + form.GetType().Name + " " + form.Text);
+                    if (!box)
+                    {
+                        Messages.Add("Unanswered " + form.GetType().Name + " " + form.Text);
+                    }
                     form.Close();
                 }
                 else

@@ -57,7 +57,7 @@ namespace JALVIREN.Tests.ServiceHosting
             string[] states = Services.Call(() => new ProxyMixLab().ListPhysicalStates().Tables[0].Rows.Cast<DataRow>()
                 .Select(r => Convert.ToString(r["ps_Description"])).ToArray());
 
-            Assert.Equal(new[] { "7110 Eye Dam. 1", "7111 Eye Irrit. 2" }, categories);
+            Assert.Equal(new[] { "0 ", "7110 Eye Dam. 1", "7111 Eye Irrit. 2" }, categories);
             Assert.Contains("Gas", states);
         }
 

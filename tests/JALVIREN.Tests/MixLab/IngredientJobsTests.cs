@@ -1,0 +1,197 @@
+extern alias mixlab;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using JALVIREN.Products.GUI.ProductSelection;
+using JALVIREN.Tests.Security;
+using mixlab::MixLab;
+using Xunit;
+
+namespace JALVIREN.Tests.MixLabGui
+{
+    /// <summary>
+    /// MixLab's ingredient jobs through frmMain's own handlers: import from the product database
+    /// (database/040_products.sql, by the seed user tester, who may import),
+    /// and the grid's row buttons Edit, Refresh, Save and Delete, with Load ingredient.
+    /// </summary>
+    [Collection("JALVIREN services")]
+    public class IngredientJobsTests
+    {
+        private readonly ServiceHostFixture Services;
+
+        public IngredientJobsTests(ServiceHostFixture services)
+        {
+            Services = services;
+        }
+
+        [Fact]
+        public void AProductSearchedByNameAndChosenIsImportedAsIngredient()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    return session.Messages.Concat(session.Get<List<IngredientDataBinding>>("Ingredients")
+                        .Select(x => x.Number + " " + x.Name + " " + x.CasNumber)).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "1003 Acetone 67-64-1" }, result);
+        }
+
+        [Fact]
+        public void OnlyAUserWhoMayImportGetsTheImportButtonAndTheRefreshColumn()
+        {
+            string[] result = Services.Call(() => new[] { "mcdemo", "tester" }.Select(user =>
+            {
+                using (MixLabSession session = NewMixture(user))
+                {
+                    return user + " " + session.Get<Button>("btnImportIngredient").Enabled + " " + session.Get<DataGridView>("dgvIngredients").Columns.Contains("Refresh");
+                }
+            }).ToArray());
+
+            Assert.Equal(new[] { "mcdemo False False", "tester True True" }, result);
+        }
+
+        [Fact]
+        public void EditTakesOverTheChangedConcentrationAndCategory()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    session.Answer<frmIngredient>(f =>
+                    {
+                        MixLabSession.Find<ComboBox>(f, "cbEyeDamageAndIrritationCategory").SelectedValue = 7110;
+                        MixLabSession.Fill(f, "btnBack", "txtConcentration", "40");
+                    });
+                    ClickCell(session, "Edit");
+                    IngredientDataBinding ingredient = session.Get<List<IngredientDataBinding>>("Ingredients").Single();
+                    return session.Messages.Concat(new[]
+                    {
+                        session.Get<DataGridView>("dgvIngredients").Rows[0].Cells["Concentration"].Value + " "
+                            + ingredient.HazardsBinding.HealthHazards.EyeDamageAndIrritationCategory.Id
+                    }).ToArray();
+                }
+            });
+
+            // Eye Irrit. 2 (7111) became Eye Dam. 1 (7110).
+            Assert.Equal(new[] { "40 7110" }, result);
+        }
+
+        [Fact]
+        public void RefreshReadsTheProductAgainAndKeepsTheConcentration()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    IngredientDataBinding changed = session.Get<List<IngredientDataBinding>>("Ingredients").Single();
+                    changed.Name = "Own acetone";
+                    changed.CasNumber = "";
+                    changed.Concentration = 40;
+                    session.AnswerMessage("Yes");
+                    ClickCell(session, "Refresh");
+                    IngredientDataBinding ingredient = session.Get<List<IngredientDataBinding>>("Ingredients").Single();
+                    return session.Messages.Concat(new[] { ingredient.Name + " " + ingredient.CasNumber + " " + ingredient.Concentration }).ToArray();
+                }
+            });
+
+            // Message 2267 has no translation in the stand-in database, so the box shows its default text.
+            Assert.Equal(new[] { "#Are you sure?#", "Acetone 67-64-1 40" }, result);
+        }
+
+        [Fact]
+        public void ASavedIngredientLoadsAsANewOneWithItsDataButNoConcentration()
+        {
+            string[] result = Services.Call(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                using (MixLabSession session = Imported())
+                {
+                    session.Get<List<IngredientDataBinding>>("Ingredients").Single().Concentration = 40;
+                    session.AnswerFile(file);
+                    ClickCell(session, "Save");
+                    session.AnswerFile(file).Click("btnLoadIngredient_Click");
+                    File.Delete(file);
+                    return session.Messages.Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Number + " " + x.Name + " "
+                        + x.CasNumber + " " + x.Concentration + " " + x.HazardsBinding.HealthHazards.EyeDamageAndIrritationCategory.Id)).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "1003 Acetone 67-64-1 40 7111", "1003 Acetone 67-64-1 0 7111" }, result);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheRowOnlyWhenTheUserConfirms()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    List<string> counts = new List<string>();
+                    session.AnswerMessage("No");
+                    ClickCell(session, "Delete");
+                    counts.Add(session.Get<List<IngredientDataBinding>>("Ingredients").Count + " " + session.Get<DataGridView>("dgvIngredients").Rows.Count);
+                    session.AnswerMessage("Yes");
+                    ClickCell(session, "Delete");
+                    counts.Add(session.Get<List<IngredientDataBinding>>("Ingredients").Count + " " + session.Get<DataGridView>("dgvIngredients").Rows.Count);
+                    return session.Messages.Concat(counts).ToArray();
+                }
+            });
+
+            string question = "#Are you sure you want to delete this product?#";
+            Assert.Equal(new[] { question, question, "1 1", "0 0" }, result);
+        }
+
+        /// <summary>Clicks the button of the column in the ingredient grid's first row.</summary>
+        private static void ClickCell(MixLabSession session, string column)
+        {
+            session.Click("dgvIngredients_CellClick", new DataGridViewCellEventArgs(session.Get<DataGridView>("dgvIngredients").Columns[column].Index, 0));
+        }
+
+        /// <summary>
+        /// A session of the tester with a new mixture, into which Acetone (1003) is imported: the
+        /// user searches "acet" by product name in the import dialog and picks Acetone from the matches.
+        /// </summary>
+        private static MixLabSession Imported()
+        {
+            return NewMixture("tester")
+                .Answer<frmImportIngredient>(f =>
+                {
+                    UltraCombo field = MixLabSession.Find<UltraCombo>(f, "ucboSearchField");
+                    field.SelectedRow = field.Rows.Single(r => r.Cells["se_Description"].Text == "Product name");
+                    UltraTextEditor text = MixLabSession.Find<UltraTextEditor>(f, "utxtSearchText");
+                    text.Text = "acet";
+                    text.Controls.OfType<Button>().First().PerformClick();
+                    // The search runs in the background; the dialog stays open until its product is imported.
+                    System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                    while (f.Visible && watch.Elapsed < TimeSpan.FromSeconds(60))
+                    {
+                        Application.DoEvents();
+                    }
+                })
+                .Answer<ProductSelectionNameList>(f =>
+                {
+                    UltraGrid grid = MixLabSession.Find<UltraGrid>(f, "ugrdRequestedProducts");
+                    UltraGridRow row = grid.Rows.Single(r => Convert.ToInt32(r.Cells["prod_bignr"].Value) == 1003);
+                    grid.ActiveRow = row;
+                    row.Selected = true;
+                    MixLabSession.Find<UltraButton>(f, "ubtnOK").PerformClick();
+                })
+                .Click("btnImportIngredient_Click");
+        }
+
+        /// <summary>A session of the user with a new mixture made through the New dialog.</summary>
+        private static MixLabSession NewMixture(string user)
+        {
+            return new MixLabSession(user).Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", "Paint A", "txtNumber", "7"))
+                .Click("tsmiNewMixture_Click");
+        }
+    }
+}
