@@ -40,12 +40,9 @@ namespace JALVIREN.Tests.MixLabGui
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
                 string resultFile = file.Replace(".xml", "_Result.xml"), excelFile = file.Replace(".xml", "_Result.xlsx");
                 bool saveEnabled = false;
-                using (MixLabSession session = new MixLabSession("tester"))
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
-                    session.Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", "Paint A", "txtNumber", "7"))
-                        .Click("tsmiNewMixture_Click")
-                        .Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", "Water", "txtConcentration", "40"))
-                        .Click("btnAdd_Click")
+                    session.AddIngredient("Water")
                         .AnswerFile(file)
                         .Click("tsmiSaveAs_Click");
                     // Calculator saves the open mixture first: the result carries the number changed after Save As.

@@ -45,20 +45,21 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
-        public void AnIngredientWithoutANameIsRefusedAndOneWithANameIsAdded()
+        public void ANewMixtureTakesTheNameGivenAndAnIngredientWithoutANameIsRefused()
         {
             string[] result = Services.Call(() =>
             {
-                using (MixLabSession session = NewMixture("Paint A"))
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
                     session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", " ", "txtConcentration", "40"))
                         .Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtName", "Water"))
                         .Click("btnAdd_Click");
-                    return session.Messages.Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name)).ToArray();
+                    return new[] { MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text }.Concat(session.Messages)
+                        .Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name)).ToArray();
                 }
             });
 
-            Assert.Equal(new[] { "The given name is invalid. Please enter a name with at least one character.", "Water" }, result);
+            Assert.Equal(new[] { "Paint A", "The given name is invalid. Please enter a name with at least one character.", "Water" }, result);
         }
 
         [Fact]
@@ -67,10 +68,9 @@ namespace JALVIREN.Tests.MixLabGui
             string[] result = Services.Call(() =>
             {
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-                using (MixLabSession session = NewMixture("Paint A"))
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
-                    session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", "Water", "txtConcentration", "40"))
-                        .Click("btnAdd_Click")
+                    session.AddIngredient("Water")
                         .AnswerFile(file)
                         .Click("tsmiSaveAs_Click");
                     MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text = "Paint B";
@@ -99,11 +99,10 @@ namespace JALVIREN.Tests.MixLabGui
                 Directory.CreateDirectory(Path.Combine(folder, "OutputFiles"));
                 string input = Path.Combine(folder, "InputFiles", "Paint.xml");
                 string output = Path.Combine(folder, "OutputFiles", "Paint_Result.xml");
-                using (MixLabSession session = NewMixture("Paint A"))
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
                     Assert.True(session.Get<ToolStripMenuItem>("tsmiTest").Visible);
-                    session.Answer<frmNewIngredient>(f => MixLabSession.Fill(f, "btnAdd", "txtNumber", "1", "txtName", "Water", "txtConcentration", "40"))
-                        .Click("btnAdd_Click")
+                    session.AddIngredient("Water")
                         .AnswerFile(input)
                         .Click("tsmiCreateIntegrationTest_Click");
                     MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text = "Paint B";
@@ -134,16 +133,6 @@ namespace JALVIREN.Tests.MixLabGui
             });
 
             Assert.Equal(new[] { true, false, false, true }, result);
-        }
-
-        /// <summary>A session of the tester with a new mixture made through the New dialog.</summary>
-        private static MixLabSession NewMixture(string name)
-        {
-            MixLabSession session = new MixLabSession("tester");
-            session.Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", name, "txtNumber", "7"))
-                .Click("tsmiNewMixture_Click");
-            Assert.Equal(name, MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text);
-            return session;
         }
     }
 }

@@ -49,7 +49,7 @@ namespace JALVIREN.Tests.MixLabGui
         {
             string[] result = Services.Call(() => new[] { "mcdemo", "tester" }.Select(user =>
             {
-                using (MixLabSession session = NewMixture(user))
+                using (MixLabSession session = MixLabSession.NewMixture(user))
                 {
                     return user + " " + session.Get<Button>("btnImportIngredient").Enabled + " " + session.Get<DataGridView>("dgvIngredients").Columns.Contains("Refresh");
                 }
@@ -161,7 +161,7 @@ namespace JALVIREN.Tests.MixLabGui
         /// </summary>
         private static MixLabSession Imported()
         {
-            return NewMixture("tester")
+            return MixLabSession.NewMixture("tester")
                 .Answer<frmImportIngredient>(f =>
                 {
                     UltraCombo field = MixLabSession.Find<UltraCombo>(f, "ucboSearchField");
@@ -185,13 +185,6 @@ namespace JALVIREN.Tests.MixLabGui
                     MixLabSession.Find<UltraButton>(f, "ubtnOK").PerformClick();
                 })
                 .Click("btnImportIngredient_Click");
-        }
-
-        /// <summary>A session of the user with a new mixture made through the New dialog.</summary>
-        private static MixLabSession NewMixture(string user)
-        {
-            return new MixLabSession(user).Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", "Paint A", "txtNumber", "7"))
-                .Click("tsmiNewMixture_Click");
         }
     }
 }

@@ -43,6 +43,19 @@ namespace JALVIREN.Tests.MixLabGui
             Application.DoEvents();
         }
 
+        /// <summary>A session of the user with a new mixture, "Paint A" number 7, made through the New dialog.</summary>
+        public static MixLabSession NewMixture(string user)
+        {
+            return new MixLabSession(user).Answer<frmNewMixture>(f => Fill(f, "btnCreate", "txtName", "Paint A", "txtNumber", "7"))
+                .Click("tsmiNewMixture_Click");
+        }
+
+        /// <summary>Adds an ingredient (number 1, 40 %) through the Add dialog.</summary>
+        public MixLabSession AddIngredient(string name)
+        {
+            return Answer<frmNewIngredient>(f => Fill(f, "btnAdd", "txtNumber", "1", "txtName", name, "txtConcentration", "40")).Click("btnAdd_Click");
+        }
+
         /// <summary>Answers the next dialog, which must be a TForm.</summary>
         public MixLabSession Answer<TForm>(Action<TForm> answer) where TForm : Form
         {
