@@ -151,15 +151,23 @@ namespace MixLab
                 };
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The text declares utf-16 (XMLSerialize writes to a string), so it is written so: View Result's
-                    // XmlDocument.Load refuses a utf-16 declaration in a file without its byte order mark.
-                    File.WriteAllText(saveDialog.FileName, CommonMethods.XMLSerialize(Result.MixtureResult), System.Text.Encoding.Unicode);
+                    SaveResult(Result.MixtureResult, saveDialog.FileName);
                 }
             }
             catch (Exception ex)
             {
                 ErrorHandler.ShowErrorBox(ex);
             }
+        }
+
+        /// <summary>
+        /// Writes a result file as View Result reads it. The text declares utf-16 (XMLSerialize writes
+        /// to a string), so it is written so: XmlDocument.Load refuses a utf-16 declaration in a file
+        /// without its byte order mark.
+        /// </summary>
+        internal static void SaveResult(MixtureResult result, string file)
+        {
+            File.WriteAllText(file, CommonMethods.XMLSerialize(result), System.Text.Encoding.Unicode);
         }
 
         private void btnSaveExcel_Click(object sender, EventArgs e)

@@ -439,8 +439,7 @@ namespace MixLab
             var result = frmCalculator.Calculate(Model, mixture, MixLabSetting);
             string outputFolder = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(saveDialog.FileName)), "OutputFiles");
             string resultFile = Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(saveDialog.FileName) + "_Result.xml");
-            // UTF-16, as the serialized text declares, so that LoadResultFile's XmlDocument reads it.
-            File.WriteAllText(resultFile, CommonMethods.XMLSerialize(result.MixtureResult), System.Text.Encoding.Unicode);
+            frmCalculator.SaveResult(result.MixtureResult, resultFile);
 
             MessageBox.Show(resultFile, Translator.TranslateLabel(5225, "#Create Test#"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

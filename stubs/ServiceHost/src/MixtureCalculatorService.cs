@@ -315,8 +315,12 @@ namespace JALVIREN.ServiceHostStandIn
         private static GhsSentence PhysicalState(Guid id)
         {
             DataRow row = mc_PhysicalStates.ListPhysicalStatesByPs_Id(id).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
-            DataRow sentence = row == null ? null : MixtureRule.Sentence(Convert.ToInt32(row["sent_id"]));
-            return row == null ? null : new GhsSentence
+            if (row == null)
+            {
+                return null;
+            }
+            DataRow sentence = MixtureRule.Sentence(Convert.ToInt32(row["sent_id"]));
+            return new GhsSentence
             {
                 SentId = Convert.ToInt32(row["sent_id"]), SentDescription = Convert.ToString(row["ps_Description"]),
                 SentOffCode = Convert.ToString(sentence["sent_offCode"]), InputCode = Convert.ToString(sentence["inputcode"])

@@ -59,27 +59,30 @@ namespace JALVIREN.Tests.MixLabGui
         /// <summary>Answers the next dialog, which must be a TForm.</summary>
         public MixLabSession Answer<TForm>(Action<TForm> answer) where TForm : Form
         {
-            Answers.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(form => form is TForm, form => answer((TForm)form)));
-            return this;
+            return Enqueue(form => form is TForm, form => answer((TForm)form));
         }
 
         /// <summary>Answers the next dialog, which must be an open or save file dialog, with the file.</summary>
         public MixLabSession AnswerFile(string file)
         {
             Func<Form, object> dialog = form => form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
-            Answers.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(form => dialog(form) is FileDialog, form =>
+            return Enqueue(form => dialog(form) is FileDialog, form =>
             {
                 ((Control)Field(typeof(FileDialog), "fileNameComboBox").GetValue(dialog(form))).Text = file;
                 ((Button)Field(typeof(FileDialog), "openSaveButton").GetValue(dialog(form))).PerformClick();
-            }));
-            return this;
+            });
         }
 
         /// <summary>Answers the next message box with its button of that text (Yes, No...).</summary>
         public MixLabSession AnswerMessage(string button)
         {
-            Answers.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(form => form.GetType().Name == "MessageBoxForm",
-                form => form.Controls.OfType<Button>().Single(x => x.Text.Replace("&", "") == button).PerformClick()));
+            return Enqueue(form => form.GetType().Name == "MessageBoxForm",
+                form => form.Controls.OfType<Button>().Single(x => x.Text.Replace("&", "") == button).PerformClick());
+        }
+
+        private MixLabSession Enqueue(Func<Form, bool> matches, Action<Form> answer)
+        {
+            Answers.Enqueue(Tuple.Create(matches, answer));
             return this;
         }
 
