@@ -218,6 +218,13 @@ namespace JALVIREN.Products.GUI.ProductSelection
 
         private void SearchWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Without WinForms' synchronization context (MixLab's Program.Main) the worker completes on
+            // a pool thread; the controls and the list dialog below belong to this control's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new RunWorkerCompletedEventHandler(this.SearchWorker_RunWorkerCompleted), sender, e);
+                return;
+            }
             bool multipleForAllOpt = false;
             // The busy form is closed before errors or cancellation are checked, so it disappears
             // on every outcome.
