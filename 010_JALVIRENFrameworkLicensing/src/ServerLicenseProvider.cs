@@ -147,7 +147,7 @@ namespace JALVIREN.Framework.Licensing
         {
             ServerLicenseResponse res;
 
-            HttpChannel channel = new HttpChannel();
+            HttpChannel channel = new HttpChannel(new Hashtable { { "timeout", 30000 } }, null, null);//30 seconds timeout
             try
             {
                 string licenseServerAddress = GetLicenseServerAddress(true);
@@ -158,8 +158,6 @@ namespace JALVIREN.Framework.Licensing
                 object remoteLicenseServer =
                     System.Activator.GetObject(typeof(ILicenseServer),
                                                GetRemoteILicenseServerAddress(licenseServerAddress));
-
-                ChannelServices.GetChannelSinkProperties(remoteLicenseServer)["timeout"] = TimeSpan.FromSeconds(30.0);//30 seconds timeout
 
                 res = CommonMethods.XMLDeserialize<ServerLicenseResponse>(((ILicenseServer)remoteLicenseServer).
                                                                               GetServerLicenseInformation(request));

@@ -1,5 +1,9 @@
 using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
 using System.Security.Cryptography;
+using System.Threading;
 using System.Xml;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
@@ -48,6 +52,41 @@ namespace JALVIREN.Tests.Licensing
 
                 var ex = Assert.Throws<TechnicalException>(() => LicenseManager.Current.LoadLicenseResponse(forged));
                 Assert.Equal("Load license response failed", ex.Message);
+            }
+        }
+
+        [Fact]
+        public void ServerLicenseProvider_AgainstLicenseServer_IsRefusedByServer()
+        {
+            // 012 started as README says, under mono-service, on the port its configuration names.
+            string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../012_JALVIRENFrameworkLicensingLicens/bin/Debug"));
+            string exe = Path.Combine(folder, "JALVIREN.Framework.Licensing.LicenseServerService.exe");
+            string address = "http://127.0.0.1:" + ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["ServicePort"].Value;
+            string lockFile = Path.Combine(Path.GetTempPath(), "LicenseServerService-" + Guid.NewGuid().ToString("N") + ".lock");
+            using (Process server = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -d:" + folder + " -l:" + lockFile + " " + exe) { UseShellExecute = false }))
+            {
+                try
+                {
+                    // The saved setting points the provider at it (a failed ping would open the address dialog).
+                    for (int i = 0; i < 60 && !ServerLicenseProvider.PingLicenseServer(address); i++)
+                        Thread.Sleep(500);
+                    Assert.True(ServerLicenseProvider.PingLicenseServer(address));
+                    if (SettingsManager.Current.Settings.ContainsKey("LicenseServerAddress"))
+                        SettingsManager.Current.Settings["LicenseServerAddress"].Value = address;
+                    else
+                        SettingsManager.Current.Settings.Add("LicenseServerAddress", address);
+
+                    LicenseTicket ticket = new ServerLicenseProvider().GetLicenseTicket("MixLab", "1.0");
+
+                    Assert.Equal(LicenseFailureReason.LicenseNotActivated, ticket.LicenseFailure);
+                    Assert.False(ticket.IsValid);
+                }
+                finally
+                {
+                    if (!server.HasExited)
+                        server.Kill();
+                    File.Delete(lockFile);
+                }
             }
         }
 
