@@ -5,6 +5,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Xml;
+using Microsoft.Win32;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.Licensing;
@@ -53,6 +54,26 @@ namespace JALVIREN.Tests.Licensing
                 var ex = Assert.Throws<TechnicalException>(() => LicenseManager.Current.LoadLicenseResponse(forged));
                 Assert.Equal("Load license response failed", ex.Message);
             }
+        }
+
+        [Fact]
+        public void LicenseRequest_ForMixLab_HoldsProductAndVersion_AndIsNoLicence()
+        {
+            // The request carries the MachineGuid that .ci/run writes into Mono's registry, as Windows has it.
+            string request = LicenseManager.Current.GenerateLicenseRequest("MixLab", "1.0", "Test customer", "SN-1");
+
+            var doc = new XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml(request);
+            Assert.Equal("MixLab", doc.SelectSingleNode("/LicenseRequest/Product").InnerText);
+            Assert.Equal("1.0", doc.SelectSingleNode("/LicenseRequest/ProductVersion").InnerText);
+            Assert.Equal(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography").GetValue("MachineGuid"),
+                         doc.SelectSingleNode("/LicenseRequest/MachineGuid").InnerText);
+
+            // Bound to this machine, but signed with the request's own key, or not signed at all: no licence.
+            Assert.Equal("Load license response failed", Assert.Throws<TechnicalException>(() => LicenseManager.Current.LoadLicenseResponse(request)).Message);
+            XmlNode signature = doc.GetElementsByTagName("Signature")[0];
+            signature.ParentNode.RemoveChild(signature);
+            Assert.Throws<TechnicalException>(() => LicenseManager.Current.LoadLicenseResponse(doc.OuterXml));
         }
 
         [Fact]
