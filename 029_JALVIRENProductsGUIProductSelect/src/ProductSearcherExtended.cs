@@ -426,6 +426,14 @@ namespace JALVIREN.Products.GUI.ProductSelection
 
         private void ExtendedSearchBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Without WinForms' synchronization context (as MixLab's Program.Main runs) the worker
+            // completes on a pool thread; the controls and the list dialog below belong to this
+            // control's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new RunWorkerCompletedEventHandler(this.ExtendedSearchBackgroundWorker_RunWorkerCompleted), sender, e);
+                return;
+            }
             CommonMethods.InitMethod();
 
             // The busy window was created on the UI thread. InvokeRequired routes the close there
