@@ -634,6 +634,7 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(view);
             view.DataError += (s, e) => e.ThrowException = false;
             view.DataBindingComplete += (s, e) => ApplyDisplay();
+            view.SizeChanged += (s, e) => FitColumns();
             view.CurrentCellChanged += (s, e) => { UltraGridRow r = RowAt(view.CurrentCell == null ? -1 : view.CurrentCell.RowIndex); if (r != null) activeRow = r; };
             view.SelectionChanged += (s, e) => SyncSelectionFromView();
             view.CellDoubleClick += (s, e) =>
@@ -660,10 +661,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Selected Selected { get; private set; }
 
-        /// <summary>The row last made current (by clicking, the keyboard or a set); null when it is gone.</summary>
+        /// <summary>
+        /// The row last made current (by clicking, the keyboard or a set); until one is, or when it is
+        /// gone, the row of the current cell, as Infragistics keeps the active row at the list's position.
+        /// </summary>
         public UltraGridRow ActiveRow
         {
-            get { return activeRow != null && Rows.Contains(activeRow) ? activeRow : null; }
+            get
+            {
+                if (activeRow == null || !Rows.Contains(activeRow)) activeRow = RowAt(view.CurrentCell == null ? -1 : view.CurrentCell.RowIndex);
+                return activeRow;
+            }
             set
             {
                 activeRow = value;
@@ -731,7 +739,6 @@ namespace Infragistics.Win.UltraWinGrid
             view.SelectionMode = o.CellClickAction == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             view.MultiSelect = o.SelectTypeRow != SelectType.Single;
             view.AutoSizeRowsMode = o.RowSizing == RowSizing.AutoFree ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
-            view.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             view.BorderStyle = layout.BorderStyle == UIElementBorderStyle.None ? BorderStyle.None : BorderStyle.FixedSingle;
             if (layout.Bands.Count == 0) return;
             UltraGridBand band = layout.Bands[0];
@@ -770,6 +777,21 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!string.IsNullOrEmpty(column.Format)) c.DefaultCellStyle.Format = column.Format;
                 if (column.FormatInfo != null) c.DefaultCellStyle.FormatProvider = column.FormatInfo;
             }
+            FitColumns();
+        }
+
+        /// <summary>
+        /// ResizeAllColumns: the visible columns share the grid's width by their fill weights. (Mono's
+        /// Fill mode shares it with the hidden columns too: one shown column of nine got a ninth.)
+        /// </summary>
+        private void FitColumns()
+        {
+            if (DisplayLayout == null || DisplayLayout.AutoFitStyle != AutoFitStyle.ResizeAllColumns) return;
+            List<DataGridViewColumn> shown = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            int width = view.ClientSize.Width - 2 - (view.RowHeadersVisible ? view.RowHeadersWidth : 0)
+                - (view.Controls.OfType<VScrollBar>().Any(b => b.Visible) ? SystemInformation.VerticalScrollBarWidth : 0);
+            float weights = shown.Sum(c => c.FillWeight);
+            foreach (DataGridViewColumn c in shown) c.Width = Math.Max(c.MinimumWidth, (int)(width * c.FillWeight / weights));
         }
     }
 
