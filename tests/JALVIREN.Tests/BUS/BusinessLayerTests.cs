@@ -5,8 +5,12 @@ using JALVIREN.BUS.DataRetrieval.ProductViewer;
 using JALVIREN.BUS.Interfaces;
 using JALVIREN.BUS.Interfaces.Enterprise;
 using JALVIREN.BUS.Interfaces.Products;
+using JALVIREN.BUS.Interfaces.Products.Properties;
+using JALVIREN.BUS.Interfaces.Products.Values;
 using JALVIREN.Common;
 using JALVIREN.Enterprise.BUS;
+using JALVIREN.Framework.Common;
+using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Products;
 using JALVIREN.Products.DataSets.Products;
@@ -94,6 +98,68 @@ namespace JALVIREN.Tests.BUS
             var users = new SecurityUser().ListSecurityUsersByRoleId(1).app_SecurityUser;
 
             Assert.Equal(new[] { "mcdemo", "retired", "tester" }, users.Select(u => u.user_Name).OrderBy(n => n));
+        }
+
+        // Menu item "PhysicalProperties" of view 1 (database/094_views.sql).
+        private static readonly Guid PhysicalProperties = new Guid("95000000-0000-4000-8000-000000000002");
+
+        [Fact]
+        public void PropertyGroupsAreListedByPropertyAndByGroupType()
+        {
+            IPropertyGroups groups = CreateContainer().Resolve<IPropertyGroups>();
+
+            Assert.Equal(new[] { "Physical properties" }, groups.ListPropertyGroupsByPropId(2425).tblPropGroups.Select(g => g.pgrp_desc));
+            Assert.Equal(new[] { 2 }, groups.ListPropertyGroups(new Guid(CodeTypesForPropertyGroup.Security)).bdb_PropGroups.Select(g => g.pgrp_id));
+        }
+
+        [Fact]
+        public void CustomerGroupHoldsItsCustomersAndUsersAreLinkedToACustomer()
+        {
+            ICustomers customers = CreateContainer().Resolve<ICustomers>();
+
+            var group = Assert.Single(customers.ListCustomerGroupsLinkedOnCustomerByCustId(1).app_CustomerGroups);
+            Assert.Equal("Paints and coatings", group.cg_name);
+            Assert.Equal(new[] { 1, 2 }, customers.ListCustomersLinkedOnCustomerGroupByGroupId(group.cg_id).bdb_Customers.Select(c => c.cust_id).OrderBy(n => n));
+            Assert.Equal(new[] { "tester" }, customers.ListSecurityUsersLinkedOnCustomerId(1).tblSecurityUser.Select(u => u.user_Name));
+        }
+
+        [Fact]
+        public void ViewListsItsMenuItemsAndAMenuItemItsSectionsAndValues()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            JALVIRENProductViewer viewer = new JALVIRENProductViewer();
+
+            Assert.Equal(new[] { "01_", "01_01" }, new Views().ListViewAndMenuItems(1).app_MenuItems.Select(m => m.Link));
+            var form = viewer.ListFormSectionsWithElements(PhysicalProperties);
+            Assert.Equal("Physical properties", Assert.Single(form.app_FormSections).fs_DefaultDescription);
+            Assert.Equal(new[] { 120, 2425 }, form.app_FormSectionElements.Select(e => e.fse_EntityIdentifier));
+            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, and its state.
+            Assert.Equal(new[] { 120, 120, 2425 }, viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001)).tblProperties.Select(v => v.prop_id).OrderBy(n => n));
+            Assert.Matches(viewer.GetUrlRegex(), "https://example.org/sds.pdf");
+        }
+
+        [Fact]
+        public void ProductLinksCompositionStatusesAndReleasedVersionsAreRead()
+        {
+            IProduct products = CreateContainer().Resolve<IProduct>();
+
+            ProductVersion baseFile = products.GetBaseProductFileVersion(2001);
+            Assert.Equal(new[] { 1003, 1, 0 }, new[] { baseFile.JalvirenNr, baseFile.MajorVersion, baseFile.MinorVersion });
+            Assert.Equal("Basisproductdossier", products.ListProductLinkTypes(1)[new Guid("A41C616F-9C01-4134-BD6C-1CFF2CBD23ED")]);
+            Assert.Equal(new[] { 1002, 1003 }, new JALVIRENProductViewer().ListComposition(new ProductVersion(2001)).bdb_Composition.Select(c => c.ingr_bignr));
+            Assert.Equal(new[] { "Active", "Draft", "Withdrawn" }, products.ListProductStatus().bdb_ProductStatus.Select(s => s.stat_Name));
+            ProductVersion released = Assert.Single(products.ListAvailableProductionVersions(1001));
+            Assert.Equal(new[] { 1001, 1, 1 }, new[] { released.JalvirenNr, released.MajorVersion, released.MinorVersion });
+        }
+
+        [Fact]
+        public void SentenceStatusesAreListedAndASentenceCarriesItsStatus()
+        {
+            IUnityContainer container = CreateContainer();
+
+            Assert.Equal(new[] { "Approved", "Obsolete" }, container.Resolve<ISentenceStatusReader>().ListSentenceStatus().bdb_SentenceStatus.Select(s => s.sstat_description).OrderBy(d => d));
+            var status = Assert.Single(container.Resolve<ISentence>().ListCompleteSentenceBySentId(42).bdb_SentenceDefinition_SentenceStatus);
+            Assert.Equal(new Guid("93000000-0000-4000-8000-000000000001"), status.sstat_id);
         }
     }
 }
