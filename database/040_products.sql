@@ -393,13 +393,13 @@ INSERT INTO bdb_PropDesc (prop_id, lang_id, pdes_name, pdes_ShortName, pdes_help
     (2425, 2, 'State of matter', 'State', NULL, 'State of matter');
 
 INSERT INTO bdb_Values (val_id, prod_bignr, prod_jalvirenNr, prop_id, col_id, unit_id, val_DisplayOrder, val_IsCreated, val_IsUpdated, val_IsDeleted, dtyp_id, val_int, val_float, val_text, val_RangeLower, val_RangeLowerOp, val_RangeUpper, val_RangeUpperOp, sent_id, csent_id, last_sequence, val_nodata, val_remark, val_date, val_decimal, pict_id, last_user) VALUES
-    (1, 1001, 1001, 120, NULL, NULL, 2, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, 'at 1013 hPa', NULL, '118.1', NULL, 'setup'),
-    (2, 1001, 1001, 120, NULL, NULL, 1, '2019-02-02T10:00:00', '2020-06-01T12:00:00', NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 2, 0, 'literature', NULL, '117.9', NULL, 'setup'),
-    (3, 1001, 1001, 120, NULL, NULL, 3, '2019-02-02T10:00:00', NULL, '2020-01-01T00:00:00', 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, 'wrong value', NULL, '100', NULL, 'setup'),
-    (4, 1001, 1001, 2425, NULL, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
-    (5, 1002, 1002, 2425, NULL, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
-    (6, 1003, 1003, 2425, NULL, NULL, 1, '2019-02-02T10:00:00', NULL, '2020-01-01T00:00:00', 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
-    (7, 1002, 1002, 120, NULL, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, NULL, NULL, '78.4', NULL, 'setup');
+    (1, 1001, 1001, 120, 1, NULL, 2, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, 'at 1013 hPa', NULL, '118.1', NULL, 'setup'),
+    (2, 1001, 1001, 120, 1, NULL, 1, '2019-02-02T10:00:00', '2020-06-01T12:00:00', NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 2, 0, 'literature', NULL, '117.9', NULL, 'setup'),
+    (3, 1001, 1001, 120, 1, NULL, 3, '2019-02-02T10:00:00', NULL, '2020-01-01T00:00:00', 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, 'wrong value', NULL, '100', NULL, 'setup'),
+    (4, 1001, 1001, 2425, 1, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
+    (5, 1002, 1002, 2425, 1, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
+    (6, 1003, 1003, 2425, 1, NULL, 1, '2019-02-02T10:00:00', NULL, '2020-01-01T00:00:00', 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
+    (7, 1002, 1002, 120, 1, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, NULL, NULL, '78.4', NULL, 'setup');
 
 INSERT INTO bdb_SentenceGroup (sgrp_id, sgrp_Name, sentence_weight) VALUES
     (1, 'State of matter', 1),

@@ -10,6 +10,7 @@ using JALVIREN.BUS.Interfaces.Products.Values;
 using JALVIREN.Common;
 using JALVIREN.Enterprise.BUS;
 using JALVIREN.Framework.Common;
+using JALVIREN.Phone;
 using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Products;
@@ -160,6 +161,18 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(new[] { "Approved", "Obsolete" }, container.Resolve<ISentenceStatusReader>().ListSentenceStatus().bdb_SentenceStatus.Select(s => s.sstat_description).OrderBy(d => d));
             var status = Assert.Single(container.Resolve<ISentence>().ListCompleteSentenceBySentId(42).bdb_SentenceDefinition_SentenceStatus);
             Assert.Equal(new Guid("93000000-0000-4000-8000-000000000001"), status.sstat_id);
+        }
+
+        [Fact]
+        public void ProductInfoSumsUpASeededProduct()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+
+            ProductInfo info = CreateContainer().Resolve<IProduct>().ListProductInfo(1002);
+
+            Assert.Equal("Ethanol", info.Name);
+            Assert.Equal("64-17-5", info.CasNr);
+            Assert.Equal("S02: liquid", info.StateOfMatter);
         }
     }
 }
