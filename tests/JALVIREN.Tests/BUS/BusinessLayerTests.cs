@@ -174,5 +174,15 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal("64-17-5", info.CasNr);
             Assert.Equal("S02: liquid", info.StateOfMatter);
         }
+
+        [Fact]
+        public void ProductNamesComeWithTheGuidsOfTheirTranslations()
+        {
+            IProduct products = CreateContainer().Resolve<IProduct>();
+            Guid german = new Guid("7a2e3b20-0000-4000-8000-000000010013");
+
+            Assert.Contains(products.ListProductNamesGuidByBignr(1001).tblProductNames, n => n.name_Name == "Essigsaeure" && german.Equals(n["name_id"]));
+            Assert.Equal(german, Assert.Single(products.ListProductNamesGuidByProductnumberTypeLanguageID(1001, 3, 1).tblProductNames)["name_id"]);
+        }
     }
 }
