@@ -184,5 +184,18 @@ namespace JALVIREN.Tests.BUS
             Assert.Contains(products.ListProductNamesGuidByBignr(1001).tblProductNames, n => n.name_Name == "Essigsaeure" && german.Equals(n["name_id"]));
             Assert.Equal(german, Assert.Single(products.ListProductNamesGuidByProductnumberTypeLanguageID(1001, 3, 1).tblProductNames)["name_id"]);
         }
+
+        [Fact]
+        public void AllProductFieldsSearchFindsACasNumberPartAndAFormula()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            IProductSearcher searcher = CreateContainer().Resolve<IProductSearcher>();
+
+            DataSet byCas = searcher.ListProductsWithInfoFieldsBySearchCriteria(searcher.ListAllProductFieldsCriteria("67-64"), WhereOperators.Or);
+            DataSet byFormula = searcher.ListProductsWithInfoFieldsBySearchCriteria(searcher.ListAllProductFieldsCriteria("C2H4O"), WhereOperators.Or);
+
+            Assert.Equal(new[] { 1003 }, byCas.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
+            Assert.Equal(new[] { 1001 }, byFormula.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
+        }
     }
 }

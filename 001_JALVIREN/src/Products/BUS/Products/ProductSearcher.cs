@@ -54,7 +54,7 @@ namespace JALVIREN.Products.BUS.Products
             // operator. The field names are passed on as text through ToString, so renaming an
             // enum member changes the column that is searched.
             var productFields = new List<ProductFields>() { ProductFields.prod_EGNr,
-     ProductFields.prod_EGCatalogusNr,
+     ProductFields.prod_catalogusNr,
           ProductFields.prod_CasNr,
            ProductFields.prod_ReachRegrNr, ProductFields.prod_Formula,
             ProductFields.prod_NlpNr,
@@ -63,7 +63,7 @@ namespace JALVIREN.Products.BUS.Products
                 ProductFields.prod_RtecsNr,
                  ProductFields.prod_NciNr, 
                   ProductFields.prod_EricardNr, 
-                    ProductFields.prod_JalvirenNr };
+                    ProductFields.prod_bignr };
             tdsProductSearchCriteria criteria = new tdsProductSearchCriteria();
 
             foreach (ProductFields prodField in productFields)
