@@ -7,7 +7,7 @@ CREATE TABLE bdb_Languages (
     lang_name nvarchar(50) NOT NULL,
     lang_InternationalName nvarchar(50) NULL,
     lang_nameshort varchar(5) NULL,
-    lang_culture varchar(10) NULL
+    lang_culture varchar(10) COLLATE SQL_Latin1_General_CP1_CI_AS NULL
 );
 
 CREATE TABLE app_Translations (

@@ -9,9 +9,9 @@ namespace JALVIREN.SqlServerStandIn
     /// <summary>
     /// Rewrites T-SQL for SQLite. String literals and comments are masked first, so only code changes:
     /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
-    /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix and
-    /// "+" next to a string literal ("||"). GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC and SUSER_NAME are
-    /// SQLite functions registered by TSqlFunctions.
+    /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix,
+    /// "+" next to a string literal ("||") and case-insensitive collations (COLLATE NOCASE). GETDATE,
+    /// NEWID, LEN, CHARINDEX, ISNUMERIC and SUSER_NAME are SQLite functions registered by TSqlFunctions.
     /// </summary>
     public static class TSqlRewriter
     {
@@ -29,8 +29,9 @@ namespace JALVIREN.SqlServerStandIn
             new Regex(@"(?:\[dbo\]|\bdbo)\s*\.\s*(?=[\[\w])", RegexOptions.IgnoreCase),
             new Regex("(" + Lit + @"\d+" + Lit + @")\s*\+(?!=)"),
             new Regex(@"(?<![+\-*/%=<>!])\+\s*(" + Lit + @"\d+" + Lit + ")"),
+            new Regex(@"\bCOLLATE\s+\w*_CI_\w*", RegexOptions.IgnoreCase),
         };
-        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1" };
+        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE" };
 
         public static string Rewrite(string sql)
         {

@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Security;
 using Xunit;
@@ -44,6 +46,31 @@ namespace JALVIREN.Tests.Security
 
             Assert.True(Services.Call(() => ClientSecurity.IsTaskAllowed("GuiMixtureCalculation", "Run")));
             Assert.False(Services.Call(() => ClientSecurity.IsTaskAllowed("MixLab_ReadExtendedLog", "Run")));
+        }
+
+        [Fact]
+        public void LogonKeepsTheDutchCultureOfTheUser()
+        {
+            string culture = Services.Call(() =>
+            {
+                CultureInfo previous = Thread.CurrentThread.CurrentCulture, previousUI = Thread.CurrentThread.CurrentUICulture;
+                int previousLanguage = InterfaceBlock.Current.LanguageID;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+                try
+                {
+                    ClientSecurity.Logon(Application, "tester", "Welcome01");
+                    return Thread.CurrentThread.CurrentCulture.Name + " " + InterfaceBlock.Current.LanguageID;
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = previous;
+                    Thread.CurrentThread.CurrentUICulture = previousUI;
+                    InterfaceBlock.Current.LanguageID = previousLanguage;
+                }
+            });
+
+            // bdb_Languages holds the culture as NL-NL; SQL Server finds it case-insensitively.
+            Assert.Equal("nl-NL 1", culture);
         }
 
         [Fact]
