@@ -10,8 +10,9 @@ namespace JALVIREN.SqlServerStandIn
     /// Rewrites T-SQL for SQLite. String literals and comments are masked first, so only code changes:
     /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
     /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix,
-    /// "+" next to a string literal ("||") and case-insensitive collations (COLLATE NOCASE). GETDATE,
-    /// NEWID, LEN, CHARINDEX, ISNUMERIC and SUSER_NAME are SQLite functions registered by TSqlFunctions.
+    /// "+" next to a string literal ("||"), case-insensitive collations (COLLATE NOCASE) and ORDER BY
+    /// names that the select list holds only qualified (T.x). GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC
+    /// and SUSER_NAME are SQLite functions registered by TSqlFunctions.
     /// </summary>
     public static class TSqlRewriter
     {
@@ -19,6 +20,7 @@ namespace JALVIREN.SqlServerStandIn
         private const char Other = '\u0002'; // masked comment
 
         private static readonly Regex Top = new Regex(@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(?:\(\s*(\d+|@\w+)\s*\)|(\d+|@\w+))\s*", RegexOptions.IgnoreCase);
+        private static readonly Regex OrderBy = new Regex(@"\bORDER\s+BY\s+[^;)]*", RegexOptions.IgnoreCase);
         private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(\s*n?(?:var)?char\s*(?:\(\s*(?:\d+|max)\s*\))?\s*,", RegexOptions.IgnoreCase);
         private static readonly Regex[] Patterns =
         {
@@ -45,6 +47,7 @@ namespace JALVIREN.SqlServerStandIn
             }
             code = RewriteConvert(code);
             code = RewriteTop(code);
+            code = RewriteOrderBy(code);
 
             return Regex.Replace(code, "[" + Lit + Other + @"](\d+)[" + Lit + Other + "]", m => masked[int.Parse(m.Groups[1].Value)]);
         }
@@ -116,6 +119,28 @@ namespace JALVIREN.SqlServerStandIn
                 code = code.Substring(0, m.Index) + "SELECT" + m.Groups[1].Value + " " + body + " LIMIT " + count + " " + code.Substring(end);
             }
             return code;
+        }
+
+        /// <summary>
+        /// ORDER BY x in a statement of one SELECT whose select list names x only as T.x (no alias x):
+        /// SQL Server sorts by that select-list column, SQLite calls x ambiguous when more than one
+        /// joined table holds it. Such an x becomes T.x.
+        /// </summary>
+        private static string RewriteOrderBy(string code)
+        {
+            MatchCollection selects = Regex.Matches(code, @"\bSELECT\b", RegexOptions.IgnoreCase);
+            Match from = Regex.Match(code, @"\bFROM\b", RegexOptions.IgnoreCase);
+            Match orderBy = OrderBy.Match(code);
+            if (selects.Count != 1 || !from.Success || !orderBy.Success || from.Index < selects[0].Index) { return code; }
+            string list = code.Substring(selects[0].Index, from.Index - selects[0].Index) + ",";
+            string terms = Regex.Replace(orderBy.Value, @"(?<=\bBY\s+|,\s*)(\w+)\b(?!\s*[.(])", term =>
+            {
+                string name = Regex.Escape(term.Value);
+                Match column = Regex.Match(list, @"(?:\bSELECT(?:\s+DISTINCT)?|,)\s*(\w+)\.\[?" + name + @"\]?\s*,", RegexOptions.IgnoreCase);
+                bool alias = Regex.IsMatch(list, @"\bAS\s+\[?" + name + @"\]?\s*,", RegexOptions.IgnoreCase);
+                return column.Success && !alias ? column.Groups[1].Value + "." + term.Value : term.Value;
+            });
+            return code.Substring(0, orderBy.Index) + terms + code.Substring(orderBy.Index + orderBy.Length);
         }
 
         /// <summary>CONVERT(varchar[(n)], x[, style]) becomes CAST(x AS TEXT).</summary>

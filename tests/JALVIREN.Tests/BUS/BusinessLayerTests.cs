@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using JALVIREN.BUS.DataRetrieval.ProductViewer;
@@ -161,6 +162,14 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(new[] { "Approved", "Obsolete" }, container.Resolve<ISentenceStatusReader>().ListSentenceStatus().bdb_SentenceStatus.Select(s => s.sstat_description).OrderBy(d => d));
             var status = Assert.Single(container.Resolve<ISentence>().ListCompleteSentenceBySentId(42).bdb_SentenceDefinition_SentenceStatus);
             Assert.Equal(new Guid("93000000-0000-4000-8000-000000000001"), status.sstat_id);
+        }
+
+        [Fact]
+        public void NameTypesAreListedPerLanguageWithTheDefaultText()
+        {
+            var types = CreateContainer().Resolve<IProduct>().ListProductNameTypesByLanguages(new List<int> { 1, 2 }, false, true).bdb_NameTypeNames;
+
+            Assert.Equal(new[] { "1 1 Trade name", "1 2 Trade name", "2 1 Synonym", "2 2 Synonym" }, types.Select(t => t.ntpe_id + " " + t.lang_id + " " + t.ntpe_desc));
         }
 
         [Fact]
