@@ -382,7 +382,7 @@ INSERT INTO bdb_ProductNameTranslations (pnt_id, pnd_id, lang_id, name_Name, nam
 
 INSERT INTO app_SearchEntities (se_ID, se_Type, se_EntityID, se_EntityColID, se_EntityColNr, se_EntityField, se_Description, se_DefaultOperator, se_DataType) VALUES
     ('5e000000-0000-4000-8000-000000000005', 5, NULL, NULL, NULL, 'prod_bignr', 'Product number', '=', 'Int32'),
-    ('5e000000-0000-4000-8000-000000000006', 6, NULL, NULL, NULL, NULL, 'Product name', 'LIKE%', 'String');
+    ('5e000000-0000-4000-8000-000000000006', 6, 55, NULL, NULL, NULL, 'Product name', 'LIKE%', 'String');
 
 INSERT INTO bdb_Properties (prop_id, prop_isCreated, prop_isUpdated, prop_isDeleted, unit_DefaultId, dtyp_id, prop_DefaultDescription, prop_Remarks, sgrp_id, help_Chemistry, help_DataEntry, prop_technicalname, last_sequence, last_user, ugrp_id, prop_Char) VALUES
     (120, '2019-01-15T08:00:00', NULL, NULL, NULL, 11, 'Boiling point', NULL, NULL, NULL, NULL, 'BOILINGPOINT', 1, 'setup', NULL, NULL),

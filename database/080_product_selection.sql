@@ -3,6 +3,9 @@
 -- group (SearchType 1, SearchGroupTypes.ProductSelection) holding the number and name entities of
 -- 040_products.sql, shown in view 1. Its seg_ID is the CISProductSelectionBarSearchGroupID of
 -- 032's App.config, the group a view without its own entities (MixLab's ViewID 0) falls back to.
+-- The bar shows the entities under their translated descriptions (001 ProductSearcher.TranslateSearchFields):
+-- the number's through its bdb_ProductField row, the name's through the label its se_EntityID names;
+-- labels 43 and 55 are 001's ComboBoxOptions.ProductNumber and Name.
 CREATE TABLE app_SearchEntityGroups (
     seg_ID uniqueidentifier NOT NULL PRIMARY KEY,
     seg_Name nvarchar(100) NULL,
@@ -31,3 +34,10 @@ INSERT INTO app_SearchEntityGroupLink (seglnk_ID, seg_ID, se_ID) VALUES
 
 INSERT INTO app_View_SearchEntityGroups (ViewSearchEntityGroupID, ViewID, SearchType, seg_ID) VALUES
     ('5f100000-0000-4000-8000-000000000001', 1, 1, '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a');
+
+INSERT INTO app_Translations (trans_id, trans_type, trans_description, last_sequence, last_user) VALUES
+    (43, 1, 'Product number', 1, 'setup'),
+    (55, 1, 'Product name', 1, 'setup');
+
+INSERT INTO bdb_ProductField (ProdFld_ID, ProdFld_Name, prop_id, shortName_id, name_id) VALUES
+    (1, 'prod_bignr', NULL, NULL, 43);
