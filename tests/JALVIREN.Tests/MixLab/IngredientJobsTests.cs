@@ -165,7 +165,7 @@ namespace JALVIREN.Tests.MixLabGui
                 .Answer<frmImportIngredient>(f =>
                 {
                     UltraCombo field = MixLabSession.Find<UltraCombo>(f, "ucboSearchField");
-                    field.SelectedRow = field.Rows.Single(r => r.Cells["se_Description"].Text == "Product name");
+                    field.SelectedRow = field.Rows.Single(r => r.Cells[field.DisplayMember].Text == "Product name");
                     UltraTextEditor text = MixLabSession.Find<UltraTextEditor>(f, "utxtSearchText");
                     text.Text = "acet";
                     text.Controls.OfType<Button>().First().PerformClick();
