@@ -698,9 +698,10 @@ namespace MixLab
                     }
 
                     // RemoveAt relies on the clicked row index matching the list position, as
-                    // described for Edit above.
-                    this.Ingredients.RemoveAt(e.RowIndex);
-                    this.bsIngredients.ResetBindings(true);
+                    // described for Edit above. The binding source removes the ingredient and tells
+                    // the grid which row went; after a reset, Mono's grid kept its current cell on
+                    // a row past the end.
+                    this.bsIngredients.RemoveAt(e.RowIndex);
                 }
 
                 // This runs after every click, including clicks on data columns and header clicks

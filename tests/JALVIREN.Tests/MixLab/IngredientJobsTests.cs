@@ -128,31 +128,37 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
-        public void DeleteRemovesTheRowOnlyWhenTheUserConfirms()
+        public void DeleteRemovesTheRowOnlyWhenTheUserConfirmsAndTheGridStaysInUse()
         {
             string[] result = Services.Call(() =>
             {
-                using (MixLabSession session = Imported())
+                using (MixLabSession session = Imported().AddIngredient("Water"))
                 {
                     List<string> counts = new List<string>();
                     session.AnswerMessage("No");
-                    ClickCell(session, "Delete");
+                    ClickCell(session, "Delete", 1);
                     counts.Add(session.Get<List<IngredientDataBinding>>("Ingredients").Count + " " + session.Get<DataGridView>("dgvIngredients").Rows.Count);
                     session.AnswerMessage("Yes");
-                    ClickCell(session, "Delete");
+                    ClickCell(session, "Delete", 1);
                     counts.Add(session.Get<List<IngredientDataBinding>>("Ingredients").Count + " " + session.Get<DataGridView>("dgvIngredients").Rows.Count);
+                    // The remaining row is edited afterwards.
+                    session.Answer<frmIngredient>(f => MixLabSession.Fill(f, "btnBack", "txtConcentration", "40"));
+                    ClickCell(session, "Edit");
+                    counts.Add(session.Get<DataGridView>("dgvIngredients").Rows[0].Cells["Name"].Value + " " + session.Get<DataGridView>("dgvIngredients").Rows[0].Cells["Concentration"].Value);
                     return session.Messages.Concat(counts).ToArray();
                 }
             });
 
             string question = "#Are you sure you want to delete this product?#";
-            Assert.Equal(new[] { question, question, "1 1", "0 0" }, result);
+            Assert.Equal(new[] { question, question, "2 2", "1 1", "Acetone 40" }, result);
         }
 
-        /// <summary>Clicks the button of the column in the ingredient grid's first row.</summary>
-        private static void ClickCell(MixLabSession session, string column)
+        /// <summary>Clicks the button of the column in the ingredient grid's row: the cell becomes the current one, as under the mouse, and frmMain's handler runs.</summary>
+        private static void ClickCell(MixLabSession session, string column, int row = 0)
         {
-            session.Click("dgvIngredients_CellClick", new DataGridViewCellEventArgs(session.Get<DataGridView>("dgvIngredients").Columns[column].Index, 0));
+            DataGridView grid = session.Get<DataGridView>("dgvIngredients");
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            session.Click("dgvIngredients_CellClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
         }
 
         /// <summary>
