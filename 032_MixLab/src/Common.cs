@@ -42,6 +42,11 @@ namespace MixLab
         {
             CommonMethods.InitMethod();
 
+            // Mono's grid builds its bound columns anew when its handle is created (on a tab page not
+            // shown yet, when the page is first shown), which drops a layout applied before: the
+            // handle is created here, ahead of the layouts.
+            System.IntPtr handle = dataGrid.Handle;
+
             // Other appearance customization
             dataGrid.AutoGenerateColumns = true;
             // Because of full-row selection, a click selects the whole row. The white and black

@@ -63,13 +63,17 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
-        public void AMixtureSavedAsAndSavedAgainOpensWithItsNameAndIngredients()
+        public void AMixtureSavedAsAndSavedAgainOpensWithItsNameIngredientsAndTickedHazards()
         {
             string[] result = Services.Call(() =>
             {
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
                 using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
+                    // H225, ticked on the Physical Hazards tab.
+                    session.Get<TabControl>("tcTabs").SelectedTab = session.Get<TabPage>("tpPhysical");
+                    Application.DoEvents();
+                    MixLabSession.Tick(session.Get<DataGridView>("dgvPhysical"), 1);
                     session.AddIngredient("Water")
                         .AnswerFile(file)
                         .Click("tsmiSaveAs_Click");
@@ -81,12 +85,18 @@ namespace JALVIREN.Tests.MixLabGui
                 {
                     session.AnswerFile(file).Click("tsmiOpenMixture_Click");
                     File.Delete(file);
+                    session.Get<TabControl>("tcTabs").SelectedTab = session.Get<TabPage>("tpPhysical");
+                    Application.DoEvents();
+                    DataGridView physical = session.Get<DataGridView>("dgvPhysical");
                     return session.Messages.Concat(new[] { MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text })
-                        .Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name)).ToArray();
+                        .Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name))
+                        .Concat(physical.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).Select(x => x.HeaderText))
+                        .Concat(physical.Rows.Cast<DataGridViewRow>().Where(x => (bool)x.Cells["Selected"].Value).Select(x => x.Cells["StatementCode"].Value.ToString())).ToArray();
                 }
             });
 
-            Assert.Equal(new[] { "Paint B", "Water" }, result);
+            // The grid keeps the layout of Common.SetDataGridLayoutForHazardIndicationInput, with the headers of frmMain.TranslateDataGridView.
+            Assert.Equal(new[] { "Paint B", "Water", "#Selected#", "#Code#", "#Description#", "#Class#", "#Category#", "H225" }, result);
         }
 
         [Fact]

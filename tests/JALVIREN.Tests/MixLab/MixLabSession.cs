@@ -104,6 +104,14 @@ namespace JALVIREN.Tests.MixLabGui
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Ticks the Selected box of the grid's row as a click on it does: the cell becomes the current one and the grid handles the click on its content.</summary>
+        public static void Tick(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells["Selected"];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row) });
+        }
+
         /// <summary>Sets the text of a dialog's controls, given as name and text pairs, and clicks its button.</summary>
         public static void Fill(Form form, string button, params string[] namesAndTexts)
         {
