@@ -46,7 +46,9 @@ namespace MixLab
                 Cursor = Cursors.WaitCursor;
 
                 Hazards = Model.ListClassificationHazards().Select(x => new HazardIndicationDataBinding(x)).ToList();
-                dgvHazards.DataSource = Hazards;
+                // Through a BindingSource, as frmMain's grids: Mono's grid edits no column bound to
+                // a plain list, so its boxes could not be ticked.
+                dgvHazards.DataSource = new BindingSource { DataSource = Hazards };
                 Common.SetDataGridLayout(dgvHazards);
                 Common.SetDataGridLayoutForHazardIndicationInput(dgvHazards);
             }

@@ -40,7 +40,7 @@ namespace JALVIREN.Tests.MixLabGui
                         DataGridView hazards = MixLabSession.Find<DataGridView>(f, "dgvHazards");
                         WebBrowser browser = MixLabSession.Find<WebBrowser>(f, "wbLabel");
                         HtmlRecorder.Attach(browser);
-                        hazards.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["StatementCode"].Value == "H317").Cells["Selected"].Value = true;
+                        MixLabSession.Tick(hazards, hazards.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["StatementCode"].Value == "H317").Index);
                         MixLabSession.Find<Button>(f, "btnExecuteLabelling").PerformClick();
                         label = browser.DocumentText;
                         // The tester has no right to save labels on products.
