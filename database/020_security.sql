@@ -118,7 +118,7 @@ INSERT INTO app_SecurityCodeValues (scv_ID, scv_Name, scv_IsActive) VALUES
     (1, 'Customer', 1);
 
 -- Granted to MixLabUser: running MixLab, calculating, labelling; to MixLabTester (tester only):
--- importing ingredients, the test mode. Not granted: the extended log, saving labels.
+-- importing ingredients, the test mode, saving labels. Not granted: the extended log.
 INSERT INTO app_SecurityTasks (app_ID, task_ID, Task_Entity, Task_Action, Task_Active, sc_Type_scv_ID, last_sequence, last_user, task_IsCreated, task_IsUpdated) VALUES
     (1, 1, 'GuiMixtureCalculation', 'Run', 1, NULL, 1, 'setup', '2019-01-15T08:00:00', NULL),
     (1, 2, 'MixtureCalculation_Calculate', 'Run', 1, NULL, 1, 'setup', '2019-01-15T08:00:00', NULL),
@@ -133,7 +133,8 @@ INSERT INTO app_SecurityTaskRoles (str_id, task_ID, role_ID, last_sequence, last
     (2, 2, 1, 1, 'setup', '2019-01-15T08:00:00'),
     (3, 3, 1, 1, 'setup', '2019-01-15T08:00:00'),
     (4, 4, 2, 1, 'setup', '2019-01-15T08:00:00'),
-    (5, 7, 2, 1, 'setup', '2019-01-15T08:00:00');
+    (5, 7, 2, 1, 'setup', '2019-01-15T08:00:00'),
+    (6, 6, 2, 1, 'setup', '2019-01-15T08:00:00');
 
 INSERT INTO app_SecuritySettings (ss_Key, ss_Value) VALUES
     ('EncryptionKey', 'JALVIREN stand-in token key'),

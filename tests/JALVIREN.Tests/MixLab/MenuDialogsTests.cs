@@ -34,24 +34,51 @@ namespace JALVIREN.Tests.MixLabGui
                 using (MixLabSession session = new MixLabSession("tester"))
                 {
                     string label = null;
-                    bool canSave = true;
                     session.Answer<frmLabelling>(f =>
                     {
-                        DataGridView hazards = MixLabSession.Find<DataGridView>(f, "dgvHazards");
                         WebBrowser browser = MixLabSession.Find<WebBrowser>(f, "wbLabel");
                         HtmlRecorder.Attach(browser);
-                        MixLabSession.Tick(hazards, hazards.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["StatementCode"].Value == "H317").Index);
+                        TickH317(f);
                         MixLabSession.Find<Button>(f, "btnExecuteLabelling").PerformClick();
                         label = browser.DocumentText;
-                        // The tester has no right to save labels on products.
-                        canSave = MixLabSession.Find<Button>(f, "btnSaveLabel").Enabled;
                         f.Close();
                     }).Click("tsmiLabelling_Click");
-                    return session.Messages.Concat(new[] { (label ?? "").Contains("H317").ToString(), canSave.ToString() }).ToArray();
+                    return session.Messages.Concat(new[] { (label ?? "").Contains("H317").ToString() }).ToArray();
                 }
             });
 
-            Assert.Equal(new[] { "True", "False" }, result);
+            Assert.Equal(new[] { "True" }, result);
+        }
+
+        [Fact]
+        public void SavingTheLabelOfAProductNumberShowsTheServiceLog()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = new MixLabSession("tester"))
+                {
+                    string[] log = null;
+                    session.Answer<frmLabelling>(f =>
+                    {
+                        TickH317(f);
+                        MixLabSession.Fill(f, "btnSaveLabel", "txtProductNumber", "1001x");
+                        MixLabSession.Fill(f, "btnSaveLabel", "txtProductNumber", "1001");
+                        log = MixLabSession.Find<DataGridView>(f, "dgvLog").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Message"].Value.ToString()).ToArray();
+                        f.Close();
+                    }).Click("tsmiLabelling_Click");
+                    return session.Messages.Concat(log ?? new string[0]).ToArray();
+                }
+            });
+
+            // The stand-in service builds the label and stores none.
+            Assert.Equal(new[] { "The given number is invalid. Please enter a valid number.", "H317", "Label of product 1001 not saved" }, result);
+        }
+
+        /// <summary>Ticks H317 in the labelling dialog's hazard grid.</summary>
+        private static void TickH317(frmLabelling dialog)
+        {
+            DataGridView hazards = MixLabSession.Find<DataGridView>(dialog, "dgvHazards");
+            MixLabSession.Tick(hazards, hazards.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["StatementCode"].Value == "H317").Index);
         }
 
         [Fact]
