@@ -401,8 +401,9 @@ namespace MixLab
 			}
 			else
 			{
-				// Whitespace-only input that passed validation is stored as an empty string.
-				if (!string.IsNullOrWhiteSpace(txtEcIndexNr.Text))
+				// An untouched mask, which passed validation as not entered, is stored as an empty
+				// string rather than as its literals.
+				if (txtEcIndexNr.MaskCompleted)
 				{
 					Ingredient.EcIndexNumber = txtEcIndexNr.Text;
 				}

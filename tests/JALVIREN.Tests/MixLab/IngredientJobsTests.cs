@@ -75,13 +75,13 @@ namespace JALVIREN.Tests.MixLabGui
                     return session.Messages.Concat(new[]
                     {
                         session.Get<DataGridView>("dgvIngredients").Rows[0].Cells["Concentration"].Value + " "
-                            + ingredient.HazardsBinding.HealthHazards.EyeDamageAndIrritationCategory.Id
+                            + ingredient.HazardsBinding.HealthHazards.EyeDamageAndIrritationCategory.Id + " [" + ingredient.EcIndexNumber + "]"
                     }).ToArray();
                 }
             });
 
-            // Eye Irrit. 2 (7111) became Eye Dam. 1 (7110).
-            Assert.Equal(new[] { "40 7110" }, result);
+            // Eye Irrit. 2 (7111) became Eye Dam. 1 (7110); the EC index box, left empty, gives no number.
+            Assert.Equal(new[] { "40 7110 []" }, result);
         }
 
         [Fact]
