@@ -381,7 +381,7 @@ INSERT INTO bdb_ProductNameTranslations (pnt_id, pnd_id, lang_id, name_Name, nam
     ('7a2e3b20-0000-4000-8000-000000020012', '6f1d2a10-0000-4000-8000-000000002001', 2, 'Cleaner blend', 'CLEANERBLEND', '2019-03-01T09:00:00', NULL, 'setup', 1);
 
 INSERT INTO app_SearchEntities (se_ID, se_Type, se_EntityID, se_EntityColID, se_EntityColNr, se_EntityField, se_Description, se_DefaultOperator, se_DataType) VALUES
-    ('5e000000-0000-4000-8000-000000000005', 5, NULL, NULL, NULL, 'prod_bignr', 'Product number', '=', 'Int32'),
+    ('5e000000-0000-4000-8000-000000000005', 5, NULL, NULL, NULL, 'prod_bignr', 'Product number', '=', 'Int'),
     ('5e000000-0000-4000-8000-000000000006', 6, 55, NULL, NULL, NULL, 'Product name', 'LIKE%', 'String');
 
 INSERT INTO bdb_Properties (prop_id, prop_isCreated, prop_isUpdated, prop_isDeleted, unit_DefaultId, dtyp_id, prop_DefaultDescription, prop_Remarks, sgrp_id, help_Chemistry, help_DataEntry, prop_technicalname, last_sequence, last_user, ugrp_id, prop_Char) VALUES

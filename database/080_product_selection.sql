@@ -1,7 +1,8 @@
 -- Search groups of the product selection bar (029 ProductSelectionBar.TranslateControl, through 004
 -- ProductSearcher.ListSearchEntitiesByViewID / ListSearchEntitiesBySearchGroupID): one quick-search
 -- group (SearchType 1, SearchGroupTypes.ProductSelection) holding the number and name entities of
--- 040_products.sql, shown in view 1. Its seg_ID is the CISProductSelectionBarSearchGroupID of
+-- 040_products.sql, shown in view 1, where 029 ProductSearcherExtended offers it too (SearchType 2,
+-- SearchGroupTypes.Options). Its seg_ID is the CISProductSelectionBarSearchGroupID of
 -- 032's App.config, the group a view without its own entities (MixLab's ViewID 0) falls back to.
 -- The bar shows the entities under their translated descriptions (001 ProductSearcher.TranslateSearchFields):
 -- the number's through its bdb_ProductField row, the name's through the label its se_EntityID names;
@@ -33,7 +34,8 @@ INSERT INTO app_SearchEntityGroupLink (seglnk_ID, seg_ID, se_ID) VALUES
     ('5f000000-0000-4000-8000-000000000006', '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a', '5e000000-0000-4000-8000-000000000006');
 
 INSERT INTO app_View_SearchEntityGroups (ViewSearchEntityGroupID, ViewID, SearchType, seg_ID) VALUES
-    ('5f100000-0000-4000-8000-000000000001', 1, 1, '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a');
+    ('5f100000-0000-4000-8000-000000000001', 1, 1, '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a'),
+    ('5f100000-0000-4000-8000-000000000002', 1, 2, '6c1e5b0a-3d2f-4a8e-9b7c-1f2e3d4c5b6a');
 
 INSERT INTO app_Translations (trans_id, trans_type, trans_description, last_sequence, last_user) VALUES
     (43, 1, 'Product number', 1, 'setup'),

@@ -20,7 +20,7 @@ namespace JALVIREN.Tests.ProductSelection
     /// <summary>
     /// 029's ProductSearcherExtended as a host program puts it on a form (examples/ProductSearcherExample):
     /// the searcher from the service locator (filled by 001 RegisterDI), the search fields of view 1
-    /// (database/085_extended_search.sql), criteria added and the search started through the control's
+    /// (database/080_product_selection.sql), criteria added and the search started through the control's
     /// own buttons. No WinForms synchronization context is installed, as in MixLab's and the example's
     /// Program, so the search worker completes on a pool thread.
     /// </summary>
