@@ -3,8 +3,8 @@
 -- product viewer through ProductionModel. prod_version is "major/minor" (ProductModel sorts it as a
 -- hierarchyid); as in 040_products.sql, tables the DAL reads by product number also carry
 -- prod_bignr. Seed rows: the released version 1.1 of product 1001 (its working copy is 1.2) with
--- its trade name. Text that both SQL Server and SQLite accept; run in name order by the SQLite
--- stand-in.
+-- its trade name; the released versions 0.9 and 0.10 of product 1002 (the newer is 0.10, its working
+-- copy is 1.0). Text that both SQL Server and SQLite accept; run in name order by the SQLite stand-in.
 CREATE TABLE pv_Products (
     prod_version varchar(32) NOT NULL,
     prod_bignr int NOT NULL,
@@ -141,7 +141,9 @@ CREATE TABLE pv_VirtProducts (
 );
 
 INSERT INTO pv_Products (prod_version, prod_bignr, prod_jalvirenNr, prod_vMajor, prod_vMinor, desc_id, stat_id, prod_Confidential, prod_isLocked, prod_isCreated, prod_isUpdated, prod_isDeleted, last_sequence, last_user, prod_casNr, prod_egNr, prod_formula, prod_adr_unoNr) VALUES
-    ('1/1', 1001, 1001, 1, 1, 1, 1, 0, 0, '2019-02-01T09:00:00', '2020-06-01T12:00:00', NULL, 2, 'setup', '64-19-7', '200-580-7', 'C2H4O2', '2789');
+    ('1/1', 1001, 1001, 1, 1, 1, 1, 0, 0, '2019-02-01T09:00:00', '2020-06-01T12:00:00', NULL, 2, 'setup', '64-19-7', '200-580-7', 'C2H4O2', '2789'),
+    ('0/9', 1002, 1002, 0, 9, 1, 1, 0, 0, '2019-02-01T09:00:00', NULL, NULL, 1, 'setup', '64-17-5', '200-578-6', 'C2H6O', '1170'),
+    ('0/10', 1002, 1002, 0, 10, 1, 1, 0, 0, '2019-02-01T09:00:00', NULL, NULL, 1, 'setup', '64-17-5', '200-578-6', 'C2H6O', '1170');
 
 INSERT INTO pv_ProductNameDefinition (pnd_id, prod_bignr, prod_vMajor, prod_vMinor, prod_version, ntpe_id, cust_id, name_Name, name_SearchName, pnd_LangDependent, pnd_isCreated, pnd_isUpdated, last_user, last_sequence) VALUES
     ('6f1d2a10-0000-4000-8000-000000001001', 1001, 1, 1, '1/1', 1, NULL, 'Acetic acid', 'ACETICACID', 1, '2019-02-01T09:00:00', NULL, 'setup', 1);

@@ -105,5 +105,21 @@ namespace JALVIREN.SqlServerStandIn
                 return s.Substring(s.Length - n);
             }
         }
+
+        /// <summary>Collation of hierarchyid text ('/1/10/'): part by part as numbers, a parent before its children.</summary>
+        [SqliteFunction(Name = "HIERARCHYID", FuncType = FunctionType.Collation)]
+        private class HierarchyId : SqliteFunction
+        {
+            public override int Compare(string x, string y)
+            {
+                string[] a = x.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries), b = y.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                for (int i = 0; i < a.Length && i < b.Length; i++)
+                {
+                    int c = long.Parse(a[i], CultureInfo.InvariantCulture).CompareTo(long.Parse(b[i], CultureInfo.InvariantCulture));
+                    if (c != 0) { return c; }
+                }
+                return a.Length.CompareTo(b.Length);
+            }
+        }
     }
 }

@@ -11,7 +11,8 @@ namespace JALVIREN.SqlServerStandIn
     /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
     /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix,
     /// "+" next to a string literal ("||"), case-insensitive collations (COLLATE NOCASE) and ORDER BY
-    /// names that the select list holds only qualified (T.x). GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC
+    /// names that the select list holds only qualified (T.x); CAST(x AS hierarchyid) sorts by the collation
+    /// HIERARCHYID. GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC
     /// and SUSER_NAME are SQLite functions registered by TSqlFunctions.
     /// </summary>
     public static class TSqlRewriter
@@ -32,8 +33,9 @@ namespace JALVIREN.SqlServerStandIn
             new Regex("(" + Lit + @"\d+" + Lit + @")\s*\+(?!=)"),
             new Regex(@"(?<![+\-*/%=<>!])\+\s*(" + Lit + @"\d+" + Lit + ")"),
             new Regex(@"\bCOLLATE\s+\w*_CI_\w*", RegexOptions.IgnoreCase),
+            new Regex(@"\bAS\s+hierarchyid\s*\)", RegexOptions.IgnoreCase),
         };
-        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE" };
+        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE", "AS TEXT) COLLATE HIERARCHYID" };
 
         public static string Rewrite(string sql)
         {

@@ -206,5 +206,14 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(new[] { 1003 }, byCas.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
             Assert.Equal(new[] { 1001 }, byFormula.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
         }
+
+        [Fact]
+        public void CurrentProductionVersionIsTheNewestByVersionNumber()
+        {
+            // 1002 is released as 0.9 and 0.10 (database/096_production.sql): 0.10 is the newer.
+            ProductVersion current = CreateContainer().Resolve<IProduct>().GetCurrentProductionVersion(1002);
+
+            Assert.Equal(new[] { 1002, 0, 10 }, new[] { current.JalvirenNr, current.MajorVersion, current.MinorVersion });
+        }
     }
 }
