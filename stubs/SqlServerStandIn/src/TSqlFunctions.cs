@@ -77,6 +77,20 @@ namespace JALVIREN.SqlServerStandIn
             }
         }
 
+        /// <summary>STUFF(text, start, length, insert): NULL when start lies outside the text.</summary>
+        [SqliteFunction(Name = "STUFF", Arguments = 4, FuncType = FunctionType.Scalar)]
+        private class Stuff : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                string s = Text(args[0]);
+                if (s == null || Text(args[1]) == null || Text(args[2]) == null) { return DBNull.Value; }
+                int start = Convert.ToInt32(args[1]), length = Convert.ToInt32(args[2]);
+                if (start < 1 || start > s.Length || length < 0) { return DBNull.Value; }
+                return s.Remove(start - 1, Math.Min(length, s.Length - start + 1)).Insert(start - 1, Text(args[3]) ?? "");
+            }
+        }
+
         [SqliteFunction(Name = "SUSER_NAME", Arguments = 0, FuncType = FunctionType.Scalar)]
         private class SUserName : SqliteFunction
         {

@@ -11,8 +11,9 @@ namespace JALVIREN.SqlServerStandIn
     /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
     /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix,
     /// "+" next to a string literal ("||"), case-insensitive collations (COLLATE NOCASE) and ORDER BY
-    /// names that the select list holds only qualified (T.x). GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC
-    /// and SUSER_NAME are SQLite functions registered by TSqlFunctions.
+    /// names that the select list holds only qualified (T.x), and the string aggregation
+    /// (SELECT x FROM ... FOR XML PATH(''), TYPE).value(..) (group_concat). GETDATE, NEWID, LEN,
+    /// CHARINDEX, ISNUMERIC, STUFF and SUSER_NAME are SQLite functions registered by TSqlFunctions.
     /// </summary>
     public static class TSqlRewriter
     {
@@ -32,8 +33,9 @@ namespace JALVIREN.SqlServerStandIn
             new Regex("(" + Lit + @"\d+" + Lit + @")\s*\+(?!=)"),
             new Regex(@"(?<![+\-*/%=<>!])\+\s*(" + Lit + @"\d+" + Lit + ")"),
             new Regex(@"\bCOLLATE\s+\w*_CI_\w*", RegexOptions.IgnoreCase),
+            new Regex(@"\(\s*SELECT\s+([^()]+?)\s+FROM\b((?:[^()]|\((?<d>)|\)(?<-d>))*?(?(d)(?!)))\s*FOR\s+XML\s+PATH\s*\(\s*" + Lit + @"\d+" + Lit + @"\s*\)\s*,\s*TYPE\s*\)\s*\.\s*value\s*\([^)]*\)", RegexOptions.IgnoreCase),
         };
-        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE" };
+        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE", "(SELECT group_concat($1, '') FROM$2)" };
 
         public static string Rewrite(string sql)
         {

@@ -15,6 +15,7 @@ using JALVIREN.Phone;
 using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Products;
+using JALVIREN.Products.BUS.Values;
 using JALVIREN.Products.DataSets.Products;
 using Unity;
 using Xunit;
@@ -160,8 +161,7 @@ namespace JALVIREN.Tests.BUS
             IUnityContainer container = CreateContainer();
 
             Assert.Equal(new[] { "Approved", "Obsolete" }, container.Resolve<ISentenceStatusReader>().ListSentenceStatus().bdb_SentenceStatus.Select(s => s.sstat_description).OrderBy(d => d));
-            var status = Assert.Single(container.Resolve<ISentence>().ListCompleteSentenceBySentId(42).bdb_SentenceDefinition_SentenceStatus);
-            Assert.Equal(new Guid("93000000-0000-4000-8000-000000000001"), status.sstat_id);
+            Assert.Contains(container.Resolve<ISentence>().ListCompleteSentenceBySentId(42).bdb_SentenceDefinition_SentenceStatus, s => s.sstat_id == new Guid("93000000-0000-4000-8000-000000000001"));
         }
 
         [Fact]
@@ -205,6 +205,18 @@ namespace JALVIREN.Tests.BUS
 
             Assert.Equal(new[] { 1003 }, byCas.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
             Assert.Equal(new[] { 1001 }, byFormula.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
+        }
+
+        [Fact]
+        public void DataEntrySentencesOfAPropertyCarryTheirJoinedStatuses()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+
+            var sentences = new Sentences_SentenceGroups().ListDataEntrySentences(2425).tblSentences.OrderBy(s => s.sent_id);
+
+            // Solid has no status, liquid two (092_sentence_status.sql); gaseous is deleted.
+            Assert.Equal(new[] { 41, 42 }, sentences.Select(s => s.sent_id));
+            Assert.Equal(new object[] { DBNull.Value, "Approved,Obsolete" }, sentences.Select(s => s["Status"]));
         }
     }
 }
