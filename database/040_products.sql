@@ -63,6 +63,24 @@ CREATE TABLE bdb_NameTypes (
     ntpe_ImportExcel bit NULL
 );
 
+CREATE TABLE bdb_NameTypeMappingTypes (
+    ntmt_ID uniqueidentifier NOT NULL PRIMARY KEY,
+    ntmt_Description nvarchar(255) NULL
+);
+
+CREATE TABLE bdb_NameTypeMapping (
+    ntm_ID uniqueidentifier NOT NULL PRIMARY KEY,
+    ntmt_ID uniqueidentifier NOT NULL,
+    ntpe_id int NOT NULL,
+    ntm_TargetID nvarchar(50) NULL,
+    ntm_IsCreated datetime NULL,
+    ntm_IsUpdated datetime NULL,
+    last_sequence int NULL,
+    last_user nvarchar(50) NULL,
+    IDTYPE nvarchar(50) NULL,
+    IDCAT nvarchar(50) NULL
+);
+
 CREATE TABLE bdb_ProductNameDefinition (
     pnd_id uniqueidentifier NOT NULL PRIMARY KEY,
     prod_jalvirenNr int NOT NULL,
@@ -364,6 +382,15 @@ INSERT INTO bdb_Products (prod_jalvirenNr, prod_bignr, prod_vMajor, prod_vMinor,
 INSERT INTO bdb_NameTypes (ntpe_id, old_ntpe, ntpe_desc, ntpe_exportname, ntpe_useDefault, ntpe_OnWelretor, ntpe_SearchRank, ntpe_ImportExcel) VALUES
     (1, NULL, 'Trade name', 'TRADENAME', 1, 1, 1, 1),
     (2, NULL, 'Synonym', 'SYNONYM', 0, 0, 2, 1);
+
+-- 3b235602-... is the mapping type the DAL reads for the Excel synonym sheet; the sheet's TaalType is the
+-- language short name followed by ntm_TargetID.
+INSERT INTO bdb_NameTypeMappingTypes (ntmt_ID, ntmt_Description) VALUES
+    ('3b235602-e384-4487-b550-12026a98ae58', 'Excel synonyms');
+
+INSERT INTO bdb_NameTypeMapping (ntm_ID, ntmt_ID, ntpe_id, ntm_TargetID, ntm_IsCreated, ntm_IsUpdated, last_sequence, last_user, IDTYPE, IDCAT) VALUES
+    ('3c000000-0000-4000-8000-000000000001', '3b235602-e384-4487-b550-12026a98ae58', 1, '01', '2019-01-15T08:00:00', NULL, 1, 'setup', NULL, NULL),
+    ('3c000000-0000-4000-8000-000000000002', '3b235602-e384-4487-b550-12026a98ae58', 2, '02', '2019-01-15T08:00:00', NULL, 1, 'setup', NULL, NULL);
 
 INSERT INTO bdb_ProductNameDefinition (pnd_id, prod_jalvirenNr, prod_bignr, ntpe_id, cust_id, name_Name, name_SearchName, pnd_LangDependent, pnd_isCreated, pnd_isUpdated, last_user, last_sequence) VALUES
     ('6f1d2a10-0000-4000-8000-000000001001', 1001, 1001, 1, NULL, 'Acetic acid', 'ACETICACID', 1, '2019-02-01T09:00:00', NULL, 'setup', 1),

@@ -11,6 +11,7 @@ using JALVIREN.BUS.Interfaces.Products.Values;
 using JALVIREN.Common;
 using JALVIREN.Enterprise.BUS;
 using JALVIREN.Framework.Common;
+using JALVIREN.Framework.ServerTranslation20;
 using JALVIREN.Phone;
 using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
@@ -205,6 +206,36 @@ namespace JALVIREN.Tests.BUS
 
             Assert.Equal(new[] { 1003 }, byCas.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
             Assert.Equal(new[] { 1001 }, byFormula.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
+        }
+
+        [Fact]
+        public void ProductNamesAreTransposedToExcelSynonyms()
+        {
+            // As the service host joins it (ServiceBackEnd.Initialize): its unity section's server translation
+            // beside RegisterDI, published through the service locator that Translator reads.
+            UnityContainer container = new UnityContainer();
+            container.RegisterType<IServerTranslation20, ServerTranslationManager>();
+            RegisterDI.Register(container);
+            ServiceLocation.InitializeServiceLocator(container);
+            InterfaceBlock.Current.LanguageID = 2;
+            IProduct products = container.Resolve<IProduct>();
+            tdsProductNames names = new tdsProductNames();
+            foreach (var name in products.ListProductNamesGuidByBignr(1001).tblProductNames)
+            {
+                tdsProductNames.tblProductNamesRow row = names.tblProductNames.NewtblProductNamesRow();
+                row.prod_bignr = name.prod_bignr;
+                row.ntpe_id = name.ntpe_id;
+                row.name_Name = name.name_Name;
+                row.ntpe_desc = name.ntpe_desc;
+                row.lang_name = name.lang_name;
+                names.tblProductNames.AddtblProductNamesRow(row);
+            }
+
+            var synonyms = products.TransposeProductNamesToExcelSynonims(names).tblExcelSynoniemen;
+
+            // TaalType: the language's short name and the trade name type's Excel code.
+            Assert.Equal(new[] { "DE01 Essigsaeure 1001", "EN01 Acetic acid 1001", "NL01 Azijnzuur 1001" },
+                synonyms.Select(s => s.TaalType + " " + s.Synoniem + " " + s.Bron).OrderBy(s => s));
         }
     }
 }
