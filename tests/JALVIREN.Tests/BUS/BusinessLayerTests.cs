@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -15,6 +16,7 @@ using JALVIREN.Phone;
 using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Products;
+using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Products.DataSets.Products;
 using Unity;
 using Xunit;
@@ -135,8 +137,11 @@ namespace JALVIREN.Tests.BUS
             var form = viewer.ListFormSectionsWithElements(PhysicalProperties);
             Assert.Equal("Physical properties", Assert.Single(form.app_FormSections).fs_DefaultDescription);
             Assert.Equal(new[] { 120, 2425 }, form.app_FormSectionElements.Select(e => e.fse_EntityIdentifier));
-            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, and its state.
-            Assert.Equal(new[] { 120, 120, 2425 }, viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001)).tblProperties.Select(v => v.prop_id).OrderBy(n => n));
+            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, parts of
+            // the boiling point's one column, and its state.
+            var values = viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001));
+            Assert.Equal(new[] { 120, 2425 }, values.tblProperties.Select(v => v.prop_id).OrderBy(n => n));
+            Assert.Equal(new[] { 2, 1 }, values.tblPropertyParts.Select(v => v.real_val_id));
             Assert.Matches(viewer.GetUrlRegex(), "https://example.org/sds.pdf");
         }
 
@@ -205,6 +210,15 @@ namespace JALVIREN.Tests.BUS
 
             Assert.Equal(new[] { 1003 }, byCas.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
             Assert.Equal(new[] { 1001 }, byFormula.Tables[0].AsEnumerable().Select(r => Convert.ToInt32(r["prod_bignr"])));
+        }
+
+        [Fact]
+        public void FullPropertyColumnComesWithItsDescriptions()
+        {
+            ArrayList column = CreateContainer().Resolve<IPropColumn>().ListFullPropertyColumn(1);
+
+            Assert.Equal(120, Assert.Single(((tdsbdb_PropColumns)column[0]).bdb_PropColumns).prop_id);
+            Assert.Equal("Temperature", Assert.Single(((tdsbdb_ColumnDesc)column[1]).bdb_ColumnDesc).col_name);
         }
     }
 }
