@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -17,6 +18,7 @@ using JALVIREN.Presentation.BUS.View;
 using JALVIREN.Products;
 using JALVIREN.Products.BUS.Products;
 using JALVIREN.Products.BUS.Values;
+using JALVIREN.Products.DataSets.Properties;
 using JALVIREN.Products.DataSets.Products;
 using Unity;
 using Xunit;
@@ -137,8 +139,11 @@ namespace JALVIREN.Tests.BUS
             var form = viewer.ListFormSectionsWithElements(PhysicalProperties);
             Assert.Equal("Physical properties", Assert.Single(form.app_FormSections).fs_DefaultDescription);
             Assert.Equal(new[] { 120, 2425 }, form.app_FormSectionElements.Select(e => e.fse_EntityIdentifier));
-            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, and its state.
-            Assert.Equal(new[] { 120, 120, 2425 }, viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001)).tblProperties.Select(v => v.prop_id).OrderBy(n => n));
+            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, parts of
+            // the boiling point's one column, and its state.
+            var values = viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001));
+            Assert.Equal(new[] { 120, 2425 }, values.tblProperties.Select(v => v.prop_id).OrderBy(n => n));
+            Assert.Equal(new[] { 2, 1 }, values.tblPropertyParts.Select(v => v.real_val_id));
             Assert.Matches(viewer.GetUrlRegex(), "https://example.org/sds.pdf");
         }
 
@@ -257,6 +262,15 @@ namespace JALVIREN.Tests.BUS
             // TaalType: the language's short name and the trade name type's Excel code.
             Assert.Equal(new[] { "DE01 Essigsaeure 1001", "EN01 Acetic acid 1001", "NL01 Azijnzuur 1001" },
                 synonyms.Select(s => s.TaalType + " " + s.Synoniem + " " + s.Bron).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void FullPropertyColumnComesWithItsDescriptions()
+        {
+            ArrayList column = CreateContainer().Resolve<IPropColumn>().ListFullPropertyColumn(1);
+
+            Assert.Equal(120, Assert.Single(((tdsbdb_PropColumns)column[0]).bdb_PropColumns).prop_id);
+            Assert.Equal("Temperature", Assert.Single(((tdsbdb_ColumnDesc)column[1]).bdb_ColumnDesc).col_name);
         }
     }
 }
