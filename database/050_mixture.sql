@@ -608,7 +608,7 @@ CREATE TABLE Classifications (
     hazardStatement int NULL
 );
 
--- Sentences: 9001-9003 physical states, 9101-9106 hazard statements.
+-- Sentences: 9001-9003 physical states, 9101-9107 hazard statements.
 INSERT INTO GHSSentences (sent_id, sent_offCode, sent_desc, inputcode, sent_isValid, pict_id) VALUES
     (9001, NULL, 'Solid', NULL, 1, NULL),
     (9002, NULL, 'Liquid', NULL, 1, NULL),
@@ -618,7 +618,8 @@ INSERT INTO GHSSentences (sent_id, sent_offCode, sent_desc, inputcode, sent_isVa
     (9103, 'H290', 'May be corrosive to metals.', '9103', 1, NULL),
     (9104, 'EUH014', 'Reacts violently with water.', '9104', 1, NULL),
     (9105, 'EUH066', 'Repeated exposure may cause skin dryness or cracking.', '9105', 1, NULL),
-    (9106, 'EUH401', 'To avoid risks to human health and the environment, comply with the instructions for use.', '9106', 1, NULL);
+    (9106, 'EUH401', 'To avoid risks to human health and the environment, comply with the instructions for use.', '9106', 1, NULL),
+    (9107, 'EUH059', 'Hazardous to the ozone layer.', '9107', 1, NULL);
 
 INSERT INTO bdb_Sentences (sent_id, lang_id, sent_desc, sent_iscreated, last_sequence, last_user, sent_offCode, pict_id, sent_isupdated, sent_isDeleted) VALUES
     (9002, 2, 'Fluessig', '2020-01-31T00:00:00', 1, 'setup', NULL, NULL, NULL, NULL);
@@ -639,9 +640,10 @@ INSERT INTO GHSPhrases (ghs_ID, ghs_PhraseCode, hc_ID, ghs_CategoryID, sent_id, 
     ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2201', 'H220', NULL, NULL, 9101, NULL, NULL, 9101, 1),
     ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2202', 'H225', NULL, NULL, 9102, NULL, NULL, 9102, 1),
     ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2203', 'H290', NULL, NULL, 9103, NULL, NULL, 9103, 1),
-    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2204', 'EUH014', NULL, NULL, 9104, NULL, NULL, 9104, 0),
-    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2205', 'EUH066', NULL, NULL, 9105, NULL, NULL, 9105, 0),
-    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2206', 'EUH401', NULL, NULL, 9106, NULL, NULL, 9106, 0);
+    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2204', 'EUH014', NULL, NULL, 9104, NULL, NULL, 9104, 1),
+    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2205', 'EUH066', NULL, NULL, 9105, NULL, NULL, 9105, 1),
+    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2206', 'EUH401', NULL, NULL, 9106, NULL, NULL, 9106, 1),
+    ('0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2207', 'EUH059', NULL, NULL, 9107, NULL, NULL, 9107, 1);
 
 INSERT INTO mc_GHSPhrases_DangerCategory (ID, ghs_ID, dc_ID) VALUES
     ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3301', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2201', '703deba3-1949-48f5-87ce-6a32ac5190de'),
@@ -649,4 +651,5 @@ INSERT INTO mc_GHSPhrases_DangerCategory (ID, ghs_ID, dc_ID) VALUES
     ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3303', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2203', '703deba3-1949-48f5-87ce-6a32ac5190de'),
     ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3304', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2204', 'a0668997-639c-48f2-880b-de85a7b1ee79'),
     ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3305', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2205', '1fe00656-0ea7-45a7-a18c-77f799b1a7e5'),
-    ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3306', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2206', 'eaf7fff5-445f-49b1-941e-692967281c48');
+    ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3306', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2206', 'eaf7fff5-445f-49b1-941e-692967281c48'),
+    ('5e7d1c20-3b4a-4f6e-9d82-1c0b5a6e3307', '0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2207', '373f7a28-56dc-4755-95e0-7e6e65db433e');

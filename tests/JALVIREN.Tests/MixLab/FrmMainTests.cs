@@ -70,10 +70,11 @@ namespace JALVIREN.Tests.MixLabGui
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
                 using (MixLabSession session = MixLabSession.NewMixture("tester"))
                 {
-                    // H225, ticked on the Physical Hazards tab.
+                    // H225 and the supplemental EUH014, ticked on the Physical Hazards tab.
                     session.Get<TabControl>("tcTabs").SelectedTab = session.Get<TabPage>("tpPhysical");
                     Application.DoEvents();
                     MixLabSession.Tick(session.Get<DataGridView>("dgvPhysical"), 1);
+                    MixLabSession.Tick(session.Get<DataGridView>("dgvPhysicalSupplemental"), 0);
                     session.AddIngredient("Water")
                         .AnswerFile(file)
                         .Click("tsmiSaveAs_Click");
@@ -91,12 +92,13 @@ namespace JALVIREN.Tests.MixLabGui
                     return session.Messages.Concat(new[] { MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text })
                         .Concat(session.Get<List<IngredientDataBinding>>("Ingredients").Select(x => x.Name))
                         .Concat(physical.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).Select(x => x.HeaderText))
-                        .Concat(physical.Rows.Cast<DataGridViewRow>().Where(x => (bool)x.Cells["Selected"].Value).Select(x => x.Cells["StatementCode"].Value.ToString())).ToArray();
+                        .Concat(physical.Rows.Cast<DataGridViewRow>().Concat(session.Get<DataGridView>("dgvPhysicalSupplemental").Rows.Cast<DataGridViewRow>())
+                            .Where(x => (bool)x.Cells["Selected"].Value).Select(x => x.Cells["StatementCode"].Value.ToString())).ToArray();
                 }
             });
 
             // The grid keeps the layout of Common.SetDataGridLayoutForHazardIndicationInput, with the headers of frmMain.TranslateDataGridView.
-            Assert.Equal(new[] { "Paint B", "Water", "#Selected#", "#Code#", "#Description#", "#Class#", "#Category#", "H225" }, result);
+            Assert.Equal(new[] { "Paint B", "Water", "#Selected#", "#Code#", "#Description#", "#Class#", "#Category#", "H225", "EUH014" }, result);
         }
 
         [Fact]
