@@ -1,4 +1,4 @@
--- Products, their names, property values and sentences (004 Products/DAL: ProductSearcher, bdb_Values,
+-- Products, their names, property values with their sources, and sentences (004 Products/DAL: ProductSearcher, bdb_Values,
 -- bdb_Sentences, and what ReportDataLoader reads of them). Columns as the typed DataSets hold them.
 -- The DAL names the product number both prod_jalvirenNr (generated CRUD, EF) and prod_bignr (search,
 -- report and viewer SQL); tables it reads under both names carry both columns with the same value.
@@ -433,6 +433,13 @@ INSERT INTO bdb_Values (val_id, prod_bignr, prod_jalvirenNr, prop_id, col_id, un
     (5, 1002, 1002, 2425, 1, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
     (6, 1003, 1003, 2425, 1, NULL, 1, '2019-02-02T10:00:00', NULL, '2020-01-01T00:00:00', 3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 42, NULL, 1, 0, NULL, NULL, NULL, NULL, 'setup'),
     (7, 1002, 1002, 120, 1, NULL, 1, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, NULL, NULL, '78.4', NULL, 'setup');
+
+-- The literature value of 1001's boiling point (117.9) cites its source (productviewer.GetValueSources).
+INSERT INTO bdb_Sources (src_id, src_Name, src_Code, src_Description, src_IsCreated, src_IsUpdated, src_IsDeleted, last_user, last_sequence, src_isDisabled) VALUES
+    ('b5000000-0000-4000-8000-000000000001', 'CRC Handbook of Chemistry and Physics', 'CRC', 'Handbook', '2019-01-15T08:00:00', NULL, NULL, 'setup', 1, 0);
+
+INSERT INTO bdb_ValueSources (vsrc_id, val_id, src_id, vsrc_order, vsrc_reference, vsrc_IsCreated, vsrc_IsUpdated, last_user, last_sequence, vsrc_remarks, cust_id) VALUES
+    (1, 2, 'b5000000-0000-4000-8000-000000000001', 1, 'p. 3-4', '2019-02-02T10:00:00', NULL, 'setup', 1, NULL, NULL);
 
 INSERT INTO bdb_SentenceGroup (sgrp_id, sgrp_Name, sentence_weight) VALUES
     (1, 'State of matter', 1),

@@ -161,6 +161,7 @@ namespace JALVIREN.SqlServerStandIn
             lock (CreateLock)
             {
                 string folder = string.IsNullOrWhiteSpace(schema) ? FindSchemaFolder() : FullPath(schema);
+                TSqlRoutines.Load(folder);
                 string[] scripts = folder != null && Directory.Exists(folder)
                     ? Directory.GetFiles(folder, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToArray()
                     : new string[0];

@@ -14,7 +14,8 @@ namespace JALVIREN.SqlServerStandIn
     /// names that the select list holds only qualified (T.x), and the string aggregation
     /// (SELECT x FROM ... FOR XML PATH(''), TYPE).value(..) (group_concat); CAST(x AS hierarchyid) sorts by
     /// the collation HIERARCHYID. GETDATE, NEWID, LEN, CHARINDEX, ISNUMERIC, STUFF and SUSER_NAME are SQLite
-    /// functions registered by TSqlFunctions.
+    /// functions registered by TSqlFunctions. Calls of the database's SQL functions are first replaced by their
+    /// bodies (TSqlRoutines), so their text is rewritten with the rest.
     /// </summary>
     public static class TSqlRewriter
     {
@@ -43,7 +44,7 @@ namespace JALVIREN.SqlServerStandIn
         {
             if (string.IsNullOrEmpty(sql)) { return sql; }
             List<string> masked = new List<string>();
-            string code = Mask(sql, masked);
+            string code = TSqlRoutines.Expand(Mask(sql, masked), masked);
 
             for (int i = 0; i < Patterns.Length; i++)
             {
@@ -53,11 +54,11 @@ namespace JALVIREN.SqlServerStandIn
             code = RewriteTop(code);
             code = RewriteOrderBy(code);
 
-            return Regex.Replace(code, "[" + Lit + Other + @"](\d+)[" + Lit + Other + "]", m => masked[int.Parse(m.Groups[1].Value)]);
+            return Unmask(code, masked);
         }
 
-        /// <summary>Replaces string literals and comments by numbered markers.</summary>
-        private static string Mask(string sql, List<string> masked)
+        /// <summary>Replaces string literals and comments by numbered markers, added to masked.</summary>
+        internal static string Mask(string sql, List<string> masked)
         {
             StringBuilder code = new StringBuilder(sql.Length);
             int i = 0;
@@ -94,11 +95,17 @@ namespace JALVIREN.SqlServerStandIn
             return code.ToString();
         }
 
+        /// <summary>Puts the masked string literals and comments back.</summary>
+        internal static string Unmask(string code, List<string> masked)
+        {
+            return Regex.Replace(code, "[" + Lit + Other + @"](\d+)[" + Lit + Other + "]", m => masked[int.Parse(m.Groups[1].Value)]);
+        }
+
         /// <summary>
         /// The index of the ")" that closes the scope open at start (or of a ";" or the end of the text);
         /// with stopAtComma also of a "," at that depth.
         /// </summary>
-        private static int ScopeEnd(string code, int start, bool stopAtComma)
+        internal static int ScopeEnd(string code, int start, bool stopAtComma)
         {
             int depth = 0;
             for (int i = start; i < code.Length; i++)
