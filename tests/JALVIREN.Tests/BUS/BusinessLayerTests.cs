@@ -272,5 +272,40 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(120, Assert.Single(((tdsbdb_PropColumns)column[0]).bdb_PropColumns).prop_id);
             Assert.Equal("Temperature", Assert.Single(((tdsbdb_ColumnDesc)column[1]).bdb_ColumnDesc).col_name);
         }
+
+        // Menu item "ProductData" of view 1 (database/094_views.sql): ListData reads the table function of its name.
+        private static readonly Guid ProductData = new Guid("95000000-0000-4000-8000-000000000001");
+
+        [Fact]
+        public void FormSectionValuesOfAReleasedVersionTellDerivedPropertiesAndSources()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            JALVIRENProductViewer viewer = new JALVIRENProductViewer();
+            ProductVersion released = Assert.Single(viewer.ListAvailableProductionVersions(1001));
+            var values = new JALVIREN.Products.DataSets.Values.tdsFormSectionValues();
+            values.tblComposition.AddtblCompositionRow(1001);
+
+            var parts = viewer.ListFormSectionValues(PhysicalProperties, released, values, true, true).tblPropertyParts;
+
+            // The boiling points (117.9 with its handbook source, 118.1) and the state of matter, which the seeded
+            // derivation instruction writes from the boiling point (database/097_derivation.sql). For a released
+            // version the BUS fills the dataset through ProductionModel and then EditModel, so each part comes twice.
+            Assert.Equal(new[] { "120 2 False CRC Handbook of Chemistry and Physics", "120 1 False ", "2425 4 True " },
+                parts.Select(p => p.prop_id + " " + p.val_id + " " + p.isDerivedProperty + " " + (p.IssourcesNull() ? "" : p.sources)).Distinct());
+        }
+
+        [Fact]
+        public void ProductDataIsReadForTheVersionAsked()
+        {
+            JALVIRENProductViewer viewer = new JALVIRENProductViewer();
+
+            DataTable released = viewer.ListData(ProductData, viewer.GetCurrentProductionVersion(1001)).Tables[0];
+            DataTable edited = viewer.ListData(ProductData, viewer.GetEditVersion(1001)).Tables[0];
+
+            // 1.1 from its release (database/096_production.sql), 1.2 from the working copy (040_products.sql).
+            Func<DataRow, string> data = r => r["prod_bignr"] + " " + r["prod_vMajor"] + "." + r["prod_vMinor"] + " " + r["prod_casNr"] + " " + Convert.ToDateTime(r["prod_isUpdated"]).ToString("yyyy-MM-dd");
+            Assert.Equal("1001 1.1 64-19-7 2020-06-01", data(Assert.Single(released.AsEnumerable())));
+            Assert.Equal("1001 1.2 64-19-7 2021-05-04", data(Assert.Single(edited.AsEnumerable())));
+        }
     }
 }
