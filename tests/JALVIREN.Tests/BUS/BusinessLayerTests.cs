@@ -288,10 +288,9 @@ namespace JALVIREN.Tests.BUS
             var parts = viewer.ListFormSectionValues(PhysicalProperties, released, values, true, true).tblPropertyParts;
 
             // The boiling points (117.9 with its handbook source, 118.1) and the state of matter, which the seeded
-            // derivation instruction writes from the boiling point (database/097_derivation.sql). For a released
-            // version the BUS fills the dataset through ProductionModel and then EditModel, so each part comes twice.
+            // derivation instruction writes from the boiling point (database/097_derivation.sql), each part once.
             Assert.Equal(new[] { "120 2 False CRC Handbook of Chemistry and Physics", "120 1 False ", "2425 4 True " },
-                parts.Select(p => p.prop_id + " " + p.val_id + " " + p.isDerivedProperty + " " + (p.IssourcesNull() ? "" : p.sources)).Distinct());
+                parts.Select(p => p.prop_id + " " + p.val_id + " " + p.isDerivedProperty + " " + (p.IssourcesNull() ? "" : p.sources)));
         }
 
         [Fact]

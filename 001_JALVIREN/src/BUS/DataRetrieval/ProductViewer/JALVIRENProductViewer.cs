@@ -74,7 +74,8 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 		#region Decisions
 
 		/// <summary>
-		/// Every call in this region returns the edit model's result, whatever the version.
+		/// Every call in this region returns the edit model's result, whatever the version, except
+		/// ListFormSectionValues: both models fill the caller's data set, so only one of them runs.
 		/// </summary>
 		public string GetIngredientDisplayName(ProductVersion bignr)
 		{
@@ -197,7 +198,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 			CommonMethods.InitMethod();
 			if (bignr.IsProduction)
 			{
-				ProductionModel.ListFormSectionValues(menuItemId, bignr, formSectionValues, showAll, showCustomerSpecificValues);
+				return ProductionModel.ListFormSectionValues(menuItemId, bignr, formSectionValues, showAll, showCustomerSpecificValues);
 			}
 
 			return EditModel.ListFormSectionValues(menuItemId, bignr, formSectionValues, showAll, showCustomerSpecificValues);
