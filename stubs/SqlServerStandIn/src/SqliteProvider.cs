@@ -21,7 +21,8 @@ namespace JALVIREN.SqlServerStandIn
     /// folder) and schema (folder of *.sql scripts; default: the first folder "database" found upwards
     /// from the base folder). The file is created from the scripts, run in name order, when it is
     /// missing or older than a script; a line "GO" separates batches. @name@ placeholders are rewritten
-    /// as SQLNET does. Stored procedures are not supported.
+    /// as SQLNET does. A stored procedure is run from its T-SQL text in the schema folder's subfolder
+    /// procedures (name.sql, see StoredProcedureCommand).
     /// </summary>
     public class SqliteProvider : IDBProvider
     {
@@ -63,11 +64,13 @@ namespace JALVIREN.SqlServerStandIn
 
         public IDbCommand CreateCommand(string sqlStatement, CommandType commandType, int commandTimeOut, IDbTransaction transaction)
         {
+            if (commandType == CommandType.StoredProcedure) { return this.CreateProcedureCommand(sqlStatement, new SqlParameterCollection(), commandTimeOut, transaction); }
             return this.CreateSqliteCommand(sqlStatement, null, commandType, commandTimeOut, transaction);
         }
 
         public IDbCommand CreateCommand(string sqlStatement, SqlParameterCollection sqlParameters, CommandType commandType, int commandTimeOut, IDbTransaction transaction)
         {
+            if (commandType == CommandType.StoredProcedure) { return this.CreateProcedureCommand(sqlStatement, sqlParameters, commandTimeOut, transaction); }
             return this.CreateSqliteCommand(sqlStatement, sqlParameters, commandType, commandTimeOut, transaction);
         }
 
@@ -80,12 +83,11 @@ namespace JALVIREN.SqlServerStandIn
         /// <summary>As SQLNET: copies Output and InputOutput values from the command's "@" + key parameters.</summary>
         public void FillOutputParametersFromCommand(IDbCommand command, SqlParameterCollection parameters)
         {
-            SqliteCommand sqliteCommand = (SqliteCommand)command;
             foreach (string key in parameters.Keys)
             {
                 if (parameters[key].Direction == ParameterDirection.Output || parameters[key].Direction == ParameterDirection.InputOutput)
                 {
-                    parameters[key].Value = sqliteCommand.Parameters["@" + key].Value;
+                    parameters[key].Value = ((IDataParameter)command.Parameters["@" + key]).Value;
                 }
             }
         }
@@ -121,6 +123,24 @@ namespace JALVIREN.SqlServerStandIn
             }
             command.CommandText = TSqlRewriter.Rewrite(sql);
             return command;
+        }
+
+        /// <summary>
+        /// A stored procedure call: one parameter "@" + key per key of the collection, as SQLNET's
+        /// ProcessStoredProcedureCommand adds them, and the procedure procedures/name.sql of the schema folder.
+        /// </summary>
+        private IDbCommand CreateProcedureCommand(string procedureName, SqlParameterCollection sqlParameters, int commandTimeOut, IDbTransaction transaction)
+        {
+            SqliteCommand command = this.CreateSqliteCommand(string.Empty, null, CommandType.Text, commandTimeOut, transaction);
+            foreach (string key in sqlParameters.Keys)
+            {
+                SqliteParameter parameter = new SqliteParameter("@" + key, sqlParameters[key].Value ?? DBNull.Value);
+                if (sqlParameters[key].DataType != DbType.Object) { parameter.DbType = sqlParameters[key].DataType; }
+                if (sqlParameters[key].Length > 0) { parameter.Size = sqlParameters[key].Length; }
+                command.Parameters.Add(parameter);
+            }
+            string folder = string.IsNullOrWhiteSpace(this.DBSettings["schema"]) ? FindSchemaFolder() : FullPath(this.DBSettings["schema"]);
+            return new StoredProcedureCommand(procedureName, Path.Combine(folder, "procedures", procedureName + ".sql"), command);
         }
 
         /// <summary>
