@@ -1,10 +1,10 @@
 -- Translation types, derivation sets, product derivation requests and the key counters (004
 -- Enterprise/DAL app_TranslationTypes, TimeManagement_ProductDerivationRequests, Configuration/DAL
 -- conf_DerivationSet and NextVal), read by 001 TranslationTypes, DerivationSet, TimeManagement and
--- NextVal. NextValTable holds the next key per key name (003 ServerFunctions.KeyNames) for the stored
--- procedure GetNextKey, which does not run on the SQLite stand-in; it stays empty. Seed rows: the
--- translation types of 002 TranslationTypes. Text that both SQL Server and SQLite accept; run in name
--- order by the SQLite stand-in.
+-- NextVal. NextValTable holds the last key given out per key name (003 ServerFunctions.KeyNames); the
+-- stored procedure GetNextKey (procedures/GetNextKey.sql) raises it, and 099_nextval.sql seeds its rows.
+-- Seed rows: the translation types of 002 TranslationTypes. Text that both SQL Server and SQLite
+-- accept; run in name order by the SQLite stand-in.
 CREATE TABLE app_TranslationTypes (
     ttype_id int NOT NULL PRIMARY KEY,
     ttype_desc nvarchar(255) NULL

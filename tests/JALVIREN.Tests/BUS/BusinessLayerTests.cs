@@ -10,8 +10,10 @@ using JALVIREN.BUS.Interfaces.Products;
 using JALVIREN.BUS.Interfaces.Products.Properties;
 using JALVIREN.BUS.Interfaces.Products.Values;
 using JALVIREN.Common;
+using JALVIREN.Common.Server;
 using JALVIREN.Enterprise.BUS;
 using JALVIREN.Framework.Common;
+using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.ServerTranslation20;
 using JALVIREN.Phone;
 using JALVIREN.Presentation.BUS.View;
@@ -271,6 +273,48 @@ namespace JALVIREN.Tests.BUS
 
             Assert.Equal(120, Assert.Single(((tdsbdb_PropColumns)column[0]).bdb_PropColumns).prop_id);
             Assert.Equal("Temperature", Assert.Single(((tdsbdb_ColumnDesc)column[1]).bdb_ColumnDesc).col_name);
+        }
+
+        [Fact]
+        public void NextKeysFollowTheTableMaximumAndABehindCounterIsReported()
+        {
+            int max;
+            using (DBAccess dac = DBAccessFactory.CreateDac())
+            {
+                dac.Connect();
+                max = dac.GetScalarInteger("SELECT MAX(val_id) FROM bdb_Values");
+            }
+
+            int first = ServerFunctions.GetNextKey(ServerFunctions.KeyNames.val_id);
+            int second = ServerFunctions.GetNextKey(ServerFunctions.KeyNames.val_id);
+
+            Assert.True(first > max, first + " > " + max);
+            Assert.Equal(first + 1, second);
+            Assert.Equal("", JALVIREN.Configuration.BUS.NextVal.ValidateNextValueIds().Message);
+
+            // The counter set behind the table's maximum (099_nextval.sql names bdb_Values for val_id), then restored.
+            SqlParameterCollection parameters = new SqlParameterCollection();
+            parameters.Add("keyValue", max - 1, DbType.Int32);
+            parameters.Add("keyName", "val_id", DbType.String);
+            using (DBAccess dac = DBAccessFactory.CreateDac())
+            {
+                dac.Connect();
+                dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
+            }
+            try
+            {
+                Assert.Contains("#@#bdb_Values: Current value for 'val_id' in NextVal is '" + (max - 1) + "'",
+                    JALVIREN.Configuration.BUS.NextVal.ValidateNextValueIds().Message);
+            }
+            finally
+            {
+                parameters["keyValue"].Value = second;
+                using (DBAccess dac = DBAccessFactory.CreateDac())
+                {
+                    dac.Connect();
+                    dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
+                }
+            }
         }
     }
 }
