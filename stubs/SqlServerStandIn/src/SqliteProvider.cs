@@ -134,13 +134,9 @@ namespace JALVIREN.SqlServerStandIn
             SqliteCommand command = this.CreateSqliteCommand(string.Empty, null, CommandType.Text, commandTimeOut, transaction);
             foreach (string key in sqlParameters.Keys)
             {
-                SqliteParameter parameter = new SqliteParameter("@" + key, sqlParameters[key].Value ?? DBNull.Value);
-                if (sqlParameters[key].DataType != DbType.Object) { parameter.DbType = sqlParameters[key].DataType; }
-                if (sqlParameters[key].Length > 0) { parameter.Size = sqlParameters[key].Length; }
-                command.Parameters.Add(parameter);
+                command.Parameters.Add(CreateParameter("@" + key, sqlParameters[key]));
             }
-            string folder = string.IsNullOrWhiteSpace(this.DBSettings["schema"]) ? FindSchemaFolder() : FullPath(this.DBSettings["schema"]);
-            return new StoredProcedureCommand(procedureName, Path.Combine(folder, "procedures", procedureName + ".sql"), command);
+            return new StoredProcedureCommand(procedureName, Path.Combine(SchemaFolder(this.DBSettings["schema"]), "procedures", procedureName + ".sql"), command);
         }
 
         /// <summary>
@@ -160,14 +156,25 @@ namespace JALVIREN.SqlServerStandIn
                 parameterizedSQL.Replace(match.Value, "@" + parameterName, match.Index, match.Length);
                 if (!command.Parameters.Contains("@" + parameterName))
                 {
-                    JALVIREN.Framework.Common.SqlParameter given = sqlParameters[parameterName];
-                    SqliteParameter parameter = new SqliteParameter("@" + parameterName, given.Value ?? DBNull.Value);
-                    if (given.DataType != DbType.Object) { parameter.DbType = given.DataType; }
-                    if (given.Length > 0) { parameter.Size = given.Length; }
-                    command.Parameters.Insert(0, parameter);
+                    command.Parameters.Insert(0, CreateParameter("@" + parameterName, sqlParameters[parameterName]));
                 }
             }
             return parameterizedSQL.ToString();
+        }
+
+        /// <summary>A parameter of the given value, type and length (DbType.Object means "infer").</summary>
+        private static SqliteParameter CreateParameter(string name, JALVIREN.Framework.Common.SqlParameter given)
+        {
+            SqliteParameter parameter = new SqliteParameter(name, given.Value ?? DBNull.Value);
+            if (given.DataType != DbType.Object) { parameter.DbType = given.DataType; }
+            if (given.Length > 0) { parameter.Size = given.Length; }
+            return parameter;
+        }
+
+        /// <summary>The schema setting as a full path, or, when it is not set, the first folder "database" upwards.</summary>
+        private static string SchemaFolder(string schema)
+        {
+            return string.IsNullOrWhiteSpace(schema) ? FindSchemaFolder() : FullPath(schema);
         }
 
         private static string FullPath(string path)
@@ -180,7 +187,7 @@ namespace JALVIREN.SqlServerStandIn
         {
             lock (CreateLock)
             {
-                string folder = string.IsNullOrWhiteSpace(schema) ? FindSchemaFolder() : FullPath(schema);
+                string folder = SchemaFolder(schema);
                 TSqlRoutines.Load(folder);
                 string[] scripts = folder != null && Directory.Exists(folder)
                     ? Directory.GetFiles(folder, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToArray()
