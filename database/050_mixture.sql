@@ -4,7 +4,9 @@
 -- the typed DataSets that 027 fills (033, 036, 037, 040 XSDs); the comment above each table names them.
 -- Identifiers are GUIDs written in lower case (the SQLite stand-in stores them as text).
 -- Seed rows: physical states, the five danger categories MixtureValidator checks against, a few
--- hazard statements in those categories, and their sentences (English default, one German text).
+-- hazard statements in those categories, and their sentences (English default, one German text), and
+-- picture 1, a blank 1x1 white PNG of the picture type seeded in 091_product_links.sql, which sentence 42
+-- (060_product_sentences.sql) shows.
 
 -- tdsAnnex6Version.xsd
 CREATE TABLE Annex6Version (
@@ -623,6 +625,9 @@ INSERT INTO GHSSentences (sent_id, sent_offCode, sent_desc, inputcode, sent_isVa
 
 INSERT INTO bdb_Sentences (sent_id, lang_id, sent_desc, sent_iscreated, last_sequence, last_user, sent_offCode, pict_id, sent_isupdated, sent_isDeleted) VALUES
     (9002, 2, 'Fluessig', '2020-01-31T00:00:00', 1, 'setup', NULL, NULL, NULL, NULL);
+
+INSERT INTO bdb_Pictures (pict_id, pict_type, pict_name, pict_name1, pict_dataLR, pict_dataMR, pict_dataHR, pict_svg, pict_thumb, pict_isCreated, pict_isUpdated, pict_isDeleted, last_sequence, last_user) VALUES
+    (1, '32400000-0000-4000-8000-000000000001', 'Blank', NULL, X'89504E470D0A1A0A0000000D49484452000000010000000108000000003A7E9B550000000A4944415478DA63F80F00010101001CB08C990000000049454E44AE426082', X'89504E470D0A1A0A0000000D49484452000000010000000108000000003A7E9B550000000A4944415478DA63F80F00010101001CB08C990000000049454E44AE426082', X'89504E470D0A1A0A0000000D49484452000000010000000108000000003A7E9B550000000A4944415478DA63F80F00010101001CB08C990000000049454E44AE426082', NULL, X'89504E470D0A1A0A0000000D49484452000000010000000108000000003A7E9B550000000A4944415478DA63F80F00010101001CB08C990000000049454E44AE426082', '2019-01-15T08:00:00', NULL, NULL, 1, 'setup');
 
 INSERT INTO mc_PhysicalStates (ps_Id, ps_Description, sent_id) VALUES
     ('6a0f3b52-1c1e-4d8e-9a51-0b7e2f6b1001', 'Solid', 9001),

@@ -350,5 +350,22 @@ namespace JALVIREN.Tests.BUS
                 }
             }
         }
+
+        [Fact]
+        public void SeededPictureComesWithItsTypeAndSentenceLink()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            var pictures = CreateContainer().Resolve<JALVIREN.BUS.Interfaces.Pictures.IPictureReader>();
+            Guid type = new Guid("32400000-0000-4000-8000-000000000001");
+
+            // Picture 1, a blank PNG (database/050_mixture.sql), of the one picture type (091_product_links.sql),
+            // on sentence 42 "liquid" (060_product_sentences.sql).
+            var picture = Assert.Single(pictures.ListPictures(new List<int> { 1 }).bdb_pictures);
+            Assert.Equal("Blank", picture.pict_name);
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, picture.pict_dataLR.Take(8));
+            Assert.Equal(new KeyValuePair<Guid, string>(type, "Sentence pictogram"), Assert.Single(pictures.ListPictureTypes()));
+            Assert.Equal(type, Assert.Single(pictures.ListPicturesByPictID(1).bdb_Pictures).pict_type);
+            Assert.True(pictures.CheckPictureHasSentenceLinks(1));
+        }
     }
 }
