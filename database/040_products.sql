@@ -381,7 +381,13 @@ INSERT INTO bdb_Products (prod_jalvirenNr, prod_bignr, prod_vMajor, prod_vMinor,
 
 INSERT INTO bdb_NameTypes (ntpe_id, old_ntpe, ntpe_desc, ntpe_exportname, ntpe_useDefault, ntpe_OnWelretor, ntpe_SearchRank, ntpe_ImportExcel) VALUES
     (1, NULL, 'Trade name', 'TRADENAME', 1, 1, 1, 1),
-    (2, NULL, 'Synonym', 'SYNONYM', 0, 0, 2, 1);
+    (2, NULL, 'Synonym', 'SYNONYM', 0, 0, 2, 1),
+    (10, NULL, 'Ingredient name', 'INGREDIENTNAME', 0, 0, 3, 0);
+
+INSERT INTO bdb_NameTypeNames (ntpe_id, lang_id, ntpe_desc, ntpe_exportname) VALUES
+    (1, 2, 'Trade name', 'TRADENAME'),
+    (2, 2, 'Synonym', 'SYNONYM'),
+    (10, 2, 'Ingredient name', 'INGREDIENTNAME');
 
 -- 3b235602-... is the mapping type the DAL reads for the Excel synonym sheet; the sheet's TaalType is the
 -- language short name followed by ntm_TargetID.
@@ -396,6 +402,7 @@ INSERT INTO bdb_ProductNameDefinition (pnd_id, prod_jalvirenNr, prod_bignr, ntpe
     ('6f1d2a10-0000-4000-8000-000000001001', 1001, 1001, 1, NULL, 'Acetic acid', 'ACETICACID', 1, '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('6f1d2a10-0000-4000-8000-000000011001', 1001, 1001, 2, NULL, 'Ethanoic acid', 'ETHANOICACID', 0, '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('6f1d2a10-0000-4000-8000-000000001002', 1002, 1002, 1, NULL, 'Ethanol', 'ETHANOL', 1, '2019-02-01T09:00:00', NULL, 'setup', 1),
+    ('6f1d2a10-0000-4000-8000-000000101002', 1002, 1002, 10, NULL, 'Ethyl alcohol', 'ETHYLALCOHOL', 1, '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('6f1d2a10-0000-4000-8000-000000001003', 1003, 1003, 1, NULL, 'Acetone', 'ACETONE', 0, '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('6f1d2a10-0000-4000-8000-000000002001', 2001, 2001, 1, NULL, 'Cleaner blend', 'CLEANERBLEND', 1, '2019-03-01T09:00:00', NULL, 'setup', 1),
     ('6f1d2a10-0000-4000-8000-000000003001', 3001, 3001, 1, NULL, 'Acetate coating set', 'ACETATECOATINGSET', 0, '2019-03-01T09:00:00', NULL, 'setup', 1);
@@ -405,7 +412,15 @@ INSERT INTO bdb_ProductNameTranslations (pnt_id, pnd_id, lang_id, name_Name, nam
     ('7a2e3b20-0000-4000-8000-000000010013', '6f1d2a10-0000-4000-8000-000000001001', 3, 'Essigsaeure', 'ESSIGSAEURE', '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('7a2e3b20-0000-4000-8000-000000010011', '6f1d2a10-0000-4000-8000-000000001001', 1, 'Azijnzuur', 'AZIJNZUUR', '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('7a2e3b20-0000-4000-8000-000000010022', '6f1d2a10-0000-4000-8000-000000001002', 2, 'Ethanol', 'ETHANOL', '2019-02-01T09:00:00', NULL, 'setup', 1),
+    ('7a2e3b20-0000-4000-8000-000000100022', '6f1d2a10-0000-4000-8000-000000101002', 2, 'Ethyl alcohol', 'ETHYLALCOHOL', '2019-02-01T09:00:00', NULL, 'setup', 1),
     ('7a2e3b20-0000-4000-8000-000000020012', '6f1d2a10-0000-4000-8000-000000002001', 2, 'Cleaner blend', 'CLEANERBLEND', '2019-03-01T09:00:00', NULL, 'setup', 1);
+
+-- 1001's names one row per language, as the calls on bdb_ProductNames read them; the language-independent synonym in English.
+INSERT INTO bdb_ProductNames (name_id, prod_bignr, lang_id, ntpe_id, name_Name, name_SearchName, cust_id, name_isCreated, name_isUpdated, last_user, last_sequence, pnd_id) VALUES
+    (1, 1001, 1, 1, 'Azijnzuur', 'AZIJNZUUR', NULL, '2019-02-01T09:00:00', NULL, 'setup', 1, '6f1d2a10-0000-4000-8000-000000001001'),
+    (2, 1001, 2, 1, 'Acetic acid', 'ACETICACID', NULL, '2019-02-01T09:00:00', NULL, 'setup', 1, '6f1d2a10-0000-4000-8000-000000001001'),
+    (3, 1001, 3, 1, 'Essigsaeure', 'ESSIGSAEURE', NULL, '2019-02-01T09:00:00', NULL, 'setup', 1, '6f1d2a10-0000-4000-8000-000000001001'),
+    (4, 1001, 2, 2, 'Ethanoic acid', 'ETHANOICACID', NULL, '2019-02-01T09:00:00', NULL, 'setup', 1, '6f1d2a10-0000-4000-8000-000000011001');
 
 INSERT INTO app_SearchEntities (se_ID, se_Type, se_EntityID, se_EntityColID, se_EntityColNr, se_EntityField, se_Description, se_DefaultOperator, se_DataType) VALUES
     ('5e000000-0000-4000-8000-000000000005', 5, NULL, NULL, NULL, 'prod_bignr', 'Product number', '=', 'Int'),

@@ -177,7 +177,7 @@ namespace JALVIREN.Tests.BUS
         {
             var types = CreateContainer().Resolve<IProduct>().ListProductNameTypesByLanguages(new List<int> { 1, 2 }, false, true).bdb_NameTypeNames;
 
-            Assert.Equal(new[] { "1 1 Trade name", "1 2 Trade name", "2 1 Synonym", "2 2 Synonym" }, types.Select(t => t.ntpe_id + " " + t.lang_id + " " + t.ntpe_desc));
+            Assert.Equal(new[] { "1 1 Trade name", "1 2 Trade name", "2 1 Synonym", "2 2 Synonym", "10 1 Ingredient name", "10 2 Ingredient name" }, types.Select(t => t.ntpe_id + " " + t.lang_id + " " + t.ntpe_desc));
         }
 
         [Fact]
@@ -349,6 +349,27 @@ namespace JALVIREN.Tests.BUS
                     dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
                 }
             }
+        }
+
+        [Fact]
+        public void IngredientDisplayNameIsTheTranslatedIngredientNameAndEmptyWithoutOne()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            JALVIRENProductViewer viewer = new JALVIRENProductViewer();
+
+            // 1002 has a name of type 10 (database/040_products.sql), 1003 none.
+            Assert.Equal("Ethyl alcohol", viewer.GetIngredientDisplayName(new ProductVersion(1002)));
+            Assert.Equal("", viewer.GetIngredientDisplayName(new ProductVersion(1003)));
+        }
+
+        [Fact]
+        public void ProductNamesOfAProductComeWithTheirTypeNames()
+        {
+            var names = CreateContainer().Resolve<IProduct>().ListProductNamesByJALVIRENNr(1001).tblProductNames;
+
+            // bdb_NameTypeNames names the types in English only.
+            Assert.Equal(new[] { "1 Nederlands Azijnzuur #No translation#", "2 English Acetic acid Trade name", "3 Deutsch Essigsaeure #No translation#", "4 English Ethanoic acid Synonym" },
+                names.Select(n => n.name_id + " " + n.lang_name + " " + n.name_Name + " " + n.ntpe_desc).OrderBy(n => n));
         }
     }
 }
