@@ -350,5 +350,16 @@ namespace JALVIREN.Tests.BUS
                 }
             }
         }
+
+        [Fact]
+        public void CustomerFieldValuesComeWithTheirTranslatedNamesAndTheChosenText()
+        {
+            ICustomers customers = CreateContainer().Resolve<ICustomers>();
+
+            var values = customers.ListCustomerFieldValuesByCustIDByLanguage(1, 2, false, false, true).tblCustomerFieldValues;
+
+            // A text field and a field of data type TranslatedText naming a text (database/093_customer_groups.sql).
+            Assert.Equal(new[] { "Contact person: J. Smit", "Customer type: Distributor" }, values.Select(v => v.FieldName + ": " + v["cfv_text"] + v["cft_description"]));
+        }
     }
 }
