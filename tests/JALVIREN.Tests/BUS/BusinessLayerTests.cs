@@ -388,5 +388,16 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(new[] { "1 Nederlands Azijnzuur #No translation#", "2 English Acetic acid Trade name", "3 Deutsch Essigsaeure #No translation#", "4 English Ethanoic acid Synonym" },
                 names.Select(n => n.name_id + " " + n.lang_name + " " + n.name_Name + " " + n.ntpe_desc).OrderBy(n => n));
         }
+
+        [Fact]
+        public void CustomerFieldValuesComeWithTheirTranslatedNamesAndTheChosenText()
+        {
+            ICustomers customers = CreateContainer().Resolve<ICustomers>();
+
+            var values = customers.ListCustomerFieldValuesByCustIDByLanguage(1, 2, false, false, true).tblCustomerFieldValues;
+
+            // A text field and a field of data type TranslatedText naming a text (database/093_customer_groups.sql).
+            Assert.Equal(new[] { "Contact person: J. Smit", "Customer type: Distributor" }, values.Select(v => v.FieldName + ": " + v["cfv_text"] + v["cft_description"]));
+        }
     }
 }
