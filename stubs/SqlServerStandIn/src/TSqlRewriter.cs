@@ -9,7 +9,7 @@ namespace JALVIREN.SqlServerStandIn
     /// <summary>
     /// Rewrites T-SQL for SQLite. String literals and comments are masked first, so only code changes:
     /// TOP n (to LIMIT n at the end of its SELECT), ISNULL (IFNULL), CONVERT(varchar, x) (CAST(x AS TEXT)),
-    /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, varchar(max), the dbo schema prefix,
+    /// LEFT/RIGHT (functions of TSqlFunctions), N'..' literals, binary literals 0x.. (X'..'), varchar(max), the dbo schema prefix,
     /// "+" next to a string literal ("||"), case-insensitive collations (COLLATE NOCASE) and ORDER BY
     /// names that the select list holds only qualified (T.x), and the string aggregation
     /// (SELECT x FROM ... FOR XML PATH(''), TYPE).value(..) (group_concat); CAST(x AS hierarchyid) sorts by
@@ -36,9 +36,10 @@ namespace JALVIREN.SqlServerStandIn
             new Regex(@"(?<![+\-*/%=<>!])\+\s*(" + Lit + @"\d+" + Lit + ")"),
             new Regex(@"\bCOLLATE\s+\w*_CI_\w*", RegexOptions.IgnoreCase),
             new Regex(@"\bAS\s+hierarchyid\s*\)", RegexOptions.IgnoreCase),
+            new Regex(@"\b0x([0-9A-Fa-f]+)\b"),
             new Regex(@"\(\s*SELECT\s+([^()]+?)\s+FROM\b((?:[^()]|\((?<d>)|\)(?<-d>))*?(?(d)(?!)))\s*FOR\s+XML\s+PATH\s*\(\s*" + Lit + @"\d+" + Lit + @"\s*\)\s*,\s*TYPE\s*\)\s*\.\s*value\s*\([^)]*\)", RegexOptions.IgnoreCase),
         };
-        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE", "AS TEXT) COLLATE HIERARCHYID", "(SELECT group_concat($1, '') FROM$2)" };
+        private static readonly string[] Replacements = { "IFNULL(", "TSQL_$1(", "", "$1(2147483647)", "", "$1 || ", "|| $1", "COLLATE NOCASE", "AS TEXT) COLLATE HIERARCHYID", "X'$1'", "(SELECT group_concat($1, '') FROM$2)" };
 
         public static string Rewrite(string sql)
         {
