@@ -350,5 +350,17 @@ namespace JALVIREN.Tests.BUS
                 }
             }
         }
+
+        [Fact]
+        public void WelretorViewerListsTheValuesOfAPropertyOfAProduct()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            WelretorProductViewer viewer = new WelretorProductViewer();
+
+            // 1001's boiling points 117.9, 118.1 and the deleted 100 (database/040_products.sql), then the property's own row.
+            Assert.Equal(new[] { "120 2 1", "120 1 2", "120 3 3", "120 -121 0" },
+                viewer.ListPropertyValuesByPropertyIdProductNumber(viewer.GetEditVersion(1001), 120).tblProperties
+                    .Select(v => v.prop_id + " " + v.val_id + " " + v.val_DisplayOrder));
+        }
     }
 }

@@ -386,7 +386,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
         public tdsPropertyValues ListPropertyValuesByPropertyIdProductNumber(ProductVersion bignr, int propid)
         {
             CommonMethods.InitMethod();
-            return ValuesReader.ListPropertyValuesByPropertyIdProductNumber(bignr.JalvirenNr, propid);
+            return ValuesReader.ListPropertyValuesByPropertyIdProductNumber(propid, bignr.JalvirenNr);
         }
 
         /// <summary>
