@@ -435,12 +435,10 @@ INSERT INTO bdb_PropDesc (prop_id, lang_id, pdes_name, pdes_ShortName, pdes_help
     (2425, 2, 'State of matter', 'State', NULL, 'State of matter');
 
 INSERT INTO bdb_PropColumns (col_Number, col_id, dtyp_id, prop_id, unit_DefaultID, col_DefaultDescription, col_technicalname, sgrp_id, col_char, col_Remarks, help_Chemistry, help_DataEntry, ugrp_id, col_isCreated, col_isUpdated, col_isDeleted, last_sequence, last_user) VALUES
-    (1, 1, 11, 120, NULL, 'Temperature', 'TEMPERATURE', NULL, NULL, NULL, NULL, NULL, NULL, '2019-01-15T08:00:00', NULL, NULL, 1, 'setup'),
-    (1, 2, 3, 2425, NULL, 'State', 'STATE', 1, NULL, NULL, NULL, NULL, NULL, '2019-01-15T08:00:00', NULL, NULL, 1, 'setup');
+    (1, 1, 11, 120, NULL, 'Temperature', 'TEMPERATURE', NULL, NULL, NULL, NULL, NULL, NULL, '2019-01-15T08:00:00', NULL, NULL, 1, 'setup');
 
 INSERT INTO bdb_ColumnDesc (col_id, lang_id, col_name, cdes_help) VALUES
-    (1, 2, 'Temperature', NULL),
-    (2, 2, 'State', NULL);
+    (1, 2, 'Temperature', NULL);
 
 INSERT INTO bdb_Values (val_id, prod_bignr, prod_jalvirenNr, prop_id, col_id, unit_id, val_DisplayOrder, val_IsCreated, val_IsUpdated, val_IsDeleted, dtyp_id, val_int, val_float, val_text, val_RangeLower, val_RangeLowerOp, val_RangeUpper, val_RangeUpperOp, sent_id, csent_id, last_sequence, val_nodata, val_remark, val_date, val_decimal, pict_id, last_user) VALUES
     (1, 1001, 1001, 120, 1, NULL, 2, '2019-02-02T10:00:00', NULL, NULL, 11, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 0, 'at 1013 hPa', NULL, '118.1', NULL, 'setup'),

@@ -141,11 +141,11 @@ namespace JALVIREN.Tests.BUS
             var form = viewer.ListFormSectionsWithElements(PhysicalProperties);
             Assert.Equal("Physical properties", Assert.Single(form.app_FormSections).fs_DefaultDescription);
             Assert.Equal(new[] { 120, 2425 }, form.app_FormSectionElements.Select(e => e.fse_EntityIdentifier));
-            // The values of the menu's properties: the two boiling points of 1001 that are not deleted and its state,
-            // as parts of each property's one column.
+            // The values of the menu's properties: the two boiling points of 1001 that are not deleted, parts of
+            // the boiling point's one column, and its state.
             var values = viewer.ListValuesByMenuItemID(PhysicalProperties, new ProductVersion(1001));
             Assert.Equal(new[] { 120, 2425 }, values.tblProperties.Select(v => v.prop_id).OrderBy(n => n));
-            Assert.Equal(new[] { 2, 1, 4 }, values.tblPropertyParts.Select(v => v.real_val_id));
+            Assert.Equal(new[] { 2, 1 }, values.tblPropertyParts.Select(v => v.real_val_id));
             Assert.Matches(viewer.GetUrlRegex(), "https://example.org/sds.pdf");
         }
 
@@ -415,16 +415,19 @@ namespace JALVIREN.Tests.BUS
                 part["display_value"] = GlobalFunctions.FormatDisplayValue(part, new PropertyIdentifier((PropertyConstants)part.prop_id, 1, 100, 1, false, true));
             }
 
-            // Both properties are column 1 (database/040_products.sql), so the grid has one value column, named after
-            // the first: Temperature.
+            // The state of matter has no column rows, so its value takes column 1 (database/040_products.sql), as the
+            // boiling point's one column does: the grid has one value column, named after that column, Temperature.
+            // Its sentence "liquid" shows picture 1 (060_product_sentences.sql), which the ImageData table points at.
+            DataSet grid = viewer.ListFormSectionGridValues(PhysicalProperties, values, version, null);
             Assert.Equal(new[] { "120 1 117.9 False CRC Handbook of Chemistry and Physics", "120 2 118.1 False ", "2425 1 liquid True " },
-                viewer.ListFormSectionGridValues(PhysicalProperties, values, version, null).Tables[0].AsEnumerable()
-                    .Select(r => r["prop_id"] + " " + r["val_DisplayOrder"] + " " + r["Temperature"] + " " + r["isDerivedProperty"] + " " + r["sources"]));
+                grid.Tables[0].AsEnumerable().Select(r => r["prop_id"] + " " + r["val_DisplayOrder"] + " " + r["Temperature"] + " " + r["isDerivedProperty"] + " " + r["sources"]));
+            Assert.Equal("2425 1 1 67", grid.Tables["ImageData"].AsEnumerable().Select(r => r["prop_id"] + " " + r["val_DisplayOrder"] + " " + r["pict_id"] + " " + ((byte[])r["pict_data"]).Length).Single());
             foreach (var welretor in new JALVIREN.BUS.Interfaces.DataRetrieval.IProductViewer[] { new WelretorProductViewer(), new WelretorFilteredProductViewer() })
             {
+                grid = welretor.ListFormSectionGridValues(PhysicalProperties, values, version, null);
                 Assert.Equal(new[] { "120 1 117.9", "120 2 118.1", "2425 1 liquid" },
-                    welretor.ListFormSectionGridValues(PhysicalProperties, values, version, null).Tables[0].AsEnumerable()
-                        .Select(r => r["prop_id"] + " " + r["val_DisplayOrder"] + " " + r["Temperature"]));
+                    grid.Tables[0].AsEnumerable().Select(r => r["prop_id"] + " " + r["val_DisplayOrder"] + " " + r["Temperature"]));
+                Assert.Equal(1, Assert.Single(grid.Tables["ImageData"].AsEnumerable())["pict_id"]);
             }
         }
 

@@ -619,7 +619,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 					}
 					// Falls back to the raw col_Number when no converted number is found. A DBNull
 					// col_Number then throws on the cast.
-					int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)row["col_id"]);
+					int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, row["col_id"] as int?);
 					if (!convertedDataColumnId.HasValue)
 					{
 						convertedDataColumnId = new int?((int)row["col_Number"]);
@@ -721,7 +721,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 							newRow["virt_Order"] = (int)row["virt_order"];
 						}
 						{
-							int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)row["col_id"]);
+							int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, row["col_id"] as int?);
 							if (!convertedDataColumnId.HasValue)
 							{
 								convertedDataColumnId = new int?((int)row["col_Number"]);
@@ -749,7 +749,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 					else
 					{
 						// Still the same property - just add the property-value to this row
-						int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)row["col_id"]);
+						int? convertedDataColumnId = DefaultProductViewer.GetConvertedColumnNumberByDataColID(propertyDefinitions, row["col_id"] as int?);
 
 						if (!convertedDataColumnId.HasValue)
 						{

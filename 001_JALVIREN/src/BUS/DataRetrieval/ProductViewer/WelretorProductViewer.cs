@@ -509,12 +509,12 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 
         /// <summary>
         /// Returns the col_Number stored for col_id in the given definitions, or null when the id
-        /// is not there. The callers pass the reordered clone, so this is the display position, not
-        /// the stored number.
+        /// is not there or null (a property without column rows). The callers pass the reordered
+        /// clone, so this is the display position, not the stored number.
         /// </summary>
-        internal int? GetConvertedColumnNumberByDataColID(tdsProperties propertyDefinitions, int colID)
+        internal int? GetConvertedColumnNumberByDataColID(tdsProperties propertyDefinitions, int? colID)
         {
-            var row = propertyDefinitions.tblPropColumns.FindBycol_id(colID);
+            var row = colID.HasValue ? propertyDefinitions.tblPropColumns.FindBycol_id(colID.Value) : null;
             if (row == null)
             {
                 return null;
@@ -739,7 +739,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
                         newRow["virt_Order"] = (int)dataRow["virt_order"];
                     }
 
-                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)dataRow["col_id"]);
+                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, dataRow["col_id"] as int?);
                     if (convertedColumn == null)
                     {
                         convertedColumn = (int)dataRow["col_Number"];
@@ -805,7 +805,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
                         newRow["virt_Order"] = (int)dataRow["virt_order"];
                     }
 
-                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)dataRow["col_id"]);
+                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, dataRow["col_id"] as int?);
                     if (convertedColumn == null)
                     {
                         convertedColumn = (int)dataRow["col_Number"];
@@ -836,7 +836,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
                     // Unlike the two branches above, a col_id that is not found here gives a null
                     // index. The length check then rejects the value, so the fallback to
                     // col_Number below is never reached.
-                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, (int)dataRow["col_id"]);
+                    int? convertedColumn = GetConvertedColumnNumberByDataColID(propertyDefinitions, dataRow["col_id"] as int?);
 
                     int columnCount = newRow.Table.Columns.Count;
                     int? columnIndex = LastMetaDataColumnIndex + convertedColumn;
