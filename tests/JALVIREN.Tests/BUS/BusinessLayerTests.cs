@@ -327,14 +327,18 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal("", JALVIREN.Configuration.BUS.NextVal.ValidateNextValueIds().Message);
 
             // The counter set behind the table's maximum (099_nextval.sql names bdb_Values for val_id), then restored.
-            SqlParameterCollection parameters = new SqlParameterCollection();
-            parameters.Add("keyValue", max - 1, DbType.Int32);
-            parameters.Add("keyName", "val_id", DbType.String);
-            using (DBAccess dac = DBAccessFactory.CreateDac())
+            Action<int> setCounter = value =>
             {
-                dac.Connect();
-                dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
-            }
+                SqlParameterCollection parameters = new SqlParameterCollection();
+                parameters.Add("keyValue", value, DbType.Int32);
+                parameters.Add("keyName", "val_id", DbType.String);
+                using (DBAccess dac = DBAccessFactory.CreateDac())
+                {
+                    dac.Connect();
+                    dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
+                }
+            };
+            setCounter(max - 1);
             try
             {
                 Assert.Contains("#@#bdb_Values: Current value for 'val_id' in NextVal is '" + (max - 1) + "'",
@@ -342,12 +346,7 @@ namespace JALVIREN.Tests.BUS
             }
             finally
             {
-                parameters["keyValue"].Value = second;
-                using (DBAccess dac = DBAccessFactory.CreateDac())
-                {
-                    dac.Connect();
-                    dac.ExecuteSQL("UPDATE NextValTable SET KeyValue = @keyValue@ WHERE KeyName = @keyName@", parameters);
-                }
+                setCounter(second);
             }
         }
 
