@@ -381,7 +381,7 @@ namespace JALVIREN.Products.BUS.Products
                         {
                             IdToken = q.BdbProductNameDefinitions.Where(d => d.NtpeId == 1).FirstOrDefault().PndId,
                             Name = (q.BdbProductNameDefinitions.Where(d => d.NtpeId == 1).Where(d => d.BdbProductNameTranslations.Where(t => t.LangId == langid).Any()).Where(d => d.BdbProductNameTranslations.Where(t => t.NameName != null).Any()).Any()) ?
-                            q.BdbProductNameDefinitions.Where(d => d.NtpeId == 1).Where(d => d.BdbProductNameTranslations.Where(t => t.LangId == langid).Any()).Select(d => d.BdbProductNameTranslations.Select(t => t.NameName).FirstOrDefault()).FirstOrDefault() :
+                            q.BdbProductNameDefinitions.Where(d => d.NtpeId == 1).Where(d => d.BdbProductNameTranslations.Where(t => t.LangId == langid).Any()).Select(d => d.BdbProductNameTranslations.Where(t => t.LangId == langid).Select(t => t.NameName).FirstOrDefault()).FirstOrDefault() :
                             q.BdbProductNameDefinitions.Where(d => d.NtpeId == 1).Select(d => d.NameName).FirstOrDefault(),
                             Match = sp1.Field == SearchField.CAS_NR ? q.ProdCasNr :
                                 sp1.Field == SearchField.ProductNumber ? q.ProdJalvirenNr.ToString() :
