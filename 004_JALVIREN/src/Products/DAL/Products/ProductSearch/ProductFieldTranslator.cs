@@ -56,10 +56,11 @@ namespace JALVIREN.Products.DAL.Products.ProductSearch
                 return;
             }
 
-            CurrentCacheLanguage = InterfaceBlock.Current.LanguageID;
-            // The language is stored before loading, so if the load throws, the next call sees a
-            // matching language and skips the reload.
-            CachedTranslations = GetTranslations(CurrentCacheLanguage.Value);
+            int? languageId = InterfaceBlock.Current.LanguageID;
+            // The language is stored only after a successful load, so if the load throws, the next
+            // call reloads.
+            CachedTranslations = GetTranslations(languageId.Value);
+            CurrentCacheLanguage = languageId;
         }
 
         private List<Translation> GetTranslations(int langid)
