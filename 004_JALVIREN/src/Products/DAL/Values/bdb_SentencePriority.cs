@@ -41,7 +41,10 @@ namespace JALVIREN.Products.DAL.Values
 					 // be changed in the other.
 					 qBuilder.AppendLine(" WHERE sent_id = @sent_id@ ");
 
-					 qBuilder.AppendLine("   AND spts_id = @spts_id@ ");
+					 if (spts_id == null)
+						  qBuilder.AppendLine("   AND spts_id IS NULL ");
+					 else
+						  qBuilder.AppendLine("   AND spts_id = @spts_id@ ");
 
 					 // A null rep_id is matched with IS NULL rather than a parameter, because
 					 // "rep_id = NULL" is never true in SQL and would return no rows; only a
@@ -68,10 +71,10 @@ namespace JALVIREN.Products.DAL.Values
 					 // placeholders in the text are matched by name, so the order of Add calls
 					 // does not have to follow the order in the WHERE clause.
 					 parameters.Add("sent_id", sent_id, DbType.Int32);
-					 // A null spts_id is still bound as a parameter here and compared with "=",
-					 // unlike rep_id and cust_id, so rows whose spts_id is NULL are not matched by
-					 // this branch.
-					 parameters.Add("spts_id", spts_id, DbType.Guid);
+					 // As with rep_id and cust_id, a null spts_id is matched with IS NULL above and
+					 // only a non-null value is bound as a parameter.
+					 if (spts_id != null)
+						  parameters.Add("spts_id", spts_id, DbType.Guid);
 
 					 #endregion
 
