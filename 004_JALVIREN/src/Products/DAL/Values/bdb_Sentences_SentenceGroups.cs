@@ -729,7 +729,7 @@ namespace JALVIREN.Products.DAL.Values
 		    // starts at 5 and takes 8 - 5 = 3 characters, giving "123". It is used both as the
 		    // join key to customers and in the filters below, so all three places must keep the
 		    // same expression.
-		    const string controllerName = "SUBSTRING(SS.sstat_description, CHARINDEX('§', SS.sstat_description) + 1, (CHARINDEX('§', SS.sstat_description, CHARINDEX('§', SS.sstat_description, 1) + 1)) - (CHARINDEX('§', SS.sstat_description) + 1))";
+		    const string controllerName = "SUBSTRING(SS.sstat_description, CHARINDEX('§', SS.sstat_description) + 1, CASE WHEN CHARINDEX('§', SS.sstat_description, CHARINDEX('§', SS.sstat_description, 1) + 1) > 0 THEN (CHARINDEX('§', SS.sstat_description, CHARINDEX('§', SS.sstat_description, 1) + 1)) - (CHARINDEX('§', SS.sstat_description) + 1) END)";
 
 		    var sb = new StringBuilder();
 
@@ -748,8 +748,7 @@ namespace JALVIREN.Products.DAL.Values
 			sb.AppendLine("        ON      C.cust_id = " + controllerName + " ");
 		    // Only rows whose extracted text reads as numeric are kept, so the join and the
 		    // comparison below work on number-like values. A description without two '§' marks
-		    // produces a negative length for SUBSTRING, so such rows must not reach the
-		    // conversion.
+		    // gives a NULL length, so SUBSTRING returns NULL and such rows are not kept.
 		    sb.AppendLine("    WHERE       ISNUMERIC(" + controllerName + ") = 1 ");
 			// One fixed customer id is always left out of the customer list. The value is written
 			// straight into the SQL text rather than passed as a parameter.
