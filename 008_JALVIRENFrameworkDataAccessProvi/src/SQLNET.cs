@@ -353,7 +353,11 @@ namespace JALVIREN.Framework.DataAccess.Providers
                 }
                 else
                 {
-                    connectionString += string.Format("User ID={0};Password={1};", this.DBSettings["user"], this.DBSettings["password"]);
+                    // The builder quotes the values, so a semicolon stays inside its keyword.
+                    SqlConnectionStringBuilder credentials = new SqlConnectionStringBuilder();
+                    credentials.UserID = this.DBSettings["user"];
+                    credentials.Password = this.DBSettings["password"] ?? "";
+                    connectionString += credentials.ConnectionString + ";";
                 }
 
                 // When the current user name is null, empty or whitespace, it is tagged as
