@@ -293,6 +293,10 @@ namespace JALVIREN.Framework.DataAccess.Providers
                         // elsewhere is left for its own match. Placeholders with no entry in
                         // sqlParameters are left untouched in the text.
                         newSqlStatement.Replace(match.Value, "@" + key, match.Index, match.Length);
+                        if (command.Parameters.Contains("@" + key))
+                        {
+                            command.Parameters.RemoveAt("@" + key);
+                        }
                         // A placeholder used more than once gets only one OleDbParameter. The
                         // positions after the first reuse that same parameter.
                         if (!command.Parameters.Contains("@" + key))
@@ -350,10 +354,10 @@ namespace JALVIREN.Framework.DataAccess.Providers
                         // Direction is copied only for stored procedures. Text-command parameters
                         // keep the OleDbParameter default of Input.
                         sqlParam.Direction = sqlParameters[key].Direction;
-                        // Inserting at index 0 reverses the enumeration order of
+                        // Adding at the end keeps the enumeration order of
                         // sqlParameters.Keys. Because OLE DB binds by position, the collection's
                         // key order decides which procedure argument each value reaches.
-                        command.Parameters.Insert(0, sqlParam);
+                        command.Parameters.Add(sqlParam);
                     }
                 }
 
