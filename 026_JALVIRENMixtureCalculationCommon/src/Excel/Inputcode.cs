@@ -81,12 +81,12 @@ namespace JALVIREN.MixtureCalculation.Common.Excel
             // With a group size of 2 the pattern is ".{2}". Every complete pair gets the separator
             // appended.
             var regexString = $".{{{NumberGroupSeparator}}}";
-            var group = $"$0{GroupSeparator}";
+            var group = $"$0{GroupSeparator.Replace("$", "$$")}";
             // For "42124c" with "-" this gives "42-12-4c-". Any leftover characters shorter than a
             // group stay untouched, so "42124" gives "42-12-4".
             var formattedInputcode = Regex.Replace(inputcode, regexString, group);
 
-            var regexEnd = $"{GroupSeparator}$";
+            var regexEnd = $"{Regex.Escape(GroupSeparator)}$";
             // Strips the trailing separator that a final complete group leaves behind, so
             // "42-12-4c-" becomes "42-12-4c".
             formattedInputcode = Regex.Replace(formattedInputcode, regexEnd, "");
