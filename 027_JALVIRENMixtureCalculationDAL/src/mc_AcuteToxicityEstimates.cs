@@ -37,12 +37,13 @@ namespace JALVIREN.MixtureCalculation.DAL
 
             // user sql-statement to find data.
             sqlStmt.Append(" SELECT MAX(ate_UpperLimit) ");
-            // Unlike the list and fill queries in this class, this aggregate does not filter on
-            // ate_isDeleted, so rows marked as deleted still count toward the maximum.
+            // Like the list and fill queries in this class, this aggregate filters on
+            // ate_isDeleted, so rows marked as deleted do not count toward the maximum.
             sqlStmt.Append(" FROM mc_AcuteToxicityEstimates ");
             // MAX over a calculation class with no rows yields a single SQL NULL rather than an
             // empty result, which is why the null check below exists.
             sqlStmt.Append(" WHERE cc_id = @calculationClass@ ");
+            sqlStmt.Append(" AND ate_isDeleted IS NULL ");
 
             // creation of variables.
             sqlParams.Add("calculationClass", calculationClass, DbType.Guid);
