@@ -172,9 +172,9 @@ namespace JALVIREN.Products.GUI.ProductSelection
             foreach (tdsProductSearchCriteria.tblCriteriaRow row in CriteriaData.tblCriteria)
             {
                 SearchCriterion searchCriterion = new SearchCriterion();
-                // A null field is compared with DBNull.Value, so the type is then logged alone,
+                // A null field is checked on the row itself, so the type is then logged alone,
                 // e.g. "T:Product" instead of "T:Product - Name".
-                if (!row.Criteria_EntityField.Equals(DBNull.Value))
+                if (!row.IsNull(CriteriaData.tblCriteria.Criteria_EntityFieldColumn))
                 {
                     searchCriterion.SearchField = string.Format("T:{0} - {1}", row.Criteria_Type, row.Criteria_EntityField);
                 }
