@@ -116,6 +116,10 @@ namespace MixLab
                 }
                 else
                 {
+                    Data = null;
+                    btnImportIngredient.Visible = false;
+                    dgvLogging.Visible = false;
+                    dgvLogging.DataSource = null;
                     MessageBox.Show("Ingrediënt is nog niet in orde");
                 }
             }
