@@ -598,7 +598,7 @@ namespace MixLab
 
             // Header rows (RowIndex -1) are skipped so the icons are only drawn in data cells. The
             // column count check guards against indexes beyond the columns that exist.
-            if ((sender as DataGridView).Columns.Count > e.ColumnIndex && e.RowIndex >= 0)
+            if ((sender as DataGridView).Columns.Count > e.ColumnIndex && e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
                 if ((sender as DataGridView).Columns[e.ColumnIndex].Name == "Delete")
                 {
@@ -728,7 +728,7 @@ namespace MixLab
             {
                 // Header cells and rows past the end are skipped. Buttons get a translated
                 // tooltip, and any other cell shows its own value as the tooltip.
-                if (((sender as DataGridView).Rows.Count > e.RowIndex) && (e.RowIndex != -1))
+                if (((sender as DataGridView).Rows.Count > e.RowIndex) && (e.RowIndex != -1) && (e.ColumnIndex >= 0))
                 {
                     switch (this.dgvIngredients.Columns[e.ColumnIndex].Name)
                     {
