@@ -441,5 +441,29 @@ namespace JALVIREN.Tests.BUS
                 viewer.ListPropertyValuesByPropertyIdProductNumber(viewer.GetEditVersion(1001), 120).tblProperties
                     .Select(v => v.prop_id + " " + v.val_id + " " + v.val_DisplayOrder));
         }
+
+        [Fact]
+        public void RemovingABlockDeletesItsEditedPlaceholderAndMovesTheNextBlockDown()
+        {
+            var data = new JALVIREN.Products.DataSets.Values.tdsDataEntryExtended();
+            data.tblDisplayOrder.AddtblDisplayOrderRow(1);
+            data.tblDisplayOrder.AddtblDisplayOrderRow(2);
+            foreach (int block in new[] { 1, 2 })
+            {
+                var value = data.bdb_Values.Newbdb_ValuesRow();
+                value.val_id = -block;
+                value.val_DisplayOrder = block;
+                value.DummyRow = block == 1;
+                data.bdb_Values.Addbdb_ValuesRow(value);
+            }
+            data.AcceptChanges();
+            data.bdb_Values[0].val_text = "edited";
+
+            new DataEntryManager().RemoveValueRowsForPropertyWithColumns(data, 1);
+
+            Assert.Equal(DataRowState.Deleted, data.bdb_Values[0].RowState);
+            Assert.Equal(1, data.bdb_Values[1].val_DisplayOrder);
+            Assert.Equal(new[] { 1 }, data.tblDisplayOrder.Select(r => r.DisplayOrder));
+        }
     }
 }

@@ -630,7 +630,7 @@ namespace JALVIREN.Products.BUS.Values
                                 row.AcceptChanges();
                             }
                             else
-                                displayOrderRow.Delete();
+                                row.Delete();
                         }
                         else
                             row.Delete();
