@@ -15,7 +15,7 @@ namespace JALVIREN.Common
             Parameters = new StringDictionary();
             // Strips one leading "-", "--" or "/" and splits at the first "=" or ":", giving at
             // most three parts.
-            Regex Spliter = new Regex(@"^-{1,2}|^/|=",
+            Regex Spliter = new Regex(@"^-{1,2}|^/|=|:",
                 RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
             // Removes at most one quote from each end, so "'a'" becomes "a".

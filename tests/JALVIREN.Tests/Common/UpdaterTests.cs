@@ -50,5 +50,14 @@ namespace JALVIREN.Tests.Common
             updater.CheckForUpdates();
             Assert.Empty(progress);
         }
+
+        [Fact]
+        public void TheWorkingFolderPassedOnByTheLauncherIsRead()
+        {
+            // LaunchLatestsVersion passes the folder on as /workingfolder:"folder", which the new
+            // process gets without the quotes.
+            string folder = Path.GetTempPath();
+            Assert.Equal(folder, new Arguments(new[] { "/workingfolder:" + folder })["workingfolder"]);
+        }
     }
 }
