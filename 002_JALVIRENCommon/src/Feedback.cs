@@ -110,8 +110,8 @@ namespace JALVIREN.Common
                 // Get the Feedback from the file
                 if (FB == null)
                 {
-                    // Loaded once per process and kept in memory; later calls rewrite the file
-                    // from this cached copy.
+                    // Loaded once and kept in memory until the next upload; later calls rewrite
+                    // the file from this cached copy.
                     FB = new Feedback();
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(GetFeedbackFileName()))
                         FB = CommonMethods.XMLDeserialize<Feedback>(sr.ReadToEnd());
@@ -158,6 +158,7 @@ namespace JALVIREN.Common
                 // the live file until the next call.
                 if (!System.IO.File.Exists(UploadFile)) // Only rename the FeedbackFile if there is no UploadFile
                     System.IO.File.Move(FeedbackFile, FeedbackFile.Replace("_Feedback.xml", "_Feedback_0.xml"));
+                FB = null; // Reload from the live file on the next AddFeedback
               
                 // Upload the file through the webservice in the background.
                 System.ComponentModel.BackgroundWorker BW = new System.ComponentModel.BackgroundWorker();
