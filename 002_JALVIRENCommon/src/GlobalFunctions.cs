@@ -289,8 +289,10 @@ namespace JALVIREN.Common
                 return sibling;
             }
 
-            // Only one level of ancestry is climbed, so leaving a subtree that ends more than one
-            // level deep ends the walk and reports the bottom.
+            // Ancestors are climbed until one has a next sibling; if none has, the walk ends and
+            // reports the bottom.
+            while (lastActiveNode.Parent != null && !lastActiveNode.Parent.HasSibling(NodePosition.Next))
+                lastActiveNode = lastActiveNode.Parent;
             if (lastActiveNode.Parent != null && lastActiveNode.Parent.HasSibling(NodePosition.Next))
             {
                 UltraTreeNode sibling;
@@ -383,6 +385,8 @@ namespace JALVIREN.Common
                 return sibling;
             }
 
+            while (lastActiveNode.Parent != null && !lastActiveNode.Parent.HasSibling(NodePosition.Next))
+                lastActiveNode = lastActiveNode.Parent;
             if (lastActiveNode.Parent != null && lastActiveNode.Parent.HasSibling(NodePosition.Next))
             {
                 UltraTreeNode sibling;
@@ -1705,9 +1709,9 @@ namespace JALVIREN.Common
                 // thread culture are not carried over.
                 CultureInfo ci = new CultureInfo(Thread.CurrentThread.CurrentCulture.Name);
                 dateString = date.ToString(ci);
-                // Only a slash-separated date part is kept; a culture that writes dates with other
-                // separators yields an empty string.
-                dateString = Regex.Match(dateString, @"\d{1,4}/\d{1,4}/\d{1,4}").Value.ToString();
+                // Only the date part, written with the culture's date separator, is kept.
+                string sep = Regex.Escape(ci.DateTimeFormat.DateSeparator);
+                dateString = Regex.Match(dateString, @"\d{1,4}" + sep + @"\d{1,4}" + sep + @"\d{1,4}").Value.ToString();
             }
             return dateString;
         }
@@ -1730,9 +1734,9 @@ namespace JALVIREN.Common
             {
                 valueString = values;
             }
-            // RemoveEmptyEntries shifts the numbering when a value is empty: "a<##><##>b" gives
-            // two values, so %^2 becomes "b".
-            pValues = valueString.Split(StringSeparators, StringSplitOptions.RemoveEmptyEntries);
+            // Empty values keep their position: "a<##><##>b" gives three values, so %^2 is empty
+            // and %^3 becomes "b".
+            pValues = valueString.Split(StringSeparators, StringSplitOptions.None);
 
             int ParamIndex;
             StringBuilder sentenceFormatted = new StringBuilder(sentence);

@@ -1,3 +1,7 @@
+using System;
+using System.Globalization;
+using System.Threading;
+using JALVIREN.Common;
 using JALVIREN.Common.SQLCLR;
 using Xunit;
 
@@ -26,6 +30,27 @@ namespace JALVIREN.Tests.Common
         public void ECIndexNumberCheckDigit(string indexNr, bool valid)
         {
             Assert.Equal(valid, CommonFunctions.IsValidECIndexNr(indexNr));
+        }
+
+        [Fact]
+        public void SentenceValuesKeepTheirPlaceWhenOneIsEmpty()
+        {
+            Assert.Equal("Store between 5 and 25", GlobalFunctions.FormatSentenceWithReplacement("Store between %^1%^2 and %^3", "5<##><##>25"));
+        }
+
+        [Fact]
+        public void DateFollowsACultureThatWritesDatesWithDashes()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+                Assert.Equal("13-12-2026", GlobalFunctions.FormatDate(new DateTime(2026, 12, 13, 22, 5, 9), true));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
