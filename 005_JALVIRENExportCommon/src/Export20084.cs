@@ -299,14 +299,22 @@ namespace JALVIREN.Export.Common
         public int? Customer;
 
         /// <summary>
-        /// This attribute is an int, so a null Customer cannot be written. Reading Value on null
-        /// throws during serialization.
+        /// This attribute is an int, so a null Customer cannot be written; the attribute is left
+        /// out when Customer is null.
         /// </summary>
         [XmlAttribute("customer")]
         public int m_customer
         {
             get { return Customer.Value; }
             set { Customer = value; }
+        }
+
+        /// <summary>
+        /// Tells the serializer whether the customer attribute is written.
+        /// </summary>
+        public bool ShouldSerializem_customer()
+        {
+            return Customer.HasValue;
         }
 
         /// <summary>

@@ -42,5 +42,24 @@ namespace JALVIREN.Tests.Common
             document.LoadXml("<Configuration><Products /></Configuration>");
             Assert.ThrowsAny<Exception>(() => ConfigurationConvertor.ConvertToLatestVersion(document));
         }
+
+        [Fact]
+        public void AProductNameDefinitionWithoutCustomerIsExportedWithoutTheCustomerAttribute()
+        {
+            var definitions = new ProductNameDefinitions { Definitions = new System.Collections.Generic.List<ProductNameDefinition>
+            {
+                new ProductNameDefinition { NameType = 1, Name = "Acetic acid" },
+                new ProductNameDefinition { NameType = 2, Customer = 7, Name = "Vinegar acid" }
+            } };
+            var document = new XmlDocument();
+            using (var writer = new StringWriter())
+            {
+                new XmlSerializer(typeof(ProductNameDefinitions)).Serialize(writer, definitions);
+                document.LoadXml(writer.ToString());
+            }
+            XmlNodeList written = document.GetElementsByTagName("productnamedefinition");
+            Assert.False(((XmlElement)written[0]).HasAttribute("customer"));
+            Assert.Equal("7", ((XmlElement)written[1]).GetAttribute("customer"));
+        }
     }
 }
