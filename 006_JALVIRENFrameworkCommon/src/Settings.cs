@@ -103,7 +103,7 @@ namespace JALVIREN.Framework.Common
       {
         writer.WriteAttributeString("type", "datetime");
         // This format must match the ParseExact pattern used when settings are loaded.
-        writer.WriteAttributeString("value", ((DateTime)Value).ToString("yyyy-MM-dd HH:mm:ss"));
+        writer.WriteAttributeString("value", ((DateTime)Value).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
       }
 
       if (m_Value is bool)

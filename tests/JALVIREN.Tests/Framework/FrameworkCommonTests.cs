@@ -1,8 +1,10 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using JALVIREN.Framework.Common;
 using Microsoft.CSharp;
 using Unity;
@@ -63,6 +65,31 @@ namespace JALVIREN.Tests.Framework
 
             var reloaded = (SettingsManager)Activator.CreateInstance(typeof(SettingsManager), nonPublic: true);
             Assert.Equal(value, reloaded.Settings["LastLogonName"].Value);
+        }
+
+        [Fact]
+        public void SettingsManagerReadsBackADateSavedUnderACultureWithDotsBetweenHoursAndMinutes()
+        {
+            DateTime value = new DateTime(2026, 12, 13, 22, 5, 9);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
+                if (SettingsManager.Current.Settings.ContainsKey("DateSetting"))
+                    SettingsManager.Current.Settings["DateSetting"].Value = value;
+                else
+                    SettingsManager.Current.Settings.Add("DateSetting", value);
+                SettingsManager.Current.Save();
+
+                var reloaded = (SettingsManager)Activator.CreateInstance(typeof(SettingsManager), nonPublic: true);
+                Assert.Equal(value, reloaded.Settings["DateSetting"].Value);
+            }
+            finally
+            {
+                // Saved again under the usual culture, so no unreadable file is left behind.
+                Thread.CurrentThread.CurrentCulture = culture;
+                SettingsManager.Current.Save();
+            }
         }
 
         [Fact]
