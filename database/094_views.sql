@@ -100,6 +100,21 @@ INSERT INTO app_MenuProperties (MenuItemID, prop_id, display_order, last_sequenc
     ('95000000-0000-4000-8000-000000000002', 120, 1, 1, 'setup'),
     ('95000000-0000-4000-8000-000000000002', 2425, 2, 1, 'setup');
 
+-- A menu item of no view showing the vapour pressure, a property of two columns (pressure, temperature)
+-- that no product has a value for.
+INSERT INTO bdb_Properties (prop_id, prop_isCreated, prop_isUpdated, prop_isDeleted, unit_DefaultId, dtyp_id, prop_DefaultDescription, prop_Remarks, sgrp_id, help_Chemistry, help_DataEntry, prop_technicalname, last_sequence, last_user, ugrp_id, prop_Char) VALUES
+    (130, '2019-01-15T08:00:00', NULL, NULL, NULL, 11, 'Vapour pressure', NULL, NULL, NULL, NULL, 'VAPOURPRESSURE', 1, 'setup', NULL, NULL);
+
+INSERT INTO bdb_PropColumns (col_Number, col_id, dtyp_id, prop_id, unit_DefaultID, col_DefaultDescription, col_technicalname, sgrp_id, col_char, col_Remarks, help_Chemistry, help_DataEntry, ugrp_id, col_isCreated, col_isUpdated, col_isDeleted, last_sequence, last_user) VALUES
+    (1, 2, 11, 130, NULL, 'Pressure', 'PRESSURE', NULL, NULL, NULL, NULL, NULL, NULL, '2019-01-15T08:00:00', NULL, NULL, 1, 'setup'),
+    (2, 3, 11, 130, NULL, 'Temperature', 'TEMPERATURE', NULL, NULL, NULL, NULL, NULL, NULL, '2019-01-15T08:00:00', NULL, NULL, 1, 'setup');
+
+INSERT INTO app_MenuItems (MenuItemID, MenuItemName, Link, Type, ViewID, last_sequence, last_user, IsEnabled) VALUES
+    ('95000000-0000-4000-8000-000000000003', 'VapourPressure', '02_01', 3, NULL, 1, 'setup', 1);
+
+INSERT INTO app_MenuProperties (MenuItemID, prop_id, display_order, last_sequence, last_user) VALUES
+    ('95000000-0000-4000-8000-000000000003', 130, 1, 1, 'setup');
+
 INSERT INTO app_FormSections (fs_ID, MenuItemID, fs_DefaultDescription, trans_id, fs_Order, fs_IsList, fs_TitleVisible, fs_DetailVisible, fs_InverseProperties, fs_PropertyNameVisible, fs_SectionType, fs_PictureNameVisible, fs_TitleLayout, fs_ShowEmptyGrid, ntes_id, fs_IncludeCustomerExclusiveNames, fs_AdditionalLanguages, fs_IngredientData) VALUES
     ('95100000-0000-4000-8000-000000000001', '95000000-0000-4000-8000-000000000002', 'Physical properties', NULL, 1, 1, 1, 1, 0, 1, 1, 0, 0, 0, NULL, 0, 0, 0);
 

@@ -7,8 +7,10 @@ using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Products;
 using JALVIREN.Products.DAL.Products;
+using JALVIREN.Products.DAL.Products.Production;
 using JALVIREN.Products.DAL.Values;
 using JALVIREN.Products.DataSets.Products;
+using JALVIREN.Products.DataSets.Values;
 using Xunit;
 
 namespace JALVIREN.Tests.DAL
@@ -111,6 +113,34 @@ namespace JALVIREN.Tests.DAL
             Assert.Equal("Deutsch", bdb_Languages.ListLanguagesByLang_id(3).bdb_Languages.Single().lang_name);
             Assert.True(bdb_Languages.CheckLanguagesExists(4));
             Assert.False(bdb_Languages.CheckLanguagesExists(9));
+        }
+
+        // Menu item "VapourPressure" (database/094_views.sql): a property of two columns that has no values.
+        private static readonly Guid VapourPressure = new Guid("95000000-0000-4000-8000-000000000003");
+
+        [Fact]
+        public void FormSectionPartsWithoutAValueCarryTheirColumnNumber()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            ProductVersion version = new ProductVersion(1001);
+            Func<tdsFormSectionValues> composition = () =>
+            {
+                tdsFormSectionValues values = new tdsFormSectionValues();
+                values.tblComposition.AddtblCompositionRow(1001);
+                return values;
+            };
+
+            // All properties shown: each column of the vapour pressure comes once, under its own number.
+            foreach (tdsFormSectionValues parts in new[]
+            {
+                new JALVIREN.DAL.DataRetrieval.ProductViewer.JALVIRENProductViewer().ListValuesForFormSectionsByMenuItemID(VapourPressure, version, composition(), true, true),
+                new JALVIREN.DAL.DataRetrieval.ProductViewer.WelretorFilteredProductViewer().ListValuesForFormSectionsByMenuItemID(VapourPressure, version, composition(), true),
+                new ProductModel().ListValuesForFormSectionsByMenuItemID(VapourPressure, version, composition(), true, true),
+                bdb_Values.ListValuesForFormSectionsByMenuItemID(VapourPressure, composition(), true)
+            })
+            {
+                Assert.Equal(new[] { "2 1", "3 2" }, parts.tblPropertyParts.Select(p => p.col_id + " " + p.col_Number));
+            }
         }
     }
 }

@@ -96,9 +96,9 @@ namespace JALVIREN.DAL.DataRetrieval.ProductViewer
 			strQry.AppendLine("			COALESCE(PIC.pict_id, PICDEF.pict_id)                                   AS pict_id, ");
 			strQry.AppendLine("			COALESCE(PIC.pict_datalr, PICDEF.pict_datalr)                           AS pict_data, ");
 			strQry.AppendLine("			COALESCE(PIC.pict_name, PICDEF.pict_name)                               AS pict_name, ");
-			// A value without a column is treated as column 1. This matches the
-			// COALESCE(PC.col_number, 1) join below for properties that have no column rows.
-			strQry.AppendLine("			ISNULL(VAL.col_id, 1)                                                   AS col_number, ");
+			// A row without a value takes the property column's number, or 1 when the property has
+			// no column rows. This matches the COALESCE(PC.col_number, 1) join below.
+			strQry.AppendLine("			ISNULL(VAL.col_id, COALESCE(PC.col_number, 1))                          AS col_number, ");
 			strQry.AppendLine("			VAL.virt_prod_bignr                                                     AS virt_prod_bignr, ");
 			strQry.AppendLine("			VAL.virt_order                                                          AS virt_order, ");
 			strQry.AppendLine("			PC.col_char                                                             AS rangeoperand, ");

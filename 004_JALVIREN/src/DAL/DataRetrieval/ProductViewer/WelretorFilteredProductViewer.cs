@@ -65,7 +65,7 @@ namespace JALVIREN.DAL.DataRetrieval.ProductViewer
 			strQry.AppendLine("			COALESCE(PIC.pict_id, PICDEF.pict_id)                   AS pict_id, ");
 			strQry.AppendLine("			COALESCE(PIC.pict_datalr, PICDEF.pict_datalr)           AS pict_data, ");
 			strQry.AppendLine("			COALESCE(PIC.pict_name, PICDEF.pict_name)               AS pict_name, ");
-			strQry.AppendLine("			COALESCE(VAL.col_id, 1)                                 AS col_number, ");
+			strQry.AppendLine("			COALESCE(VAL.col_id, PC.col_number, 1)                  AS col_number, ");
 			strQry.AppendLine("			VAL.virt_prod_bignr                                     AS virt_prod_bignr, ");
 			strQry.AppendLine("			VAL.virt_order                                          AS virt_order, ");
 			strQry.AppendLine("			PC.col_char                                             AS rangeoperand ");

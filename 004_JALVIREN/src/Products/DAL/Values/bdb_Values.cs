@@ -1634,7 +1634,7 @@ FROM    app_MenuItems MI
             selectPart.WriteLine("			COALESCE(PIC.pict_id, PICDEF.pict_id)                   AS pict_id, ");
             selectPart.WriteLine("			COALESCE(PIC.pict_datalr, PICDEF.pict_datalr)           AS pict_data, ");
             selectPart.WriteLine("			COALESCE(PIC.pict_name, PICDEF.pict_name)               AS pict_name, ");
-            selectPart.WriteLine("			VAL.col_id                                              AS col_number, ");
+            selectPart.WriteLine("			COALESCE(VAL.col_id, PC.col_number, 1)                  AS col_number, ");
             selectPart.WriteLine("			VAL.virt_prod_bignr                                     AS virt_prod_bignr, ");
             selectPart.WriteLine("			VAL.virt_order                                          AS virt_order, ");
             selectPart.WriteLine("			PC.col_char                                             AS rangeoperand ");

@@ -276,9 +276,9 @@ namespace JALVIREN.Products.DAL.Products.Production
             sbSQL.AppendLine("			COALESCE(PIC.pict_id, PICDEF.pict_id)                                   AS pict_id, ");
             sbSQL.AppendLine("			COALESCE(PIC.pict_datalr, PICDEF.pict_datalr)                           AS pict_data, ");
             sbSQL.AppendLine("			COALESCE(PIC.pict_name, PICDEF.pict_name)                               AS pict_name, ");
-            // Values without a column are treated as column 1, matching the COALESCE on col_number
-            // in the join below.
-            sbSQL.AppendLine("			ISNULL(VAL.col_id, 1)                                                   AS col_number, ");
+            // A row without a value takes the property column's number, or 1 when the property has
+            // no column rows, matching the COALESCE on col_number in the join below.
+            sbSQL.AppendLine("			ISNULL(VAL.col_id, COALESCE(PC.col_number, 1))                          AS col_number, ");
             sbSQL.AppendLine("			VAL.virt_prod_bignr                                                     AS virt_prod_bignr, ");
             sbSQL.AppendLine("			VAL.virt_order                                                          AS virt_order, ");
             sbSQL.AppendLine("			PC.col_char                                                             AS rangeoperand, ");
