@@ -465,5 +465,14 @@ namespace JALVIREN.Tests.BUS
             Assert.Equal(1, data.bdb_Values[1].val_DisplayOrder);
             Assert.Equal(new[] { 1 }, data.tblDisplayOrder.Select(r => r.DisplayOrder));
         }
+
+        [Fact]
+        public void SecurityUsersLinkedNeitherToACustomerNorToAGroupAreListed()
+        {
+            // Only tester is linked to customer 1, nobody to the group (database/093_customer_groups.sql).
+            var users = new SecurityUser().ListSecurityUsersByCustIdCustGroupIdOptional(new Guid("94000000-0000-4000-8000-000000000001"), 1, 100, true).tblSecurityUser;
+
+            Assert.Equal(new[] { "mcdemo", "retired", "viewer" }, users.Select(u => u.user_Name));
+        }
     }
 }

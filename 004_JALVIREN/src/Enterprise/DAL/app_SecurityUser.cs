@@ -519,9 +519,15 @@ namespace JALVIREN.Enterprise.DAL
                 }
                 else
                 {
-                    query.AppendLine(" LEFT OUTER JOIN app_SecurityUser_CustomerGroups SUCG  ");
-                    query.AppendLine("   ON SU.user_ID = SUCG.user_id ");
-                    query.AppendLine(" WHERE SU.user_ID NOT IN ");
+                    // With custId also set, a WHERE clause already exists, so the condition is
+                    // joined with AND. That join only duplicates rows that DISTINCT collapses, so it
+                    // is left out.
+                    if (!custId.HasValue)
+                    {
+                        query.AppendLine(" LEFT OUTER JOIN app_SecurityUser_CustomerGroups SUCG  ");
+                        query.AppendLine("   ON SU.user_ID = SUCG.user_id ");
+                    }
+                    query.AppendLine(custId.HasValue ? " AND SU.user_ID NOT IN " : " WHERE SU.user_ID NOT IN ");
                     query.AppendLine("       (SELECT user_id ");
                     query.AppendLine("        FROM app_SecurityUser_CustomerGroups ");
                     query.AppendLine("        WHERE cg_id = @cgid@) ");
