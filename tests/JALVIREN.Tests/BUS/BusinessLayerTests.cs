@@ -474,5 +474,30 @@ namespace JALVIREN.Tests.BUS
 
             Assert.Equal(new[] { "mcdemo", "retired", "viewer" }, users.Select(u => u.user_Name));
         }
+
+        [Fact]
+        public void NameOfATypeWithoutExcelCodeGetsNoneOfTheNameBefore()
+        {
+            UnityContainer container = new UnityContainer();
+            container.RegisterType<IServerTranslation20, ServerTranslationManager>();
+            RegisterDI.Register(container);
+            ServiceLocation.InitializeServiceLocator(container);
+            tdsProductNames names = new tdsProductNames();
+            foreach (var name in new[] { Tuple.Create(1, "Ethanol", "Trade name"), Tuple.Create(10, "Ethyl alcohol", "Ingredient name") })
+            {
+                tdsProductNames.tblProductNamesRow row = names.tblProductNames.NewtblProductNamesRow();
+                row.prod_bignr = 1002;
+                row.ntpe_id = name.Item1;
+                row.name_Name = name.Item2;
+                row.ntpe_desc = name.Item3;
+                row.lang_name = "English";
+                names.tblProductNames.AddtblProductNamesRow(row);
+            }
+
+            var synonyms = container.Resolve<IProduct>().TransposeProductNamesToExcelSynonims(names).tblExcelSynoniemen;
+
+            // The ingredient name type has no Excel code (database/040_products.sql).
+            Assert.Equal(new[] { "EN01 Ethanol", "EN Ethyl alcohol" }, synonyms.Select(s => s.TaalType + " " + s.Synoniem));
+        }
     }
 }

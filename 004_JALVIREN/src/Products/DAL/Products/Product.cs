@@ -1419,8 +1419,8 @@ namespace JALVIREN.Products.DAL.Products
             tdsLanguages tdsLangs = new tdsLanguages();
             tdsbdb_NameTypeMapping tdsNameTypes = new JALVIREN.Products.DataSets.Products.tdsbdb_NameTypeMapping();
             
-            // These are declared outside the loop, so a row whose type or language finds no match
-            // keeps the value from the previous row, or the empty string for the first row.
+            // These are declared outside the loop and reset for each row, so a row whose type or
+            // language finds no match gets the empty string.
             String langShortName = "";
             String nameSelector = "";
             
@@ -1442,6 +1442,8 @@ namespace JALVIREN.Products.DAL.Products
                             // Bron carries the product number of the name.
                             rowExcel.Bron = row.prod_bignr.ToString();
                             rowExcel.TaaltypeTest = "";
+                            nameSelector = "";
+                            langShortName = "";
 
                             tdsbdb_NameTypeMapping.bdb_NameTypeMappingRow rowNameTypes = tdsNameTypes.bdb_NameTypeMapping.Newbdb_NameTypeMappingRow();
 
