@@ -43,3 +43,10 @@ INSERT INTO app_Translations (trans_id, trans_type, trans_description, last_sequ
 
 INSERT INTO bdb_ProductField (ProdFld_ID, ProdFld_Name, prop_id, shortName_id, name_id) VALUES
     (1, 'prod_bignr', NULL, NULL, 43);
+
+-- A search on the CAS number, in no group, that shows each product's boiling point as an info field.
+INSERT INTO app_SearchEntities (se_ID, se_Type, se_EntityID, se_EntityColID, se_EntityColNr, se_EntityField, se_Description, se_DefaultOperator, se_DataType) VALUES
+    ('5e000000-0000-4000-8000-000000000007', 5, NULL, NULL, NULL, 'prod_casNr', 'CAS number', '=', 'String');
+
+INSERT INTO app_SearchInfoFields (info_ID, se_ID, info_Type, info_EntityID, info_EntityColID, info_EntityColNr, info_EntityField, info_EntityDescription, info_IsGroupByField) VALUES
+    ('5e100000-0000-4000-8000-000000000001', '5e000000-0000-4000-8000-000000000007', 1, 120, NULL, NULL, NULL, 'Boiling point', 0);

@@ -23,6 +23,7 @@ namespace JALVIREN.Tests.DAL
     {
         private static readonly Guid NumberEntity = new Guid("5e000000-0000-4000-8000-000000000005");
         private static readonly Guid NameEntity = new Guid("5e000000-0000-4000-8000-000000000006");
+        private static readonly Guid CasNumberEntity = new Guid("5e000000-0000-4000-8000-000000000007");
 
         private static tdsProductSearchCriteria Criterion(int type, string field, string op, string value, string dataType, Guid entity)
         {
@@ -61,6 +62,18 @@ namespace JALVIREN.Tests.DAL
             DataRow row = Assert.Single(result.Tables[0].Rows.Cast<DataRow>());
             Assert.Equal(1002, Convert.ToInt32(row["prod_bignr"]));
             Assert.Equal("Ethanol", row["prod_name"]);
+        }
+
+        [Fact]
+        public void PropertyInfoFieldShowsTheValueOfTheProductFound()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            // The CAS number entity shows the boiling point (database/080_product_selection.sql): 1002's is 78.4.
+            DataSet result = new ProductSearcher().ListProductsWithInfoFieldsBySearchCriteria(
+                Criterion((int)Products.Search.CriteriaType.ProductField, "prod_casNr", "=", "64-17-5", "String", CasNumberEntity));
+
+            DataRow row = Assert.Single(result.Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal("1002 78.4", Convert.ToInt32(row["prod_bignr"]) + " " + row["1_120"]);
         }
 
         [Fact]

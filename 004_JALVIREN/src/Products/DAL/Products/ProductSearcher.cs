@@ -1083,7 +1083,7 @@ namespace JALVIREN.Products.DAL.Products
             foreach (tdsPropertyValues.tblPropertiesRow propValue in dsetPropertiesValues.tblProperties)
             {
                 int intSetupOrdinal = setupIndex[propValue.prop_id];
-                int intDataProductNr = (Int32)propValue[intOrdinalProductNr];
+                int intDataProductNr = (Int32)propValue["prod_bignr"];
 
                 if (!propValue.Isdisplay_valueNull() && productIndex.ContainsKey(intDataProductNr))
                 {
