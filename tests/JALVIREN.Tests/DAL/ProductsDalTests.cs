@@ -155,5 +155,13 @@ namespace JALVIREN.Tests.DAL
                 Assert.Equal(new[] { "2 1", "3 2" }, parts.tblPropertyParts.Select(p => p.col_id + " " + p.col_Number));
             }
         }
+
+        [Fact]
+        public void FileTypeOfAReleasedVersionIsRead()
+        {
+            // 1002 is released as 0.9 and 0.10, both substances (database/096_production.sql).
+            Assert.Equal(new KeyValuePair<int, string>(1, "Substances"),
+                new ProductModel().GetProductFileType(new ProductVersion(1002, 0, 10, false, true)));
+        }
     }
 }

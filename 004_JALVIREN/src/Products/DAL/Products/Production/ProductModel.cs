@@ -194,8 +194,8 @@ namespace JALVIREN.Products.DAL.Products.Production
         }
 
         /// <summary>
-        /// Only JalvirenNr is used as a filter; major and minor version are ignored, so all version rows
-        /// of the product are read.
+        /// JalvirenNr, major and minor version are used as filters, and only the first matching row
+        /// is read.
         /// </summary>
         public KeyValuePair<int, string> GetProductFileType(ProductVersion bignr)
         {
@@ -203,7 +203,7 @@ namespace JALVIREN.Products.DAL.Products.Production
 
             StringBuilder sbSQL = new StringBuilder();
 
-            sbSQL.AppendLine("    SELECT  P.desc_id       AS [key], ");
+            sbSQL.AppendLine("    SELECT TOP 1 P.desc_id  AS [key], ");
             sbSQL.AppendLine("            desc_groupdesc  AS value ");
             sbSQL.AppendLine("    FROM pv_Products                    P ");
             // LEFT JOIN keeps the product row when no group description exists, giving a null
@@ -211,10 +211,14 @@ namespace JALVIREN.Products.DAL.Products.Production
             sbSQL.AppendLine("    LEFT JOIN bdb_ProductGroupDescr     PGD ");
             sbSQL.AppendLine("        ON      P.desc_id = PGD.desc_id ");
             sbSQL.AppendLine("    WHERE       P.prod_bignr = @bignr@ ");
+            sbSQL.AppendLine("            AND P.prod_vMajor = @major@ ");
+            sbSQL.AppendLine("            AND P.prod_vMinor = @minor@ ");
 
             SqlParameterCollection sqlParameterList = new SqlParameterCollection
                 {
-                    { "bignr", bignr.JalvirenNr, System.Data.DbType.Int32, System.Data.ParameterDirection.Input }
+                    { "bignr", bignr.JalvirenNr, System.Data.DbType.Int32, System.Data.ParameterDirection.Input },
+                    { "major", bignr.MajorVersion, System.Data.DbType.Int32, System.Data.ParameterDirection.Input },
+                    { "minor", bignr.MinorVersion, System.Data.DbType.Int32, System.Data.ParameterDirection.Input }
                 };
 
             DataSet dsResult = new DataSet();
@@ -224,8 +228,7 @@ namespace JALVIREN.Products.DAL.Products.Production
                 dsResult = dba.GetDataSet<DataSet>(sbSQL.ToString(), sqlParameterList, "filetype");
             }
 
-            // Single throws when the product has no rows or when more than one row comes back, for
-            // example one per version.
+            // Single throws when the product version has no rows.
             return dsResult.Tables["filetype"].AsEnumerable().Select(x => new KeyValuePair<int, string>(
                 x.Field<int>("key"), x.Field<string>("value"))).Single();
         }
