@@ -203,3 +203,24 @@ CREATE TABLE bdb_propcontrolitems (
 INSERT INTO app_Departments (dep_Id, dep_Name, dep_isCreated, dep_isUpdated, last_sequence, last_user) VALUES
     ('ad000000-0000-4000-8000-000000000001', 'Product data', '2019-01-15T08:00:00', NULL, 1, 'setup'),
     ('ad000000-0000-4000-8000-000000000002', 'Regulatory affairs', '2019-01-15T08:00:00', NULL, 1, 'setup');
+
+-- Report 1: one header (title 10) with the product number (product field 1 of 080_product_selection.sql)
+-- and the state of matter (property 2425).
+INSERT INTO bdb_Reports (Rep_ID, Rep_isCreated, Rep_isUpdated, Rep_isDeleted, Rep_Opt_showAllProperties) VALUES
+    (1, '2019-01-15T08:00:00', NULL, NULL, 0);
+
+INSERT INTO bdb_ReportTitle (RTit_ID, Rep_ID, RTit_Order, RTit_SubReportName, RTit_Opt_Visible, RTit_Opt_showAllProperties, RTit_isCreated, RTit_isUpdated, RTit_isDeleted) VALUES
+    (10, 1, 1, NULL, 1, 0, '2019-01-15T08:00:00', NULL, NULL);
+
+INSERT INTO bdb_ReportTitleNames (RTit_ID, Lang_ID, RTit_Title) VALUES
+    (10, 2, 'Identification');
+
+INSERT INTO bdb_ReportTitleLinks (RTit_ID, RTit_IDParent) VALUES
+    (10, 0);
+
+INSERT INTO bdb_ProductFieldNames (ProdFld_ID, Lang_ID, ProdFld_Translation) VALUES
+    (1, 2, 'Product number');
+
+INSERT INTO bdb_PropertiesOnReport (RTit_ID, RPrp_ID, RPrp_Tpe, RPrp_DisplayOrder, RPrp_ProdFld_ID, RPrp_GetFromComponents, RPrp_Prop_ID) VALUES
+    (10, 11, 3, 1, 1, NULL, NULL),
+    (10, 12, 1, 2, NULL, 0, 2425);

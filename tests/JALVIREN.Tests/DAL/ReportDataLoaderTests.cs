@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using JALVIREN.Framework.Common;
 using JALVIREN.Reporting.DAL;
 using JALVIREN.Reporting.DataSets;
 using Xunit;
@@ -8,8 +9,7 @@ namespace JALVIREN.Tests.DAL
 {
     /// <summary>
     /// 004 ReportDataLoader on the seed rows of database/040_products.sql and 045_reports.sql, through
-    /// the SQLite stand-in for SQL Server. (LoadReportData itself does not run: its value queries join
-    /// VIRT.virt_prod_jalvirenNr, a column its product selection does not have.)
+    /// the SQLite stand-in for SQL Server.
     /// </summary>
     public class ReportDataLoaderTests
     {
@@ -34,6 +34,17 @@ namespace JALVIREN.Tests.DAL
 
             var entry = Assert.Single(data.bdb_ProductActionLog);
             Assert.Equal(new DateTime(2021, 5, 4, 14, 0, 0), entry.pal_StatusDate);
+        }
+
+        [Fact]
+        public void ReportHeaderHoldsTheProductNumberFieldWithItsValue()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            tdsReportData data = new ReportDataLoader().LoadReportDataByJALVIRENNr(1001, 1, 2);
+
+            // Report 1 (045_reports.sql): the product number field, then the state of matter of 1001.
+            Assert.Equal(new[] { "Product number=1001", "State of matter=liquid" },
+                data.tblReportValues1.OrderBy(v => v["NameOrder"]).Select(v => v["Name"] + "=" + v["Value"]));
         }
     }
 }

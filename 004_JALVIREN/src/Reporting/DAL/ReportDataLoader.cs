@@ -882,8 +882,8 @@ namespace JALVIREN.Reporting.DAL
                     TitleSelection.AppendLine("       AND Parents.RTit_IDParent = 0 ");
                     TitleSelection.AppendLine("       AND RTit2.Rep_ID = @reportId@ ");
                     TitleSelection.AppendLine("       AND RTit2.RTit_isDeleted IS NULL ");
-                    // If every entry in HeaderStates is false, the list is empty and the SQL
-                    // becomes "IN ()".
+                    // If every entry in HeaderStates is false, the list is "NULL" and no title
+                    // matches.
                     TitleSelection.AppendLine("       AND RTit2.RTit_ID IN (" + titleIncludeList + ") ");
 
                     break;
@@ -3291,7 +3291,7 @@ namespace JALVIREN.Reporting.DAL
 
 
         /// <summary>
-        /// Adds a Value column and is meant to fill it from the bdb_Products column that
+        /// Adds a Value column and fills it from the bdb_Products column that
         /// ProdFld_Name names. The query excludes deleted products.
         /// </summary>
         private void FormatProductInfo(DataSet fieldsData, string tableName, int jalvirenNr, DBAccess dac)
@@ -3309,7 +3309,7 @@ namespace JALVIREN.Reporting.DAL
             Params.Add("jalvirenNr", jalvirenNr, DbType.Int32);
             DataSet tdsHelperData = dac.GetDataSet<DataSet>(SQL, Params, "tblProductData");
 
-            if (tdsHelperData.Equals(DBNull.Value))
+            if (tdsHelperData.Tables["tblProductData"].Rows.Count > 0)
             {
                 foreach (DataRow row in fieldsData.Tables[tableName].Rows)
                 {
@@ -3676,7 +3676,8 @@ namespace JALVIREN.Reporting.DAL
             }
             // Removes the trailing comma. For example, "10,12," becomes "10,12".
             retVal = retVal.Trim(new char[] { ',' });
-            return retVal;
+            // With every header switched off, NULL is returned so that no title matches.
+            return retVal.Length > 0 ? retVal : "NULL";
         }
 
 
