@@ -357,7 +357,7 @@ namespace JALVIREN.Framework.UI.LayoutManager
                 // The pattern is split on the culture's date separator, so "dd.MM.yyyy" with "."
                 // gives three parts. A pattern that splits into fewer than three parts makes the
                 // indexing in the loop throw IndexOutOfRangeException.
-                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray());
+                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 string maskInput = "{LOC}";
 
                 // Only the first three parts are read. A part that starts with none of D, M or Y
@@ -413,7 +413,7 @@ namespace JALVIREN.Framework.UI.LayoutManager
                     throw new Exceptions.CoreException("Column not set");
                 }
 
-                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray());
+                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 string maskInput = "{LOC}";
 
                 for (int i = 0; i <= 2; i++)
@@ -460,7 +460,7 @@ namespace JALVIREN.Framework.UI.LayoutManager
                     throw new Exceptions.CoreException("Column not set");
                 }
 
-                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray());
+                string[] dateElements = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 string maskInput = "{LOC}";
 
                 for (int i = 0; i <= 2; i++)

@@ -81,6 +81,33 @@ namespace JALVIREN.Tests.LayoutManager
         }
 
         [Fact]
+        public void DateMasksKeepTheYearWhenTheDateSeparatorHasTwoCharacters()
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            CultureInfo culture = (CultureInfo)new CultureInfo("de-DE").Clone();
+            culture.DateTimeFormat.DateSeparator = ". ";
+            culture.DateTimeFormat.ShortDatePattern = "dd. MM. yyyy";
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                UltraGrid grid = new UltraGrid { DataSource = Orders() };
+                UltraGridColumn ordered = grid.DisplayLayout.Bands["tblOrders"].Columns["Ordered"];
+
+                UltraGridHelper.SetColumnMaskDateTime(ordered);
+                Assert.Equal("{LOC}dd/mm/yyyy\\ hh:mm:ss", ordered.MaskInput);
+                UltraGridHelper.SetColumnMaskDate(ordered);
+                Assert.Equal("{LOC}dd/mm/yyyy", ordered.MaskInput);
+                UltraGridCell cell = grid.Rows[0].Cells["Ordered"];
+                UltraGridHelper.SetColumnMaskDate(cell);
+                Assert.Equal("{LOC}dd/mm/yyyy", Assert.IsType<UltraMaskedEdit>(cell.EditorControl).InputMask);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = old;
+            }
+        }
+
+        [Fact]
         public void SetComboLookupShowsOnlyTheDisplayColumnAndBindsBothMembers()
         {
             UltraCombo combo = new UltraCombo();
