@@ -36,6 +36,10 @@ namespace JALVIREN.Framework.Translation
 		/// </summary>
 		private static Dictionary<string, string> TranslatedMessagesCache = null;
 
+		private static readonly object LabelsCacheLock = new object();
+
+		private static readonly object MessagesCacheLock = new object();
+
 
 		/// <summary>
 		/// Translate the labels which is used inside the forms
@@ -75,6 +79,8 @@ namespace JALVIREN.Framework.Translation
 			tdsTranslations tds = new tdsTranslations();
 			try
 			{
+				lock (LabelsCacheLock)
+				{
 				// Created lazily, because ClearLabelCache resets it to null.
 				if (TranslatedLabelsCache == null)
 				{
@@ -102,6 +108,7 @@ namespace JALVIREN.Framework.Translation
 				if (TranslatedLabelsCache[languageId].ContainsKey(labelID))
 				{
 					return TranslatedLabelsCache[languageId][labelID];
+				}
 				}
 			}
 			catch
@@ -283,6 +290,8 @@ namespace JALVIREN.Framework.Translation
 
 			// Keys combine language and message, e.g. language 3 and message 15 give "3_15".
 			string messageKey = languageId.ToString() + "_" + messageID;
+			lock (MessagesCacheLock)
+			{
 			try
 			{
 				if (TranslatedMessagesCache == null)
@@ -310,6 +319,7 @@ namespace JALVIREN.Framework.Translation
 				// key return that first caller's default without querying again.
 				TranslatedMessagesCache[messageKey] = defaultText;
 				return defaultText;
+			}
 			}
 		}
 
@@ -352,7 +362,10 @@ namespace JALVIREN.Framework.Translation
 
 			// Dropping the whole dictionary makes the next label lookup reload its language; the
 			// message cache is kept.
-			TranslatedLabelsCache = null;
+			lock (LabelsCacheLock)
+			{
+				TranslatedLabelsCache = null;
+			}
 			return;
 		}
 		#endregion Methods

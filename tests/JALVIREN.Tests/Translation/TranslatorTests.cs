@@ -1,3 +1,6 @@
+using System.Globalization;
+using System.Threading;
+using JALVIREN.Framework.Common;
 using JALVIREN.Framework.Translation;
 using JALVIREN.Tests.Security;
 using Xunit;
@@ -24,6 +27,46 @@ namespace JALVIREN.Tests.Translation
             Assert.Equal("Annuleren", Services.Call(() => Translator.TranslateLabel(1, 1, "default")));
             Assert.Equal("Confirm", Services.Call(() => Translator.TranslateLabel(3, 2, "default")));
             Assert.Equal("default", Services.Call(() => Translator.TranslateLabel(3, 999, "default")));
+        }
+
+        [Fact]
+        public void ConcurrentLabelLookupsWhileTheLanguageLoadsAllGetItsText()
+        {
+            string[] texts = Services.Call(() =>
+            {
+                CultureInfo previous = Thread.CurrentThread.CurrentCulture, previousUI = Thread.CurrentThread.CurrentUICulture;
+                int previousLanguage = InterfaceBlock.Current.LanguageID;
+                try
+                {
+                    // Empties the label cache, so the threads below find language 1 not loaded.
+                    Translator.SetCurrentCulture(previous.Name);
+                    string[] results = new string[8];
+                    Thread[] threads = new Thread[results.Length];
+                    using (ManualResetEvent start = new ManualResetEvent(false))
+                    {
+                        for (int i = 0; i < threads.Length; i++)
+                        {
+                            int index = i;
+                            threads[i] = new Thread(() => { start.WaitOne(); results[index] = Translator.TranslateLabel(1, 1, "default"); });
+                            threads[i].Start();
+                        }
+                        start.Set();
+                        foreach (Thread thread in threads)
+                        {
+                            thread.Join();
+                        }
+                    }
+                    return results;
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = previous;
+                    Thread.CurrentThread.CurrentUICulture = previousUI;
+                    InterfaceBlock.Current.LanguageID = previousLanguage;
+                }
+            });
+
+            Assert.All(texts, text => Assert.Equal("Annuleren", text));
         }
     }
 }
