@@ -118,7 +118,10 @@ namespace JALVIREN.Framework.Security
                 return false;
             }
 
-            return (this.IsTaskAllowedForUser(entity, action, user));
+            lock (this)
+            {
+                return (this.IsTaskAllowedForUser(entity, action, user));
+            }
         }
 
         /// <summary>
@@ -370,15 +373,10 @@ namespace JALVIREN.Framework.Security
             {
                 string cacheKey = this.CreateUserTasksRetrievedCacheKey(applicationName, userName);
                 
-                // Nothing is cleared unless the user's task list was loaded, so role or context
-                // entries cached for a user whose tasks were never loaded survive this call.
-                if (!this.UserTasksRetrievedCache.ContainsKey(cacheKey))
-                {
-                    return;
-                }
+                // Entries are cleared whether or not the user's task list was loaded.
 
                 // The prefix ends in "_" so that a user "bob" does not match keys of "bobby".
-                // Names that themselves contain "_" can still overlap.
+                // Underscores inside names are escaped, so names cannot overlap.
                 string cachePrefix = this.CreateUserCacheKeyPrefix(applicationName, userName);
                 
 
@@ -445,7 +443,7 @@ namespace JALVIREN.Framework.Security
         /// <returns></returns>
         private string  CreateUserRoleCacheKey(string applicationName, string userName, string roleName)
         {
-            return (applicationName + "_" + userName + "_" + roleName);
+            return (EscapeKeyPart(applicationName) + "_" + EscapeKeyPart(userName) + "_" + EscapeKeyPart(roleName));
         }
 
 
@@ -459,7 +457,7 @@ namespace JALVIREN.Framework.Security
         /// <returns></returns>
         private string CreateUserTaskCacheKey(string applicationName, string userName, string taskEntity, string taskAction)
         {
-            return (applicationName + "_" + userName + "_" + taskEntity + "_" + taskAction);
+            return (EscapeKeyPart(applicationName) + "_" + EscapeKeyPart(userName) + "_" + EscapeKeyPart(taskEntity) + "_" + EscapeKeyPart(taskAction));
         }
 
         /// <summary>
@@ -471,7 +469,7 @@ namespace JALVIREN.Framework.Security
         /// <returns></returns>
         private string CreateTaskCacheKey(string applicationName, string taskEntity, string taskAction)
         {
-            return (applicationName + "_" + taskEntity + "_" + taskAction);
+            return (EscapeKeyPart(applicationName) + "_" + EscapeKeyPart(taskEntity) + "_" + EscapeKeyPart(taskAction));
         }
 
         /// <summary>
@@ -482,7 +480,7 @@ namespace JALVIREN.Framework.Security
         /// <returns></returns>
         private string CreateUserCacheKeyPrefix(string applicationName, string userName)
         {
-            return (applicationName + "_" + userName + "_");
+            return (EscapeKeyPart(applicationName) + "_" + EscapeKeyPart(userName) + "_");
         }
 
         /// <summary>
@@ -495,7 +493,17 @@ namespace JALVIREN.Framework.Security
         {
             // Has no trailing separator, so it never starts with the user prefix and is removed
             // separately.
-            return (applicationName + "_" + userName);
+            return (EscapeKeyPart(applicationName) + "_" + EscapeKeyPart(userName));
+        }
+
+        private string EscapeKeyPart(string part)
+        {
+            if (part == null)
+            {
+                return string.Empty;
+            }
+
+            return part.Replace("\\", "\\\\").Replace("_", "\\_");
         }
 
         /// <summary>
@@ -608,16 +616,18 @@ namespace JALVIREN.Framework.Security
 
             else
             {
-                // Not locked here; calls that come from IsUserInRole and IsTaskAllowed hold the
-                // context lock, but HasTask does not.
-                if (!UserNamesCache.ContainsKey(InterfaceBlock.Current.SecurityToken))
+                // Locked here, because HasTask calls this without holding the context lock.
+                lock (this)
                 {
-                    string username = ClientSecurityFAC.ExtractUsernameFromSecurityToken();
+                    if (!UserNamesCache.ContainsKey(InterfaceBlock.Current.SecurityToken))
+                    {
+                        string username = ClientSecurityFAC.ExtractUsernameFromSecurityToken();
 
-                    UserNamesCache.Add(InterfaceBlock.Current.SecurityToken, username);
+                        UserNamesCache.Add(InterfaceBlock.Current.SecurityToken, username);
+                    }
+
+                    return UserNamesCache[InterfaceBlock.Current.SecurityToken];
                 }
-
-                return UserNamesCache[InterfaceBlock.Current.SecurityToken];
             }
         }
 

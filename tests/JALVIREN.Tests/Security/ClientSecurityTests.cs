@@ -1,6 +1,9 @@
+using System;
+using System.Data;
 using System.Globalization;
 using System.Threading;
 using JALVIREN.Framework.Common;
+using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Security;
 using Xunit;
 
@@ -84,6 +87,49 @@ namespace JALVIREN.Tests.Security
                 return 0;
             }));
             Assert.Contains("FaultException: The password is too short", error.Message);
+        }
+
+        [Fact]
+        public void ClearUserSecurityCacheDropsARoleAnswerAlsoWhenNoTaskOfTheUserWasChecked()
+        {
+            Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "viewer", "Welcome01")));
+            Services.Call(() => { ClientSecurity.ClearUserSecurityCache(Application, "viewer"); return 0; });
+            Assert.False(Services.Call(() => ClientSecurity.IsUserInRole("MixLabUser")));
+
+            // viewer (user 3, 070_mixlab_seed.sql) joins MixLabUser (role 1) for this test.
+            Action<string> execute = sql =>
+            {
+                SqlParameterCollection parameters = new SqlParameterCollection();
+                parameters.Add("surId", 900, DbType.Int32);
+                parameters.Add("userId", 3, DbType.Int32);
+                parameters.Add("roleId", 1, DbType.Int32);
+                parameters.Add("created", new DateTime(2024, 1, 15), DbType.DateTime);
+                using (DBAccess dac = DBAccessFactory.CreateDac())
+                {
+                    dac.Connect();
+                    dac.ExecuteSQL(sql, parameters);
+                }
+            };
+            execute("INSERT INTO app_SecurityUsersInRoles (sur_id, user_ID, role_ID, sur_IsCreated) VALUES (@surId@, @userId@, @roleId@, @created@)");
+            try
+            {
+                Services.Call(() => { ClientSecurity.ClearUserSecurityCache(Application, "viewer"); return 0; });
+                Assert.True(Services.Call(() => ClientSecurity.IsUserInRole("MixLabUser")));
+            }
+            finally
+            {
+                execute("DELETE FROM app_SecurityUsersInRoles WHERE sur_id = @surId@");
+            }
+        }
+
+        [Fact]
+        public void AUserNameWithAnUnderscoreDoesNotGetTheCachedTasksOfAnotherUser()
+        {
+            Assert.True(Services.Call(() => ClientSecurity.Logon(Application, "tester", "Welcome01")));
+            Assert.True(Services.Call(() => ClientSecurity.HasTask("MixLab_ImportIngredient", "Run")));
+
+            // No account "tester_MixLab" exists, so it has no task at all.
+            Assert.False(Services.Call(() => ClientSecurityDiagnostic.HasTask("ImportIngredient", "Run", "tester_MixLab")));
         }
     }
 }
