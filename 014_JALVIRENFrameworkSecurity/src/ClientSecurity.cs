@@ -56,11 +56,11 @@ namespace JALVIREN.Framework.Security
                         _clientSecurityProvider = new DefaultClientSecurityProvider();
                     }
 
-                    // The provider's assembly must pass this signature check. The instance is
-                    // already stored, so a failing provider stays in the field and every later
-                    // access returns it without running this check again.
+                    // The provider's assembly must pass this signature check. A failing provider
+                    // is cleared from the field, so every later access resolves and checks anew.
                     if (!CommonMethods.IsSignedByJALVIREN(_clientSecurityProvider.GetType().Assembly.Evidence))
                     {
+                        _clientSecurityProvider = null;
                         throw new TechnicalException("ClientSecurityProvider class instantiated that isn't signed by JALVIREN");
                     }
 

@@ -1,10 +1,19 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using CommonServiceLocator;
 using JALVIREN.Framework.Common;
+using JALVIREN.Framework.Common.Exceptions;
 using JALVIREN.Framework.DataAccess;
 using JALVIREN.Framework.Security;
+using JALVIREN.Framework.Security.ServerAuthentication20;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace JALVIREN.Tests.Security
@@ -130,6 +139,87 @@ namespace JALVIREN.Tests.Security
 
             // No account "tester_MixLab" exists, so it has no task at all.
             Assert.False(Services.Call(() => ClientSecurityDiagnostic.HasTask("ImportIngredient", "Run", "tester_MixLab")));
+        }
+
+        [Fact]
+        public void AnUnsignedClientSecurityProviderIsRefusedOnEveryAccessNotOnlyTheFirst()
+        {
+            Assert.Equal("refused refused", AccessTwiceInADomainOfItsOwn("client"));
+        }
+
+        /// <summary>
+        /// Compiles unsigned providers (a DefaultClientSecurityProvider and an ISecurityKeyProvider) and
+        /// accesses ClientSecurity ("client") or SecurityKeyProvider ("key") twice with them registered.
+        /// </summary>
+        private static string AccessTwiceInADomainOfItsOwn(string which)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "UnsignedProviders" + Guid.NewGuid().ToString("N") + ".dll");
+            var parameters = new CompilerParameters { OutputAssembly = path, GenerateInMemory = false };
+            parameters.ReferencedAssemblies.AddRange(new[] { "System.dll", "System.Data.dll", typeof(ClientSecurity).Assembly.Location, typeof(ISecurityKeyProvider).Assembly.Location, typeof(JALVIREN.Framework.Security.ServerSecurity20.SecurityContextItem).Assembly.Location });
+            CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(parameters,
+                "public class ClientProvider : JALVIREN.Framework.Security.DefaultClientSecurityProvider { }\n" +
+                "public class KeyProvider : JALVIREN.Framework.Security.ServerAuthentication20.ISecurityKeyProvider\n" +
+                "{ public string GetEncryptionKey() { return \"key\"; } public string GetEncryptionKeyIV() { return \"iv\"; } }");
+            Assert.False(results.Errors.HasErrors);
+
+            AppDomain domain = AppDomain.CreateDomain("Unsigned providers", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var runner = (UnsignedProviderRunner)domain.CreateInstanceFromAndUnwrap(typeof(UnsignedProviderRunner).Assembly.Location, typeof(UnsignedProviderRunner).FullName);
+                return runner.AccessTwice(path, which);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>Runs in a domain of its own, whose ServiceLocator hands out the types of an unsigned assembly.</summary>
+        public sealed class UnsignedProviderRunner : MarshalByRefObject
+        {
+            public string AccessTwice(string path, string which)
+            {
+                Assembly unsigned = Assembly.LoadFrom(path);
+                ServiceLocator.SetLocatorProvider(() => new UnsignedLocator(unsigned));
+                Action access = which == "client"
+                    ? (Action)(() => ClientSecurity.ClearUserSecurityCacheByApplication(Application))
+                    : () => SecurityKeyProvider.GetEncryptionKey();
+                return Access(access) + " " + Access(access);
+            }
+
+            private static string Access(Action access)
+            {
+                try
+                {
+                    access();
+                    return "used";
+                }
+                catch (TechnicalException)
+                {
+                    return "refused";
+                }
+            }
+        }
+
+        private sealed class UnsignedLocator : ServiceLocatorImplBase
+        {
+            private readonly Assembly Unsigned;
+
+            public UnsignedLocator(Assembly unsigned)
+            {
+                Unsigned = unsigned;
+            }
+
+            protected override object DoGetInstance(Type serviceType, string key)
+            {
+                return Activator.CreateInstance(Unsigned.GetTypes().Single(serviceType.IsAssignableFrom));
+            }
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType)
+            {
+                return new object[0];
+            }
         }
     }
 }
