@@ -38,6 +38,7 @@ namespace JALVIREN.Framework.Security.ServerAuthentication20
 
                         if (!CommonMethods.IsSignedByJALVIREN(_securityKeyProvider.GetType().Assembly.Evidence))
                         {
+                            _securityKeyProvider = null;
                             throw new Framework.Common.Exceptions.TechnicalException("SecurityKeyProvider class instantiated that isn't signed by JALVIREN");
                         }
                         return _securityKeyProvider;

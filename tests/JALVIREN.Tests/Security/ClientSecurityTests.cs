@@ -147,6 +147,12 @@ namespace JALVIREN.Tests.Security
             Assert.Equal("refused refused", AccessTwiceInADomainOfItsOwn("client"));
         }
 
+        [Fact]
+        public void AnUnsignedSecurityKeyProviderIsRefusedOnEveryAccessNotOnlyTheFirst()
+        {
+            Assert.Equal("refused refused", AccessTwiceInADomainOfItsOwn("key"));
+        }
+
         /// <summary>
         /// Compiles unsigned providers (a DefaultClientSecurityProvider and an ISecurityKeyProvider) and
         /// accesses ClientSecurity ("client") or SecurityKeyProvider ("key") twice with them registered.
