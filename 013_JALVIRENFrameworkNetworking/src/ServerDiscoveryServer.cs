@@ -80,7 +80,7 @@ namespace JALVIREN.Framework.Networking
                   if (request.Length >= 16)
                   {
                      Byte[] guidBytes = new Byte[16];
-                     request.CopyTo(guidBytes, 0);
+                     Array.Copy(request, guidBytes, 16);
                      Guid identity = new Guid(guidBytes);
                      Tracing.WriteLine(method, "Received broadcast for Guid " + identity.ToString(), TraceLevel.Extremely_Verbose);
                      if (identity == ServiceId)
