@@ -507,7 +507,7 @@ namespace JALVIREN.MixtureCalculation.Common.Excel
             string numberformat = "#0.00";
             if (unit != null)
             {
-                numberformat = "#0.00 " + unit;
+                numberformat = "#0.00 \"" + unit + "\"";
             }
             ExcelRange cellLC = workSheet.Cells[row, 1, row, 8];
             cellLC.Merge = true;
@@ -850,7 +850,7 @@ namespace JALVIREN.MixtureCalculation.Common.Excel
                 {
                     // A code cell that already carries the mark colour keeps it on even rows. The
                     // other cells of the row still get the alternate colour.
-                    if (!cell.Style.Fill.BackgroundColor.Equals(FormatSettings.MarkPhraseColor))
+                    if (item.Mark != 1)
                     {
                         Formatter.SetAlternateRowColor(cell);
                     }

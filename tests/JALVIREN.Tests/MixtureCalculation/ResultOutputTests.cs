@@ -86,5 +86,40 @@ namespace JALVIREN.Tests.MixtureCalculation
                 File.Delete(file + ".xlsx");
             }
         }
+
+        [Fact]
+        public void WorkbookShowsPercentsUnscaledAndMarkedStatementsInTheMarkColour()
+        {
+            MixtureResult result = NewResult();
+            result.ExtraInformation.ConcentrationNoDataDermal = 12.5m;
+            // Rows 2 and 4 of the statements are even rows: the marked one keeps the mark colour.
+            result.Label.PrecautionaryStatements.Add(new PrecautionaryStatement { SentId = 41, SentOffCode = "P280", SentDescription = "Wear gloves.", InputCode = "41", Mark = 1 });
+            result.Label.PrecautionaryStatements.Add(new PrecautionaryStatement { SentId = 42, SentOffCode = "P301", SentDescription = "If swallowed.", InputCode = "42", Mark = 0 });
+            result.Label.PrecautionaryStatements.Add(new PrecautionaryStatement { SentId = 43, SentOffCode = "P302", SentDescription = "If on skin.", InputCode = "43", Mark = 0 });
+            string file = Path.Combine(Path.GetTempPath(), "mixresult-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                new WorkBookCreator().ExportToExcel(result, file, new Administration
+                {
+                    SoftwareVersion = new Version(4, 1, 1376, 0),
+                    DatabaseVersion = new Version(2, 3),
+                    DescriptionAtp = new KeyValuePair<int, GhsSentence>(18, new GhsSentence { SentDescription = "ATP 18", InputCode = "2365" })
+                });
+
+                using (var package = new ExcelPackage(new FileInfo(file + ".xlsx")))
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets["MC Result"];
+                    Func<object, ExcelRangeBase> cell = value => sheet.Cells[sheet.Dimension.Address].First(c => value.Equals(c.Value));
+                    // A quoted % is literal text for Excel; a bare % would show 12.5 as 1250.00 %.
+                    Assert.Equal("#0.00 \"%\"", cell(12.5).Style.Numberformat.Format);
+                    Assert.Equal("FFF8981D", cell("s 41").Style.Fill.BackgroundColor.Rgb);
+                    Assert.Equal("FFCCC6BB", cell("s 43").Style.Fill.BackgroundColor.Rgb);
+                }
+            }
+            finally
+            {
+                File.Delete(file + ".xlsx");
+            }
+        }
     }
 }
