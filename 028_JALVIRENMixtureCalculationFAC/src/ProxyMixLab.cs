@@ -35,9 +35,8 @@ namespace JALVIREN.MixtureCalculation.FAC
                 // setting up a connection.
                 using (WCFProxy<IMixtureCalculator> wcfProxy = WCFProxyFactory.CreateWCFProxy<IMixtureCalculator>())
                 {
-                    // The remote call always passes true for translate, whatever the caller
-                    // supplied. A caller passing false still gets the translated behaviour.
-                    Domain.MixLab.Result result = wcfProxy.Client.Calculate(mixture, version, descriptionVersion, true);
+                    // The remote call passes on the translate value that the caller supplied.
+                    Domain.MixLab.Result result = wcfProxy.Client.Calculate(mixture, version, descriptionVersion, translate);
                     return result;
                 }
             }

@@ -34,7 +34,8 @@ namespace JALVIREN.ServiceHostStandIn
         public MixtureCalculation.Domain.MixLab.Result Calculate(MixtureData mixture, string version, int descriptionVersion, bool translate = true)
         {
             CommonMethods.InitMethod();
-            MixtureRule rule = new MixtureRule(Language);
+            // Untranslated: a language with no translations, so the sentences' own texts are read.
+            MixtureRule rule = new MixtureRule(translate ? Language : 0);
             MixtureCalculation.Domain.GHSLabelling.Result labelling = rule.Classify(mixture);
             ExtraCalculationResults extra = new ExtraCalculationResults { PhysicalStateDuringUse = mixture.PhysicalStateDuringUse };
             extra.HazardousIngredients.AddRange(rule.HazardousIngredients);
