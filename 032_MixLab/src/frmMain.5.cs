@@ -147,16 +147,16 @@ namespace MixLab
                     Guid("BC826B07-56DB-43BC-9285-DA508FA01C68"));
                 StotSingleExposureCategories =
                     Model.ListCategoriesByCalculationClass(new
-                    Guid("D9B5976D-845B-4B83-BEC3-4A125EE72A03"));
+                    Guid("D97BE895-20F4-4402-8D0A-0BE0DB57E5CC"));
                 StotRepeatedExposureCategories =
                     Model.ListCategoriesByCalculationClass(new
-                    Guid("650A60D9-1E4E-4E23-9C41-C9CEDF34593C"));
+                    Guid("657AD8F9-271F-4AA2-993A-81234B38245F"));
                 AspirationHazardCategories =
                     Model.ListCategoriesByCalculationClass(new
                     Guid("0566E5E1-014D-42B6-A381-367DAAB39560"));
                 AcuteInhalationToxicityCategories =
                     Model.ListCategoriesByCalculationClass(new
-                    Guid("551347DA-686B-4009-803C-343E7453E1DF"));
+                    Guid("F8510E44-42E2-41A6-96CF-B1098AEA29F7"));
                 AcuteDermalToxicityCategories =
                     Model.ListCategoriesByCalculationClass(new
                     Guid("28DABA45-32DD-4E21-80FA-89D624AA78F8"));

@@ -153,6 +153,26 @@ namespace JALVIREN.Tests.MixLabGui
             Assert.Equal(new[] { question, question, "2 2", "1 1", "Acetone 40" }, result);
         }
 
+        [Fact]
+        public void EditKeepsTheStotAndAcuteInhalationCategoriesOfferedAndChosen()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    session.Answer<frmIngredient>(f => MixLabSession.Fill(f, "btnBack"));
+                    ClickCell(session, "Edit");
+                    IngredientDataBinding ingredient = session.Get<List<IngredientDataBinding>>("Ingredients").Single();
+                    return session.Messages.Concat(new[] { "cbStotSingleExposureCategory", "cbStotRepeatedExposureCategory", "cbAcuteToxicityInhalationCategory" }
+                        .Select(x => x + " " + session.Get<ComboBox>(x).Items.Count))
+                        .Concat(new[] { ingredient.HazardsBinding.HealthHazards.StotSingleExposureCategories.Category.Id.ToString() }).ToArray();
+                }
+            });
+
+            // Acetone is STOT SE 3 (7121); the classes have three, two and two categories (database/070_mixlab_seed.sql), after the empty one.
+            Assert.Equal(new[] { "cbStotSingleExposureCategory 4", "cbStotRepeatedExposureCategory 3", "cbAcuteToxicityInhalationCategory 3", "7121" }, result);
+        }
+
         /// <summary>Clicks the button of the column in the ingredient grid's row: the cell becomes the current one, as under the mouse, and frmMain's handler runs.</summary>
         private static void ClickCell(MixLabSession session, string column, int row = 0)
         {
