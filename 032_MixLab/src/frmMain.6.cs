@@ -14,10 +14,11 @@ namespace MixLab
         {
             CommonMethods.InitMethod();
 
-            // With no ingredients the grid keeps whatever it showed before.
+            // With no ingredients the grid is emptied.
             if (Ingredients == null
                 || Ingredients.Count == 0)
             {
+                dgvIngredientInfo.DataSource = null;
                 return;
             }
 

@@ -173,6 +173,25 @@ namespace JALVIREN.Tests.MixLabGui
             Assert.Equal(new[] { "cbStotSingleExposureCategory 4", "cbStotRepeatedExposureCategory 3", "cbAcuteToxicityInhalationCategory 3", "7121" }, result);
         }
 
+        [Fact]
+        public void DeletingTheLastIngredientEmptiesTheIngredientInfo()
+        {
+            int[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = Imported())
+                {
+                    DataGridView info = session.Get<DataGridView>("dgvIngredientInfo");
+                    int before = info.Rows.Count;
+                    session.AnswerMessage("Yes");
+                    ClickCell(session, "Delete");
+                    return new[] { before, info.Rows.Count };
+                }
+            });
+
+            // Acetone's H225 gives one physical hazard total; without ingredients there is none.
+            Assert.Equal(new[] { 1, 0 }, result);
+        }
+
         /// <summary>Clicks the button of the column in the ingredient grid's row: the cell becomes the current one, as under the mouse, and frmMain's handler runs.</summary>
         private static void ClickCell(MixLabSession session, string column, int row = 0)
         {
