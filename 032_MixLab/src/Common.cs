@@ -21,7 +21,7 @@ namespace MixLab
         /// handled form starting with 100. There is no sign, no comma separator and no surrounding
         /// whitespace, so "-1", "5,5" and " 5" all fail.
         /// </summary>
-        public static Regex ValidatePercent = new Regex(@"^(100(\.\d[0]+)?|\d{1,2}(\.\d{1,6})?)$");
+        public static Regex ValidatePercent = new Regex(@"^(100(\.0{1,6})?|\d{1,2}(\.\d{1,6})?)$");
         /// <summary>
         /// Accepts one or two integer digits with up to six decimals, such as "7" or "12.25". This
         /// regex allows values up to 99.999999, so any tighter range has to be enforced elsewhere.
@@ -353,15 +353,15 @@ namespace MixLab
 
             data.CustomConcentrationLimits = ingredient.CustomConcentrationLimits;
             data.Hazards.PhysicalHazards = ingredient.HazardsBinding.PhysicalHazards;
-            // The health supplemental list is taken from ingredient.Hazards, not from
-            // HazardsBinding. The ticked entries from the binding are then merged into it.
-            data.Hazards.HealthHazards.HealthSupplementalInformation = ingredient.Hazards.HealthHazards.HealthSupplementalInformation;
+            // The health supplemental list starts empty. The ticked entries from the binding are
+            // then added to it.
+            data.Hazards.HealthHazards.HealthSupplementalInformation = new List<HazardIndicationData>();
             // Only the ticked statements are added, each reduced to its ID. The list is
             // materialised with ToList first, so the target list can be added to while the loop
             // runs.
             foreach (var statement in ingredient.HazardsBinding.HealthHazards.HealthSupplementalInformation.Where(x => x.Selected).Select(x => new HazardIndicationData { ID = x.ID }).ToList())
             {
-                // Duplicate IDs are skipped, so a statement that is already stored and also ticked
+                // Duplicate IDs are skipped, so a statement that is ticked more than once
                 // appears only once. The ID list is rebuilt on each pass, so an entry added
                 // earlier in this loop is also seen.
                 if (!data.Hazards.HealthHazards.HealthSupplementalInformation.Select(x => x.ID).ToList().Contains(statement.ID))
@@ -566,7 +566,7 @@ namespace MixLab
             binding.HazardsBinding.PhysicalHazards.PhysicalSupplementalInformation = product.Hazards.SupplementalInformation.Physical;
 
             // healthhazards
-            binding.HazardsBinding.HealthHazards.HealthSupplementalInformation = product.Hazards.SupplementalInformation.Health.Select(x => new HazardIndicationDataBinding { ID = x.ID }).ToList();
+            binding.HazardsBinding.HealthHazards.HealthSupplementalInformation = product.Hazards.SupplementalInformation.Health.Select(x => new HazardIndicationDataBinding { ID = x.ID, Selected = true }).ToList();
             binding.HazardsBinding.SupplementalInformation = product.Hazards.SupplementalInformation.General;
             binding.HazardsBinding.HealthHazards.SkinSensitizationCategory.Id = product.Hazards.HealthHazards.SkinSensitization.Category;
             binding.HazardsBinding.HealthHazards.RespiratorySensitizationCategory.Id = product.Hazards.HealthHazards.RespiratorySensitization.Category;

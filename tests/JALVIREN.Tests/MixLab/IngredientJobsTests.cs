@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using JALVIREN.MixtureCalculation.Domain.Data;
 using JALVIREN.Products.GUI.ProductSelection;
 using JALVIREN.Tests.Security;
 using mixlab::MixLab;
@@ -190,6 +191,22 @@ namespace JALVIREN.Tests.MixLabGui
 
             // Acetone's H225 gives one physical hazard total; without ingredients there is none.
             Assert.Equal(new[] { 1, 0 }, result);
+        }
+
+        [Fact]
+        public void HealthSupplementalStatementsOfAnImportedProductStayWithTheIngredient()
+        {
+            string[] result = Services.Call(() =>
+            {
+                ProductData product = new ProductData { Name = "Acetone", Number = 1003 };
+                product.Hazards.SupplementalInformation.Health.Add(new HazardIndicationData { ID = new Guid("0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2205") });
+                product.Hazards.EnvironmentalHazards.AquaticToxicity.Acute.MFactor = product.Hazards.EnvironmentalHazards.AquaticToxicity.Chronic.MFactor = 1;
+                IngredientDataBinding binding = mixlab::MixLab.Common.GetIngredientDataBindingFromProductData(product, new List<HazardIndicationDataBinding>());
+                return mixlab::MixLab.Common.GetIngredientDataFromIngredientDataBinding(binding).Hazards.HealthHazards.HealthSupplementalInformation.Select(x => x.ID.ToString()).ToArray();
+            });
+
+            // EUH066, a health supplemental statement (database/050_mixture.sql), as Refresh and Import take it over.
+            Assert.Equal(new[] { "0c4f5a10-7d2b-4c3e-8f61-2a9d3e7b2205" }, result);
         }
 
         /// <summary>Clicks the button of the column in the ingredient grid's row: the cell becomes the current one, as under the mouse, and frmMain's handler runs.</summary>
