@@ -186,10 +186,14 @@ namespace MixLab
             }
 
             txtDescription.Text = txtDescription.Text.Trim();
-            // An empty description leaves Description as it was, which is null on a fresh form.
+            // An empty description sets Description to null, as on a fresh form.
             if (txtDescription.Text != string.Empty)
             {
                 Description = txtDescription.Text;
+            }
+            else
+            {
+                Description = null;
             }
 
             txtNumber.Text = txtNumber.Text.Trim();

@@ -63,6 +63,23 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
+        public void ADescriptionClearedAfterARefusedNumberIsNotTakenOver()
+        {
+            string[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = new MixLabSession("tester"))
+                {
+                    session.Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtName", "Paint A", "txtDescription", "Old text", "txtNumber", "x"))
+                        .Answer<frmNewMixture>(f => MixLabSession.Fill(f, "btnCreate", "txtDescription", "", "txtNumber", "7"))
+                        .Click("tsmiNewMixture_Click");
+                    return session.Messages.Concat(new[] { "[" + MixLabSession.Find<TextBox>(session.Main, "txtDescription").Text + "]" }).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { "The given number is invalid. Please enter a valid number.", "[]" }, result);
+        }
+
+        [Fact]
         public void AMixtureSavedAsAndSavedAgainOpensWithItsNameIngredientsAndTickedHazards()
         {
             string[] result = Services.Call(() =>
