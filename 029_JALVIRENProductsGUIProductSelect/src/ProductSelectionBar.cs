@@ -53,6 +53,8 @@ namespace JALVIREN.Products.GUI.ProductSelection
         private DataSet _productData;
         private DataSet _demoProductData;
         private frmBusy _busyForm;
+        private UltraGridRow _searchRow;
+        private string _searchText;
      
         private int m_ViewID;
 
@@ -386,7 +388,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
         #region "Entry methods"
 
         /// <summary>
-        /// Selects the row whose se_EntityField is exactly "prod_jalvirenNr" (case-sensitive), puts the
+        /// Selects the row whose se_EntityField matches "prod_jalvirenNr" (ignoring case), puts the
         /// number in the text box and starts a normal background search.
         /// </summary>
         public void SearchProductNumber(int productNumber)
@@ -396,11 +398,17 @@ namespace JALVIREN.Products.GUI.ProductSelection
             UltraGridRow productNumberSearchRow = null;
             foreach (UltraGridRow row in this.ucboSearchField.Rows)
             {
-                if (row.Cells["se_EntityField"].Text == "prod_jalvirenNr")
+                if (string.Equals(row.Cells["se_EntityField"].Text, "prod_jalvirenNr", StringComparison.OrdinalIgnoreCase))
                 {
                     productNumberSearchRow = row;
                     break;
                 }
+            }
+
+            if (productNumberSearchRow == null)
+            {
+                this.RaiseInvalidSearchQuery("Search query parameters are invalid");
+                return;
             }
 
             this.ucboSearchField.SelectedRow = productNumberSearchRow;
@@ -532,6 +540,8 @@ namespace JALVIREN.Products.GUI.ProductSelection
             _busyForm.Refresh();
             // Make sure the busyform gets refreshed (cant be done with background thread because it isn't the parent thread)
             Application.DoEvents();
+            this._searchRow = this.ucboSearchField.SelectedRow;
+            this._searchText = this.utxtSearchText.Text;
             this._searchWorker.RunWorkerAsync();
         }
 
@@ -544,13 +554,13 @@ namespace JALVIREN.Products.GUI.ProductSelection
             CommonMethods.InitMethod();
 
             // If argument from search entity combobox is empty quit this method.
-            if (this.ucboSearchField.SelectedRow == null)
+            if (this._searchRow == null)
             {
                 return;
             }
 
             // If search text is empty quit this method.
-            if (this.utxtSearchText.Text == "")
+            if (this._searchText == "")
             {
                 return;
             }
@@ -563,7 +573,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
             // ID, only when ShowDemoProducts is set.
             if (ShowDemoProducts)
             {
-                UltraGridRow searchRow = this.ucboSearchField.SelectedRow;
+                UltraGridRow searchRow = this._searchRow;
                 // Get Customer Products seperatly
                 this.GetDemoProducts((Guid)searchRow.Cells["se_ID"].Value);
             }
@@ -571,17 +581,17 @@ namespace JALVIREN.Products.GUI.ProductSelection
            
                 searchCriteria = new DataSets.Products.tdsProductSearchCriteria();
                 // Initialize searchcriteriarow.
-                if ((int)this.ucboSearchField.SelectedRow.Cells["se_Type"].Value != (int)SearchType.All) 
+                if ((int)this._searchRow.Cells["se_Type"].Value != (int)SearchType.All) 
                 {
                     searchCriteriaRow = searchCriteria.tblCriteria.NewtblCriteriaRow();
-                    this.GenerateCriteriaRow(searchCriteriaRow, this.ucboSearchField.SelectedRow, this.ucboSearchField.SelectedRow.Cells["se_DefaultOperator"].Text, this.utxtSearchText.Text);
+                    this.GenerateCriteriaRow(searchCriteriaRow, this._searchRow, this._searchRow.Cells["se_DefaultOperator"].Text, this._searchText);
                     // Add searchcriteriarow to the datatable.
                     searchCriteria.tblCriteria.Rows.Add(searchCriteriaRow);
                     _productData = _productSearcher.ListProductsWithInfoFieldsBySearchCriteria(searchCriteria, (int)AppModules.Products);  
                 } 
                 else  //Search in all productfields
                 {
-                    searchCriteria = _productSearcher.ListAllProductFieldsCriteria(this.utxtSearchText.Text);
+                    searchCriteria = _productSearcher.ListAllProductFieldsCriteria(this._searchText);
                     _productData = _productSearcher.ListProductsWithInfoFieldsBySearchCriteria(searchCriteria, WhereOperators.Or, (int)AppModules.Products);
                 }
 

@@ -106,6 +106,51 @@ namespace JALVIREN.Tests.ProductSelection
         {
             Assert.Equal(-1, SearchByName("nonexistent", 0));
         }
+
+        [Fact]
+        public void SearchProductNumberWithoutANumberFieldOfThatNameRaisesInvalidSearchQuery()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            UnityContainer container = new UnityContainer();
+            RegisterDI.Register(container);
+            container.RegisterType<IDemoProducts, DemoProducts>();
+            ServiceLocation.InitializeServiceLocator(container);
+
+            using (Form form = new Form())
+            {
+                ProductSelectionBar bar = new ProductSelectionBar { ViewID = 1 };
+                form.Controls.Add(bar);
+                form.Show();
+                bar.TranslateControl();
+
+                string invalid = null;
+                bool ended = false;
+                bar.InvalidSearchQuery += (sender, e) => invalid = e.Message;
+                bar.ProductFound += sender => ended = true;
+                bar.ProductNotFound += sender => ended = true;
+                TestThreadContext context = new TestThreadContext();
+                SynchronizationContext.SetSynchronizationContext(context);
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                try
+                {
+                    // The seeded number field is prod_bignr (database/040_products.sql), none is prod_jalvirenNr.
+                    bar.SearchProductNumber(1003);
+
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (!ended && watch.Elapsed < TimeSpan.FromSeconds(3))
+                    {
+                        Application.DoEvents();
+                        context.RunPosted();
+                    }
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
+                Assert.Equal("Search query parameters are invalid", invalid);
+                Assert.False(ended);
+            }
+        }
     }
 
     internal sealed class TestThreadContext : SynchronizationContext
