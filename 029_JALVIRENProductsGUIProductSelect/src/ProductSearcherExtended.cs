@@ -216,9 +216,9 @@ namespace JALVIREN.Products.GUI.ProductSelection
                     return;
                 }
 
-                // The criteria go to the worker as its argument; DoWork reads them from
+                // A copy of the criteria goes to the worker as its argument; DoWork reads it from
                 // e.Argument.
-                SearchProductAsync(CriteriaList);
+                SearchProductAsync((tdsProductSearchCriteria)CriteriaList.Copy());
             }
             catch (Exception ex)
             {

@@ -95,5 +95,70 @@ namespace JALVIREN.Tests.ProductSelection
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
+
+        [Fact]
+        public void ClearingTheCriteriaWhileTheSearchStartsLeavesTheSearchItsCriteria()
+        {
+            InterfaceBlock.Current.LanguageID = 2;
+            UnityContainer container = new UnityContainer();
+            RegisterDI.Register(container);
+            container.RegisterType<IDemoProducts, DemoProducts>();
+            ServiceLocation.InitializeServiceLocator(container);
+
+            SynchronizationContext previous = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (Form form = new Form())
+                using (System.Windows.Forms.Timer chooser = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    ProductSearcherExtended searcher = new ProductSearcherExtended { ViewID = 1 };
+                    form.Controls.Add(searcher);
+                    form.Show();
+
+                    ComboBox field = form.Controls.Find("ucbSearchField", true).OfType<ComboBox>().Single();
+                    field.SelectedItem = field.Items.Cast<DataRowView>().Single(r => (string)r["se_Description"] == "Product name");
+                    ComboBox op = form.Controls.Find("cbSearchOperator", true).OfType<ComboBox>().Single();
+                    op.SelectedItem = op.Items.Cast<DataRowView>().Single(r => (string)r["Operator_Symbol"] == "LIKE%");
+                    form.Controls.Find("utxtSearchValue", true).OfType<UltraTextEditor>().Single().Text = "acet";
+                    form.Controls.Find("ubtnAddCriterium", true).OfType<UltraButton>().Single().PerformClick();
+
+                    bool ended = false;
+                    string offered = null;
+                    searcher.ProductFound += sender => ended = true;
+                    searcher.ProductNotFound += sender => ended = true;
+                    // The list of matches is noted and left with Cancel.
+                    chooser.Tick += (sender, e) =>
+                    {
+                        ProductSelectionNameList list = Application.OpenForms.OfType<ProductSelectionNameList>().FirstOrDefault();
+                        if (list == null || !list.Visible) return;
+                        chooser.Stop();
+                        UltraGrid grid = list.Controls.Find("ugrdRequestedProducts", true).OfType<UltraGrid>().Single();
+                        offered = string.Join(",", grid.Rows.Select(r => Convert.ToInt32(r.Cells["prod_bignr"].Value)).OrderBy(x => x));
+                        list.Close();
+                        ended = true;
+                    };
+                    chooser.Start();
+                    // The click on Clear is handled while the busy window shows, before the search runs.
+                    UltraButton clear = form.Controls.Find("ubtnClear", true).OfType<UltraButton>().Single();
+                    form.BeginInvoke((Action)clear.PerformClick);
+                    form.Controls.Find("ubtnStartSearch", true).OfType<UltraButton>().Single().PerformClick();
+
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (!ended && watch.Elapsed < TimeSpan.FromSeconds(60))
+                    {
+                        Application.DoEvents();
+                    }
+                    // "starts with acet" on the name field matches Acetic acid (1001) and Acetone (1003).
+                    Assert.Equal("1001,1003", offered);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
     }
 }
