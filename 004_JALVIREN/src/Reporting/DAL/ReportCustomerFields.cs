@@ -38,8 +38,8 @@ namespace JALVIREN.Reporting.DAL
 			stringBuilder.Append("ORDER BY Cust_FieldName");
 
 			// The names here must match the @repid@ and @langid@ tokens in the SQL text.
-			sqlParameterCollection.Add("repid", (object)repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
-			sqlParameterCollection.Add("langid", (object)langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+			sqlParameterCollection.Add("repid", repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+			sqlParameterCollection.Add("langid", langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
 
 			using (dBAccess = DBAccessFactory.CreateDac())
 			{
@@ -88,8 +88,8 @@ namespace JALVIREN.Reporting.DAL
 			stringBuilder.Append(" ORDER BY CF.cfld_Description ");
 			
 
-			sqlParameterCollection.Add("repid", (object)repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
-			sqlParameterCollection.Add("langid", (object)langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);			
+			sqlParameterCollection.Add("repid", repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+			sqlParameterCollection.Add("langid", langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);			
 
 			using (dBAccess = DBAccessFactory.CreateDac())
 			{
@@ -126,8 +126,8 @@ namespace JALVIREN.Reporting.DAL
 			stringBuilder.Append(" ORDER BY CF.cfld_Description ");
 			
 
-			sqlParameterCollection.Add("repid", (object)repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
-			sqlParameterCollection.Add("langid", (object)langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+			sqlParameterCollection.Add("repid", repID, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
+			sqlParameterCollection.Add("langid", langid, System.Data.DbType.Int32, System.Data.ParameterDirection.Input);
 			
 
 			// The connection is disposed when the using block exits, including when the query

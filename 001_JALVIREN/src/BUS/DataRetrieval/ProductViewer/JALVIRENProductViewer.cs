@@ -464,8 +464,8 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
                         // AcceptChanges keeps the substitution from showing as a pending change on
                         // the row.
                         actionLogRow.pal_ActionParameters = toReplace;
-						((DataRow)actionLogRow).EndEdit();
-						((DataRow)actionLogRow).AcceptChanges();
+						actionLogRow.EndEdit();
+						actionLogRow.AcceptChanges();
 					}
 				}
 			}

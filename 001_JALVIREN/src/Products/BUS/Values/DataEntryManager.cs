@@ -46,7 +46,7 @@ namespace JALVIREN.Products.BUS.Values
 
             // Only Floating_point and Rich_Text rows get sentence input codes. Extended and
             // unknown types throw after all loading has already been done.
-            switch ((ValueTypes)valueType)
+            switch (valueType)
             {
                 case ValueTypes.Floating_point:
                 case ValueTypes.Rich_Text:

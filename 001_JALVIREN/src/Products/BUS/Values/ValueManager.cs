@@ -94,7 +94,7 @@ namespace JALVIREN.Products.BUS.Values
             switch ((ValueTypes)row.dtyp_id)
             {
                 case ValueTypes.Int:
-                    return (object)row.val_int;
+                    return row.val_int;
                 
                 case ValueTypes.String:
                 case ValueTypes.CategoricalText:
@@ -104,14 +104,14 @@ namespace JALVIREN.Products.BUS.Values
                     return row.val_text;
                 
                 case ValueTypes.CategoricalReference:
-                    return (object) row.sent_id;
+                    return row.sent_id;
 
                 case ValueTypes.Reference:
                     // A reference with accompanying text comes back as a string "sent_id (text)",
                     // otherwise as the bare sent_id.
                     if(row.Isval_textNull())
                     {
-                        return (object) row.sent_id;
+                        return row.sent_id;
                     }
                     else
                     {

@@ -109,7 +109,7 @@ namespace JALVIREN.Products.DAL.Products
                 }
 
                 if (NameType > 0)
-                    parameterCollection.Add("pn_ntpeid" + criteriaNumber.ToString(), (Int32)NameType, DbType.Int32, ParameterDirection.Input);
+                    parameterCollection.Add("pn_ntpeid" + criteriaNumber.ToString(), NameType, DbType.Int32, ParameterDirection.Input);
 
                 return selectString.ToString();
             }
@@ -168,7 +168,7 @@ namespace JALVIREN.Products.DAL.Products
             parameterCollection.Add("param" + parameterCollection.Count, criterium.Criteria_SearchValue.ToString() + "%", SearchEntityDBType, ParameterDirection.Input);
 
             if (NameType > 0)
-                parameterCollection.Add("pn_ntpeid" + criteriaNumber.ToString(), (Int32)NameType, DbType.Int32, ParameterDirection.Input);
+                parameterCollection.Add("pn_ntpeid" + criteriaNumber.ToString(), NameType, DbType.Int32, ParameterDirection.Input);
 
             return query.ToString();
         }

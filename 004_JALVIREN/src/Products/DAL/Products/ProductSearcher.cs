@@ -1087,7 +1087,7 @@ namespace JALVIREN.Products.DAL.Products
 
                 if (!propValue.Isdisplay_valueNull() && productIndex.ContainsKey(intDataProductNr))
                 {
-                    List<DataRow> rowsResult = productIndex[(int)intDataProductNr];
+                    List<DataRow> rowsResult = productIndex[intDataProductNr];
                     if (rowsResult != null)
                     {
                         foreach (DataRow rowResult in rowsResult)
