@@ -204,7 +204,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
                 if (ExtendedSearchBackgroundWorker.IsBusy)
                 {
                     this.ParentForm.Cursor = Cursors.Default;
-                    ubtnStartSearch.Text = Translator.TranslateLabel(139, "Search");
+                    ubtnStartSearch.Text = Translator.TranslateLabel(Globals.LabelCaptions.Search, "Search");
                     ExtendedSearchBackgroundWorker.StopImmediately();
                     return;
                 }
@@ -310,7 +310,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
         private void RaiseSearchCancelled()
         {
             // The message is translated even when nobody subscribes.
-            MessageEventArgs args = new MessageEventArgs(Translator.TranslateMessage(2073, "#Search cancelled by user#"));
+            MessageEventArgs args = new MessageEventArgs(Translator.TranslateMessage((int)Globals.Messages.SearchCancelledByUser, "#Search cancelled by user#"));
             if (SearchCancelled != null)
             {
                 SearchCancelled(this, args);
@@ -339,7 +339,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
                 SetButtonLayout_test(ubtnStartSearch);
 
                 // Menu for criteria grid
-                this.cmenuCriteriaGrid.Items.Add(Translator.TranslateLabel(142, "Delete [DEL]"), this.ilIcons16.Images[2], new System.EventHandler(this.cmenuCriteriaGrid_Delete_Clicked));
+                this.cmenuCriteriaGrid.Items.Add(Translator.TranslateLabel(Globals.LabelCaptions.Delete, "Delete [DEL]"), this.ilIcons16.Images[2], new System.EventHandler(this.cmenuCriteriaGrid_Delete_Clicked));
 
                 // Criteria DataView selectors
                 ucbSearchField.Text = "";
@@ -466,7 +466,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
                 return;
             }
 
-            ubtnStartSearch.Text = Translator.TranslateLabel(139, "Search");
+            ubtnStartSearch.Text = Translator.TranslateLabel(Globals.LabelCaptions.Search, "Search");
             this.ParentForm.Cursor = Cursors.Default;
 
             if (e.Error != null)
@@ -550,10 +550,10 @@ namespace JALVIREN.Products.GUI.ProductSelection
         {
             CommonMethods.InitMethod();
 
-            ulblSearchText.Text = Translator.TranslateLabel(98, "Please enter search criteria");
-            ubtnAddCriterium.Text = Translator.TranslateLabel(135, "Add");
-            ubtnStartSearch.Text = Translator.TranslateLabel(139, "Search");
-            ubtnClear.Text = Translator.TranslateLabel(140, "Clear");
+            ulblSearchText.Text = Translator.TranslateLabel(Globals.LabelCaptions.EnterSearchCriteria, "Please enter search criteria");
+            ubtnAddCriterium.Text = Translator.TranslateLabel(Globals.LabelCaptions.Add, "Add");
+            ubtnStartSearch.Text = Translator.TranslateLabel(Globals.LabelCaptions.Search, "Search");
+            ubtnClear.Text = Translator.TranslateLabel(Globals.LabelCaptions.Clear, "Clear");
 
             TranslateSearchEntities();
             TranslateOperators();
@@ -746,7 +746,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
 
             // Asks first. Delete(false) then suppresses the grid's own delete prompt, so the user
             // is asked only once. The Contains check skips a row that is no longer in the grid.
-            if (MessageBox.Show(Translator.TranslateMessage(2014, "Are you sure you want to delete this row?"), Translator.TranslateLabel(2, "Confirm"), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show(Translator.TranslateMessage((int)Globals.Messages.ConfirmRowDelete, "Are you sure you want to delete this row?"), Translator.TranslateLabel(Globals.LabelCaptions.Confirm, "Confirm"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 if (ugdCriteriaList.Rows.Contains(ultraGridRow))
                 {

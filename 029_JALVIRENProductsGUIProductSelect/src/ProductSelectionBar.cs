@@ -670,7 +670,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
         private void RaiseSearchCancelled()
         {
             // Message 2073 is translated; the second argument is its fallback text.
-            MessageEventArgs args = new MessageEventArgs(Translator.TranslateMessage(2073, "#Search cancelled by user#"));
+            MessageEventArgs args = new MessageEventArgs(Translator.TranslateMessage((int)Globals.Messages.SearchCancelledByUser, "#Search cancelled by user#"));
             if (SearchCancelled != null)
             {
                 SearchCancelled(this, args);

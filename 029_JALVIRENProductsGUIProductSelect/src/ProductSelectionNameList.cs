@@ -243,17 +243,17 @@ namespace JALVIREN.Products.GUI.ProductSelection
       this.ubtnOK.DialogResult = DialogResult.OK;
       this.ubtnCancel.DialogResult = DialogResult.Cancel;
 
-      this.Text = Translator.TranslateLabel(11, "Product Selection"); // Title 
+      this.Text = Translator.TranslateLabel(Globals.LabelCaptions.ProductSelection, "Product Selection"); // Title 
       this.lblProductSelection.Text = this.Text;
-      this.ulblMessage.Text = Translator.TranslateLabel(12, "Please select a product from the list."); // Please select product
-      this.ubtnOK.Text = Translator.TranslateLabel(6, "OK");
-      this.ubtnCancel.Text = Translator.TranslateLabel(1, "Cancel");
+      this.ulblMessage.Text = Translator.TranslateLabel(Globals.LabelCaptions.ProductSelectionMessage, "Please select a product from the list."); // Please select product
+      this.ubtnOK.Text = Translator.TranslateLabel(Globals.ButtonCaptions.OK, "OK");
+      this.ubtnCancel.Text = Translator.TranslateLabel(Globals.ButtonCaptions.Cancel, "Cancel");
 
       // The result count comes from the first table of the requested set.
-      this.lblResults.Text = string.Format("{0}:{1}", Translator.TranslateLabel(2184, "Number of results"), this.m_RequestedProducts.Tables[0].Rows.Count.ToString());
+      this.lblResults.Text = string.Format("{0}:{1}", Translator.TranslateLabel(Globals.LabelCaptions.NumberOfResults, "Number of results"), this.m_RequestedProducts.Tables[0].Rows.Count.ToString());
 
-      this.lblDemoProducts.Text = Translator.TranslateLabel(3744, "#Demo Products#");
-      this.lblDemoProductsExplanation.Text = Translator.TranslateLabel(5579, "# Your license is not activated.  Therefore you can only access our demo products.  For demo purposes the retrieved products of your request are shown below.##");
+      this.lblDemoProducts.Text = Translator.TranslateLabel(Globals.LabelCaptions.DemoProducts, "#Demo Products#");
+      this.lblDemoProductsExplanation.Text = Translator.TranslateLabel(Globals.LabelCaptions.DemoProductsExplanation, "# Your license is not activated.  Therefore you can only access our demo products.  For demo purposes the retrieved products of your request are shown below.##");
 
       // The requested set must hold a table named "tblProductsNames" with at least one row.
       // Otherwise this throws, and the Load handler shows the error and closes the form.
@@ -358,7 +358,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
         grid.DisplayLayout.GroupByBox.Hidden = false;
         grid.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
         grid.DisplayLayout.Override.GroupByRowExpansionStyle = GroupByRowExpansionStyle.DoubleClick;
-        grid.DisplayLayout.GroupByBox.Prompt = Translator.TranslateLabel(2180, "#Drag a column header here to group by that column#");
+        grid.DisplayLayout.GroupByBox.Prompt = Translator.TranslateLabel(Globals.LabelCaptions.DragHereToGroup, "#Drag a column header here to group by that column#");
 
         // Adds the flagged column as an ascending group-by sort, so the rows open grouped by it.
         if (groupByColumn != null)
@@ -388,17 +388,17 @@ namespace JALVIREN.Products.GUI.ProductSelection
       grid.DisplayLayout.ScrollBarLook.Appearance.BackColor = Color.LightGray;
 
       //Set appropriate column captions and ordering
-      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_bignr"].Header.Caption = Translator.TranslateLabel(51, "ProductNo");
+      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_bignr"].Header.Caption = Translator.TranslateLabel(Globals.ColumnHeaderCaptions.ProductNo, "ProductNo");
       // Both bands must contain "prod_bignr" and "prod_Name", or the column indexer throws.
       grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_bignr"].Header.Appearance.BackColor = Color.Gray;
 
-      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_Name"].Header.Caption = Translator.TranslateLabel(52, "ProductName");
+      grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_Name"].Header.Caption = Translator.TranslateLabel(Globals.ColumnHeaderCaptions.ProductName, "ProductName");
       grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_Name"].Header.Appearance.BackColor = Color.Gray;
 
       //Set GevaarsIdentNr caption
       if (grid.DisplayLayout.Bands[productsTable.TableName].Columns.Exists("prod_GevaarsIdentNr"))
       {
-        grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_GevaarsIdentNr"].Header.Caption = Translator.TranslateLabel(2562, "Danger ID number");
+        grid.DisplayLayout.Bands[productsTable.TableName].Columns["prod_GevaarsIdentNr"].Header.Caption = Translator.TranslateLabel(Globals.LabelCaptions.GevaarsIdentNr, "Danger ID number");
       }
 
 

@@ -134,9 +134,9 @@ namespace JALVIREN.Products.GUI.ProductSelection
         {
             // The numbers are message ids. The second argument is the text passed along with each
             // id.
-            lblSearchInProgress.Text = Translator.TranslateMessage(2071, "#Search in progress.#");
-            lblPleaseWait.Text = Translator.TranslateMessage(2072, "#Please wait...");
-            this.cmdCancel.Text = Translator.TranslateLabel(1, "#Cancel#");
+            lblSearchInProgress.Text = Translator.TranslateMessage((int)Globals.Messages.SearchInProgress, "#Search in progress.#");
+            lblPleaseWait.Text = Translator.TranslateMessage((int)Globals.Messages.PleaseWait, "#Please wait...");
+            this.cmdCancel.Text = Translator.TranslateLabel(Globals.ButtonCaptions.Cancel, "#Cancel#");
         }
 
         /// <summary>
