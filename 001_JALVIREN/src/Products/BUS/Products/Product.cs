@@ -160,11 +160,11 @@ namespace JALVIREN.Products.BUS.Products
             // These property ids must include every id read later through GetSingleValue,
             // GetClpInfo and GetDrawnUpInAccordanceTo. Any id missing here silently produces null
             // in the summary.
-            List<int> propertyIds = new List<int> { 2425, 2467, 535, 533, 2552, 2553, 2372, 2554 };
+            List<int> propertyIds = new List<int> { KeyProperties.StateOfMatter, KeyProperties.ReachRegistration, KeyProperties.AdrPackingGroup, KeyProperties.AdrClass, KeyProperties.ClpAccordingToVersion, KeyProperties.ClpAnnex6Version, KeyProperties.ClpClassification, KeyProperties.DrawnUpInAccordanceTo };
             ValueManager vm = new ValueManager();
             DisplayValues values = vm.ListValues(productNumber, propertyIds);
 
-            string stateOfMatter = GetSingleValue(2425, values);
+            string stateOfMatter = GetSingleValue(KeyProperties.StateOfMatter, values);
 
             ReachInfo reachInfo = GetReachInfo(prodInfo[0], values);
 
@@ -571,10 +571,10 @@ namespace JALVIREN.Products.BUS.Products
             int hCode;
             // Text that is missing or not an integer becomes null rather than 0, so ClpInfo can
             // tell "no code" apart from a real code.
-            int? physicalHazardCode = int.TryParse(GetSingleValue(2552, values), out hCode) ? (int?)hCode : null;
+            int? physicalHazardCode = int.TryParse(GetSingleValue(KeyProperties.ClpAccordingToVersion, values), out hCode) ? (int?)hCode : null;
             int pCode;
-            int? healthHazardCode = int.TryParse(GetSingleValue(2553, values), out pCode) ? (int?)pCode : null;
-            string specificConcentrationLimits = GetSingleValue(2372, values);
+            int? healthHazardCode = int.TryParse(GetSingleValue(KeyProperties.ClpAnnex6Version, values), out pCode) ? (int?)pCode : null;
+            string specificConcentrationLimits = GetSingleValue(KeyProperties.ClpClassification, values);
             ClpInfo clp = new ClpInfo(physicalHazardCode, healthHazardCode, specificConcentrationLimits);
             return clp;
         }
@@ -587,7 +587,7 @@ namespace JALVIREN.Products.BUS.Products
             // ordered by RowId before conversion, FirstOrDefault normally yields the lowest-RowId
             // entry.
             KeyValuePair<int, string> drawnUpInAccordanceTo = values
-                .Where(x => x.PropId == 2554)
+                .Where(x => x.PropId == KeyProperties.DrawnUpInAccordanceTo)
                 .OrderBy(x => x.RowId)
                 .ToDictionary(x => (int)x.OriginalValue, x => x.ValueText)
                 .FirstOrDefault();
@@ -612,7 +612,7 @@ namespace JALVIREN.Products.BUS.Products
             // The registration number comes from the product row and the status from property
             // 2467. Either may be null independently.
             string regNr = product.Isprod_reachRegrNrNull() ? null : product.prod_reachRegrNr;
-            string status = GetSingleValue(2467, values);
+            string status = GetSingleValue(KeyProperties.ReachRegistration, values);
 
 
             ReachInfo reachInfo = new ReachInfo(regNr, status);
@@ -636,8 +636,8 @@ namespace JALVIREN.Products.BUS.Products
             // A null UN number stays null, while the packaging group and transport class come from
             // property values 535 and 533.
             string unnr = product.Isprod_uno_unoNrNull() ? null : product.prod_uno_unoNr;
-            string packaginggroup = GetSingleValue(535, values);
-            string transportationclass = GetSingleValue(533, values);
+            string packaginggroup = GetSingleValue(KeyProperties.AdrPackingGroup, values);
+            string transportationclass = GetSingleValue(KeyProperties.AdrClass, values);
 
             UnInfo unInfo = new UnInfo(unnr, packaginggroup, transportationclass);
             return unInfo;
