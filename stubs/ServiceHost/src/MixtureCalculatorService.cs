@@ -104,8 +104,7 @@ namespace JALVIREN.ServiceHostStandIn
         public MixtureResult ExecuteLabelling(Setting settings, List<Guid> hazards)
         {
             CommonMethods.InitMethod();
-            MixtureResult result = new MixtureResult { Label = new MixtureRule(Language).Label(hazards, new List<LogEntry>()) };
-            return result;
+            return new MixtureResult { Label = new MixtureRule(Language).Label(hazards, new List<LogEntry>()) };
         }
 
         public Log ExecuteLabellingAndSaveLabel(Setting settings, int bignr, List<Guid> hazards)
