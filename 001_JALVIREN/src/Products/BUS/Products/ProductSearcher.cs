@@ -608,7 +608,7 @@ namespace JALVIREN.Products.BUS.Products
                 switch (desiredSpecialFieldText)
                 {
                     case "allbdbproductfields":
-                        specialFieldsRow.CustomDescription = Translator.TranslateLabel(2563, "All Identification Fields");
+                        specialFieldsRow.CustomDescription = Translator.TranslateLabel(ComboBoxOptions.AllBdbProductFields, "All Identification Fields");
                         break;
                     default:
                         //If not a translatable fieldname, then just put a # around the incoming string to indicate 
