@@ -27,8 +27,11 @@ namespace JALVIREN.Tests.ProductSelection
     [Collection("ProductSelection")]
     public class ProductSearcherExtendedTests
     {
-        [Fact]
-        public void NameCriterionSearchRaisesProductFoundWithTheChosenProductOnTheControlsThread()
+        /// <summary>
+        /// Puts the searcher on a shown form with the criterion "Product name starts with acet" added,
+        /// and hands both, with a timer for the list of matches, to the test.
+        /// </summary>
+        private static void WithAcetCriterion(Action<Form, ProductSearcherExtended, System.Windows.Forms.Timer> run)
         {
             InterfaceBlock.Current.LanguageID = 2;
             UnityContainer container = new UnityContainer();
@@ -48,45 +51,13 @@ namespace JALVIREN.Tests.ProductSelection
                     form.Controls.Add(searcher);
                     form.Show();
 
-                    // "starts with acet" on the name field matches Acetic acid (1001) and Acetone (1003).
                     ComboBox field = form.Controls.Find("ucbSearchField", true).OfType<ComboBox>().Single();
                     field.SelectedItem = field.Items.Cast<DataRowView>().Single(r => (string)r["se_Description"] == "Product name");
                     ComboBox op = form.Controls.Find("cbSearchOperator", true).OfType<ComboBox>().Single();
                     op.SelectedItem = op.Items.Cast<DataRowView>().Single(r => (string)r["Operator_Symbol"] == "LIKE%");
                     form.Controls.Find("utxtSearchValue", true).OfType<UltraTextEditor>().Single().Text = "acet";
                     form.Controls.Find("ubtnAddCriterium", true).OfType<UltraButton>().Single().PerformClick();
-
-                    int? found = null;
-                    int foundOnThread = -1;
-                    searcher.ProductFound += sender =>
-                    {
-                        found = searcher.ProductNumber;
-                        foundOnThread = Thread.CurrentThread.ManagedThreadId;
-                    };
-                    searcher.ProductNotFound += sender => found = -1;
-                    // The user picks Acetone in the list of matches.
-                    chooser.Tick += (sender, e) =>
-                    {
-                        ProductSelectionNameList list = Application.OpenForms.OfType<ProductSelectionNameList>().FirstOrDefault();
-                        if (list == null || !list.Visible) return;
-                        chooser.Stop();
-                        UltraGrid grid = list.Controls.Find("ugrdRequestedProducts", true).OfType<UltraGrid>().Single();
-                        UltraGridRow row = grid.Rows.Single(r => Convert.ToInt32(r.Cells["prod_bignr"].Value) == 1003);
-                        grid.ActiveRow = row;
-                        row.Selected = true;
-                        list.Controls.Find("ubtnOK", true).OfType<UltraButton>().Single().PerformClick();
-                    };
-                    chooser.Start();
-                    form.Controls.Find("ubtnStartSearch", true).OfType<UltraButton>().Single().PerformClick();
-
-                    Stopwatch watch = Stopwatch.StartNew();
-                    while (found == null && watch.Elapsed < TimeSpan.FromSeconds(60))
-                    {
-                        Application.DoEvents();
-                    }
-                    Assert.Equal(1003, found);
-                    Assert.Equal("Acetone", searcher.ProductDescription);
-                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, foundOnThread);
+                    run(form, searcher, chooser);
                 }
             }
             finally
@@ -97,68 +68,79 @@ namespace JALVIREN.Tests.ProductSelection
         }
 
         [Fact]
+        public void NameCriterionSearchRaisesProductFoundWithTheChosenProductOnTheControlsThread()
+        {
+            WithAcetCriterion((form, searcher, chooser) =>
+            {
+                // "starts with acet" on the name field matches Acetic acid (1001) and Acetone (1003).
+                int? found = null;
+                int foundOnThread = -1;
+                searcher.ProductFound += sender =>
+                {
+                    found = searcher.ProductNumber;
+                    foundOnThread = Thread.CurrentThread.ManagedThreadId;
+                };
+                searcher.ProductNotFound += sender => found = -1;
+                // The user picks Acetone in the list of matches.
+                chooser.Tick += (sender, e) =>
+                {
+                    ProductSelectionNameList list = Application.OpenForms.OfType<ProductSelectionNameList>().FirstOrDefault();
+                    if (list == null || !list.Visible) return;
+                    chooser.Stop();
+                    UltraGrid grid = list.Controls.Find("ugrdRequestedProducts", true).OfType<UltraGrid>().Single();
+                    UltraGridRow row = grid.Rows.Single(r => Convert.ToInt32(r.Cells["prod_bignr"].Value) == 1003);
+                    grid.ActiveRow = row;
+                    row.Selected = true;
+                    list.Controls.Find("ubtnOK", true).OfType<UltraButton>().Single().PerformClick();
+                };
+                chooser.Start();
+                form.Controls.Find("ubtnStartSearch", true).OfType<UltraButton>().Single().PerformClick();
+
+                Stopwatch watch = Stopwatch.StartNew();
+                while (found == null && watch.Elapsed < TimeSpan.FromSeconds(60))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(1003, found);
+                Assert.Equal("Acetone", searcher.ProductDescription);
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, foundOnThread);
+            });
+        }
+
+        [Fact]
         public void ClearingTheCriteriaWhileTheSearchStartsLeavesTheSearchItsCriteria()
         {
-            InterfaceBlock.Current.LanguageID = 2;
-            UnityContainer container = new UnityContainer();
-            RegisterDI.Register(container);
-            container.RegisterType<IDemoProducts, DemoProducts>();
-            ServiceLocation.InitializeServiceLocator(container);
-
-            SynchronizationContext previous = SynchronizationContext.Current;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try
+            WithAcetCriterion((form, searcher, chooser) =>
             {
-                using (Form form = new Form())
-                using (System.Windows.Forms.Timer chooser = new System.Windows.Forms.Timer { Interval = 100 })
+                bool ended = false;
+                string offered = null;
+                searcher.ProductFound += sender => ended = true;
+                searcher.ProductNotFound += sender => ended = true;
+                // The list of matches is noted and left with Cancel.
+                chooser.Tick += (sender, e) =>
                 {
-                    ProductSearcherExtended searcher = new ProductSearcherExtended { ViewID = 1 };
-                    form.Controls.Add(searcher);
-                    form.Show();
+                    ProductSelectionNameList list = Application.OpenForms.OfType<ProductSelectionNameList>().FirstOrDefault();
+                    if (list == null || !list.Visible) return;
+                    chooser.Stop();
+                    UltraGrid grid = list.Controls.Find("ugrdRequestedProducts", true).OfType<UltraGrid>().Single();
+                    offered = string.Join(",", grid.Rows.Select(r => Convert.ToInt32(r.Cells["prod_bignr"].Value)).OrderBy(x => x));
+                    list.Close();
+                    ended = true;
+                };
+                chooser.Start();
+                // The click on Clear is handled while the busy window shows, before the search runs.
+                UltraButton clear = form.Controls.Find("ubtnClear", true).OfType<UltraButton>().Single();
+                form.BeginInvoke((Action)clear.PerformClick);
+                form.Controls.Find("ubtnStartSearch", true).OfType<UltraButton>().Single().PerformClick();
 
-                    ComboBox field = form.Controls.Find("ucbSearchField", true).OfType<ComboBox>().Single();
-                    field.SelectedItem = field.Items.Cast<DataRowView>().Single(r => (string)r["se_Description"] == "Product name");
-                    ComboBox op = form.Controls.Find("cbSearchOperator", true).OfType<ComboBox>().Single();
-                    op.SelectedItem = op.Items.Cast<DataRowView>().Single(r => (string)r["Operator_Symbol"] == "LIKE%");
-                    form.Controls.Find("utxtSearchValue", true).OfType<UltraTextEditor>().Single().Text = "acet";
-                    form.Controls.Find("ubtnAddCriterium", true).OfType<UltraButton>().Single().PerformClick();
-
-                    bool ended = false;
-                    string offered = null;
-                    searcher.ProductFound += sender => ended = true;
-                    searcher.ProductNotFound += sender => ended = true;
-                    // The list of matches is noted and left with Cancel.
-                    chooser.Tick += (sender, e) =>
-                    {
-                        ProductSelectionNameList list = Application.OpenForms.OfType<ProductSelectionNameList>().FirstOrDefault();
-                        if (list == null || !list.Visible) return;
-                        chooser.Stop();
-                        UltraGrid grid = list.Controls.Find("ugrdRequestedProducts", true).OfType<UltraGrid>().Single();
-                        offered = string.Join(",", grid.Rows.Select(r => Convert.ToInt32(r.Cells["prod_bignr"].Value)).OrderBy(x => x));
-                        list.Close();
-                        ended = true;
-                    };
-                    chooser.Start();
-                    // The click on Clear is handled while the busy window shows, before the search runs.
-                    UltraButton clear = form.Controls.Find("ubtnClear", true).OfType<UltraButton>().Single();
-                    form.BeginInvoke((Action)clear.PerformClick);
-                    form.Controls.Find("ubtnStartSearch", true).OfType<UltraButton>().Single().PerformClick();
-
-                    Stopwatch watch = Stopwatch.StartNew();
-                    while (!ended && watch.Elapsed < TimeSpan.FromSeconds(60))
-                    {
-                        Application.DoEvents();
-                    }
-                    // "starts with acet" on the name field matches Acetic acid (1001) and Acetone (1003).
-                    Assert.Equal("1001,1003", offered);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!ended && watch.Elapsed < TimeSpan.FromSeconds(60))
+                {
+                    Application.DoEvents();
                 }
-            }
-            finally
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-                SynchronizationContext.SetSynchronizationContext(previous);
-            }
+                // "starts with acet" on the name field matches Acetic acid (1001) and Acetone (1003).
+                Assert.Equal("1001,1003", offered);
+            });
         }
     }
 }
