@@ -15,7 +15,9 @@ namespace JALVIREN.MixtureCalculation.Common
     /// </summary>
     public class XslTransformer : IXslTransformer
     {
-        private XmlReader XslReader { get; set; }
+        private string XslText { get; set; }
+
+        private XmlReader XslReader => XmlReader.Create(new StringReader(XslText));
 
         /// <summary>
         ///     Initializer method.
@@ -26,16 +28,16 @@ namespace JALVIREN.MixtureCalculation.Common
         /// </param>
         public XslTransformer(XslStyle xslStyle)
         {
-            // Only Jalviren and Public set the reader. Any other style leaves XslReader null, so a
-            // later Load has nothing to read.
+            // Only Jalviren and Public set the stylesheet text. Any other style leaves XslText null,
+            // so a later Load has nothing to read.
             if (xslStyle == XslStyle.Jalviren)
             {
-                XslReader = XmlReader.Create(new StringReader(Resources.JalvirenStyle));
+                XslText = Resources.JalvirenStyle;
             }
 
             if (xslStyle == XslStyle.Public)
             {
-                XslReader = XmlReader.Create(new StringReader(Resources.PublicStyle));
+                XslText = Resources.PublicStyle;
             }
         }
 
@@ -50,8 +52,8 @@ namespace JALVIREN.MixtureCalculation.Common
         /// </returns>
         public string TransformResultXml(string resultXML)
         {
-            // The transform is compiled from the stored reader on each call instead of once in the
-            // constructor.
+            // The transform is compiled on each call from a fresh reader over the stored stylesheet
+            // text, so one instance can transform any number of times.
             CommonMethods.InitMethod();
             // Create the XslCompiledTransform and load the chosen style.
             var transform = new XslCompiledTransform();

@@ -54,6 +54,18 @@ namespace JALVIREN.Tests.MixtureCalculation
         }
 
         [Fact]
+        public void OneTransformerRendersTheSameHtmlTwice()
+        {
+            string xml = new Output(NewResult()).XMLSerialize();
+            var transformer = new XslTransformer(XslStyle.Jalviren);
+
+            string first = transformer.TransformResultXml(xml);
+
+            Assert.Contains("H225", first);
+            Assert.Equal(first, transformer.TransformResultXml(xml));
+        }
+
+        [Fact]
         public void WorkbookHoldsTheLabelAndIsReadable()
         {
             var administration = new Administration
