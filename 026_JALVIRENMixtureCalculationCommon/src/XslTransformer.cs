@@ -83,15 +83,15 @@ namespace JALVIREN.MixtureCalculation.Common
         /// </param>
         public void SaveResultAsHtml(string destination)
         {
-            // The source XML is read from destination itself. The HTML goes next to it, with every
-            // ".xml" in the path replaced, so "C:\out\r.xml" becomes "C:\out\r.html".
+            // The source XML is read from destination itself. The HTML goes next to it, with the
+            // file's extension changed, so "C:\out\r.xml" becomes "C:\out\r.html".
             CommonMethods.InitMethod();
             // Create the XslCompiledTransform and load the chosen style.
             var transform = new XslCompiledTransform();
             transform.Load(XslReader);
 
             // Execute the transform and output the results to an HTML file 
-            using (var writer = new XmlTextWriter($"{destination.Replace(".xml", ".html")}", null))
+            using (var writer = new XmlTextWriter($"{Path.ChangeExtension(destination, ".html")}", null))
             {
                 // Load the source document.
                 var xmlDocument = new XPathDocument(destination);

@@ -66,6 +66,27 @@ namespace JALVIREN.Tests.MixtureCalculation
         }
 
         [Fact]
+        public void SavingAnUpperCaseXmlResultKeepsTheSourceAndWritesTheHtml()
+        {
+            string xml = new Output(NewResult()).XMLSerialize();
+            string file = Path.Combine(Path.GetTempPath(), "mixresult-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                File.WriteAllText(file + ".XML", xml);
+
+                new XslTransformer(XslStyle.Jalviren).SaveResultAsHtml(file + ".XML");
+
+                Assert.Equal(xml, File.ReadAllText(file + ".XML"));
+                Assert.Contains("H225", File.ReadAllText(file + ".html"));
+            }
+            finally
+            {
+                File.Delete(file + ".XML");
+                File.Delete(file + ".html");
+            }
+        }
+
+        [Fact]
         public void WorkbookHoldsTheLabelAndIsReadable()
         {
             var administration = new Administration
