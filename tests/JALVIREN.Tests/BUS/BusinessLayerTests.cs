@@ -499,5 +499,23 @@ namespace JALVIREN.Tests.BUS
             // The ingredient name type has no Excel code (database/040_products.sql).
             Assert.Equal(new[] { "EN01 Ethanol", "EN Ethyl alcohol" }, synonyms.Select(s => s.TaalType + " " + s.Synoniem));
         }
+
+        [Fact]
+        public void DisplayNameOfAReleasedVersionIsItsProductionName()
+        {
+            int previousLanguage = InterfaceBlock.Current.LanguageID;
+            InterfaceBlock.Current.LanguageID = 3;
+            JALVIRENProductViewer viewer = new JALVIRENProductViewer();
+            try
+            {
+                // Release 1.1 of 1001 has no German name (database/096_production.sql), its working copy has one (040_products.sql).
+                Assert.Equal("Acetic acid", viewer.GetProductDisplayName(viewer.GetCurrentProductionVersion(1001)));
+                Assert.Equal("Essigsaeure", viewer.GetProductDisplayName(viewer.GetEditVersion(1001)));
+            }
+            finally
+            {
+                InterfaceBlock.Current.LanguageID = previousLanguage;
+            }
+        }
     }
 }

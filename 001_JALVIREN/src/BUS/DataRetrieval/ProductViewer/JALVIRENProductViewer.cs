@@ -74,8 +74,11 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 		#region Decisions
 
 		/// <summary>
-		/// Every call in this region returns the edit model's result, whatever the version, except
-		/// ListFormSectionValues: both models fill the caller's data set, so only one of them runs.
+		/// For a production version, GetProductDisplayName and ListFormSectionValues return the
+		/// production model's result: the display name is read from that version's production copy,
+		/// and both models fill the caller's data set, so only one of them runs. Every other call
+		/// returns the edit model's result, whatever the version; apart from GetIngredientDisplayName,
+		/// which isn't used in production, both models make the same call there, so the results agree.
 		/// </summary>
 		public string GetIngredientDisplayName(ProductVersion bignr)
 		{
@@ -95,7 +98,7 @@ namespace JALVIREN.BUS.DataRetrieval.ProductViewer
 			CommonMethods.InitMethod();
 			if (bignr.IsProduction)
 			{
-				ProductionModel.GetProductDisplayName(bignr);
+				return ProductionModel.GetProductDisplayName(bignr);
 			}
 
 			return EditModel.GetProductDisplayName(bignr);
