@@ -94,6 +94,7 @@ namespace JALVIREN.Products.GUI.ProductSelection
 
             e.Graphics.Clear(this.picBusyImage.BackColor);
             e.Graphics.DrawImage(bitmap, new Point(0, 0));
+            bitmap.Dispose();
         }
 
         /// <summary>
