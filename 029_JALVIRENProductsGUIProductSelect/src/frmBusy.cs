@@ -180,6 +180,10 @@ namespace JALVIREN.Products.GUI.ProductSelection
             {
                 components.Dispose();
             }
+            if (disposing && CurrentlyAnimating)
+            {
+                System.Drawing.ImageAnimator.StopAnimate(this.WaitBitmap, new EventHandler(OnFrameChanged));
+            }
             base.Dispose(disposing);
         }
 
