@@ -501,7 +501,7 @@ namespace MixLab
         /// current status of the window.
         /// </summary>
         /// <returns>
-        /// XmlDocument
+        /// XmlDocument, or null when a field of the mixture is invalid
         /// </returns>
         private XmlDocument CreateXmlDocumentFromCurrentMixture()
         {
@@ -510,6 +510,11 @@ namespace MixLab
 
             // 1. Create mixture data object
             MixtureData mixtureData = this.CreateMixtureData();
+            // CreateMixtureData has already told the user what is wrong; there is nothing to save.
+            if (mixtureData == null)
+            {
+                return null;
+            }
 
             // 2. Create the xml document from it
             string xmlConfiguration = this.Model.CreateXmlConfiguration(mixtureData);

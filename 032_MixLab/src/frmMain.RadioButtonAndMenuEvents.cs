@@ -669,7 +669,7 @@ namespace MixLab
                 }
                 else
                 {
-                    CreateXmlDocumentFromCurrentMixture().Save(MixtureFilePath);
+                    CreateXmlDocumentFromCurrentMixture()?.Save(MixtureFilePath);
                 }
             }
 
@@ -700,6 +700,10 @@ namespace MixLab
                 // The XML is built before the dialog is shown, so it holds the mixture as it was
                 // when Save As was clicked.
                 XmlDocument XmlFile = CreateXmlDocumentFromCurrentMixture();
+                if (XmlFile == null)
+                {
+                    return;
+                }
 
                 SaveFileDialog SaveAsMixtureDialog = new SaveFileDialog();
                 SaveAsMixtureDialog.Filter = "Xml Configuration|*.xml";

@@ -119,6 +119,28 @@ namespace JALVIREN.Tests.MixLabGui
         }
 
         [Fact]
+        public void SaveAndSaveAsOfAMixtureWithoutANameWriteNothingAfterTheError()
+        {
+            string[] result = Services.Call(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
+                {
+                    session.AnswerFile(file).Click("tsmiSaveAs_Click");
+                    string saved = File.ReadAllText(file);
+                    MixLabSession.Find<TextBox>(session.Main, "txtMixtureName").Text = "";
+                    session.Click("tsmiSave_Click").Click("tsmiSaveAs_Click");
+                    bool unchanged = File.ReadAllText(file) == saved;
+                    File.Delete(file);
+                    return session.Messages.Concat(new[] { unchanged.ToString() }).ToArray();
+                }
+            });
+
+            string invalid = "The given name for the mixture is invalid. Please enter a name with at least one character.";
+            Assert.Equal(new[] { invalid, invalid, "True" }, result);
+        }
+
+        [Fact]
         public void TheTestMenuStoresAMixtureAsATestAndShowsTheTestAndItsResult()
         {
             string[] result = Services.Call(() =>
