@@ -635,7 +635,7 @@ UPDATE bdb_Pictures SET pict_dataMR = pict_dataLR, pict_dataHR = pict_dataLR, pi
 INSERT INTO mc_PhysicalStates (ps_Id, ps_Description, sent_id) VALUES
     ('6a0f3b52-1c1e-4d8e-9a51-0b7e2f6b1001', 'Solid', 9001),
     ('6a0f3b52-1c1e-4d8e-9a51-0b7e2f6b1002', 'Liquid', 9002),
-    ('6a0f3b52-1c1e-4d8e-9a51-0b7e2f6b1003', 'Gas', 9003);
+    ('08fd0b76-b0f5-4b30-9ada-f8fbd15c2f7a', 'Gas', 9003);
 
 INSERT INTO mc_DangerCategory (dc_ID, dc_Description, dc_Order) VALUES
     ('703deba3-1949-48f5-87ce-6a32ac5190de', 'Physical hazard statements', 1),

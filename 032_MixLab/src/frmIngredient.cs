@@ -586,10 +586,9 @@ namespace MixLab
                 cbAcuteToxicityPhysicalState.Enabled = true;
                 lblAcuteToxicityInhalationppmV.Enabled = true;
                 lblAcuteToxicityInhalationmgl.Enabled = true;
-                // The unit label follows the physical state: "Gas" shows ppmV, any other text,
-                // including an empty one, shows mg/L. The comparison is on the displayed text and
-                // is case sensitive, so a translated or differently cased item would show mg/L.
-                if (cbAcuteToxicityPhysicalState.Text == "Gas")
+                // The unit label follows the physical state: the gas state (by its id, in any
+                // language) shows ppmV, any other state or none shows mg/L.
+                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     lblAcuteToxicityInhalationmgl.Visible = false;
                     lblAcuteToxicityInhalationppmV.Visible = true;
@@ -617,7 +616,7 @@ namespace MixLab
             {
                 // Same unit rule as when LC50 is chosen; both places must be kept in step if the
                 // state items change.
-                if (cbAcuteToxicityPhysicalState.Text == "Gas")
+                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     lblAcuteToxicityInhalationmgl.Visible = false;
                     lblAcuteToxicityInhalationppmV.Visible = true;

@@ -564,10 +564,9 @@ namespace MixLab
         {
             try
             {
-                // The text is compared with the literal "Gas". If the physical state names are
-                // translated in the combobox, this check can stop matching and the mg/L unit is
-                // shown instead.
-                if (this.cbAcuteToxicityPhysicalState.Text == "Gas")
+                // The selected state's id is compared with the gas state's, so the check holds
+                // whatever language the state names are shown in.
+                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     this.lblAcuteToxicityInhalationppmV.Visible = true;
                     this.lblAcuteToxicityInhalationmgl.Visible = false;
@@ -924,9 +923,9 @@ namespace MixLab
                 this.lblAcuteToxicityInhalationmgl.Enabled = true;
 
                 // The unit labels are brought back in line with the current physical state when
-                // LC50 mode is chosen, using the same "Gas" rule as the physical state change
+                // LC50 mode is chosen, using the same gas rule as the physical state change
                 // handler.
-                if (this.cbAcuteToxicityPhysicalState.Text == "Gas")
+                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     this.lblAcuteToxicityInhalationppmV.Visible = true;
                     this.lblAcuteToxicityInhalationmgl.Visible = false;

@@ -1,6 +1,7 @@
 extern alias mixlab;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -138,6 +139,28 @@ namespace JALVIREN.Tests.MixLabGui
 
             string invalid = "The given name for the mixture is invalid. Please enter a name with at least one character.";
             Assert.Equal(new[] { invalid, invalid, "True" }, result);
+        }
+
+        [Fact]
+        public void TheGasStateShowsPpmVUnderATranslatedNameToo()
+        {
+            bool[] result = Services.Call(() =>
+            {
+                using (MixLabSession session = MixLabSession.NewMixture("tester"))
+                {
+                    // The state list as the service gives it in a language that names Gas otherwise.
+                    Guid gas = new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A");
+                    session.Get<DataSet>("PhysicalStates").Tables[0].Rows.Cast<DataRow>().Single(x => (Guid)x["ps_Id"] == gas)["ps_Description"] = "Gasfoermig";
+                    session.Get<TabControl>("tcTabs").SelectedTab = session.Get<TabPage>("tpHealth");
+                    session.Get<RadioButton>("rbAcuteInhalationToxicityLC50").Checked = true;
+                    session.Get<ComboBox>("cbAcuteToxicityPhysicalState").SelectedValue = gas;
+                    bool chosen = session.Get<Label>("lblAcuteToxicityInhalationppmV").Visible;
+                    session.Click("rbAcuteInhalationToxicityLC50_CheckedChanged");
+                    return new[] { chosen, session.Get<Label>("lblAcuteToxicityInhalationppmV").Visible };
+                }
+            });
+
+            Assert.Equal(new[] { true, true }, result);
         }
 
         [Fact]

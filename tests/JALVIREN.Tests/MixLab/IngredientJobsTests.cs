@@ -1,6 +1,7 @@
 extern alias mixlab;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -172,6 +173,36 @@ namespace JALVIREN.Tests.MixLabGui
 
             // Acetone is STOT SE 3 (7121); the classes have three, two and two categories (database/070_mixlab_seed.sql), after the empty one.
             Assert.Equal(new[] { "cbStotSingleExposureCategory 4", "cbStotRepeatedExposureCategory 3", "cbAcuteToxicityInhalationCategory 3", "7121" }, result);
+        }
+
+        [Fact]
+        public void EditShowsPpmVForTheGasStateUnderATranslatedName()
+        {
+            bool[] result = Services.Call(() =>
+            {
+                List<bool> ppmV = new List<bool>();
+                using (MixLabSession session = Imported())
+                {
+                    session.Answer<frmIngredient>(f =>
+                    {
+                        // The state list as the service gives it in a language that names Gas otherwise.
+                        Guid gas = new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A");
+                        ComboBox state = MixLabSession.Find<ComboBox>(f, "cbAcuteToxicityPhysicalState");
+                        ((DataTable)state.DataSource).Rows.Cast<DataRow>().Single(x => (Guid)x["ps_Id"] == gas)["ps_Description"] = "Gasfoermig";
+                        MixLabSession.Find<TabControl>(f, "tcTabs").SelectedTab = MixLabSession.Find<TabPage>(f, "tpHealthHazards");
+                        state.SelectedValue = gas;
+                        ppmV.Add(MixLabSession.Find<Label>(f, "lblAcuteToxicityInhalationppmV").Visible);
+                        MixLabSession.Find<RadioButton>(f, "rbAcuteInhalationToxicityLC50").Checked = true;
+                        ppmV.Add(MixLabSession.Find<Label>(f, "lblAcuteToxicityInhalationppmV").Visible);
+                        MixLabSession.Fill(f, "btnBack");
+                    });
+                    ClickCell(session, "Edit");
+                    Assert.Empty(session.Messages);
+                }
+                return ppmV.ToArray();
+            });
+
+            Assert.Equal(new[] { true, true }, result);
         }
 
         [Fact]
