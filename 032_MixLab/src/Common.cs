@@ -33,6 +33,10 @@ namespace MixLab
         /// example "1.1234567".
         /// </summary>
         public static Regex ValidateDecimal = new Regex(@"^(\d{1,18}(\.\d{1,6})?)$");
+        /// <summary>
+        /// The ps_Id of the gas physical state, whose acute inhalation limit is given in ppmV.
+        /// </summary>
+        public static readonly System.Guid GasPhysicalState = new System.Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A");
 
         /// <summary>
         /// Applies the common look to a grid. This must run before any hazard-specific layout,

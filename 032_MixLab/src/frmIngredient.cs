@@ -588,7 +588,7 @@ namespace MixLab
                 lblAcuteToxicityInhalationmgl.Enabled = true;
                 // The unit label follows the physical state: the gas state (by its id, in any
                 // language) shows ppmV, any other state or none shows mg/L.
-                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(cbAcuteToxicityPhysicalState.SelectedValue))
+                if (Common.GasPhysicalState.Equals(cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     lblAcuteToxicityInhalationmgl.Visible = false;
                     lblAcuteToxicityInhalationppmV.Visible = true;
@@ -616,7 +616,7 @@ namespace MixLab
             {
                 // Same unit rule as when LC50 is chosen; both places must be kept in step if the
                 // state items change.
-                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(cbAcuteToxicityPhysicalState.SelectedValue))
+                if (Common.GasPhysicalState.Equals(cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     lblAcuteToxicityInhalationmgl.Visible = false;
                     lblAcuteToxicityInhalationppmV.Visible = true;

@@ -566,7 +566,7 @@ namespace MixLab
             {
                 // The selected state's id is compared with the gas state's, so the check holds
                 // whatever language the state names are shown in.
-                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
+                if (Common.GasPhysicalState.Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     this.lblAcuteToxicityInhalationppmV.Visible = true;
                     this.lblAcuteToxicityInhalationmgl.Visible = false;
@@ -925,7 +925,7 @@ namespace MixLab
                 // The unit labels are brought back in line with the current physical state when
                 // LC50 mode is chosen, using the same gas rule as the physical state change
                 // handler.
-                if (new Guid("08FD0B76-B0F5-4B30-9ADA-F8FBD15C2F7A").Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
+                if (Common.GasPhysicalState.Equals(this.cbAcuteToxicityPhysicalState.SelectedValue))
                 {
                     this.lblAcuteToxicityInhalationppmV.Visible = true;
                     this.lblAcuteToxicityInhalationmgl.Visible = false;
